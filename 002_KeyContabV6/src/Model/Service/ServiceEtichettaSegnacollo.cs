@@ -1,0 +1,42 @@
+using VelvaNor.Infrastracture;
+using System.Data;
+
+namespace KeyContab_V6.Model.Service
+{
+    public class ServiceEtichettaSegnacollo
+    {
+
+
+        public void StampaEtichettaSegnacollo(DataTable dtDestinatario)
+        {
+            AccessoDbSQL db = new AccessoDbSQL("");
+
+            QueryCore query = new QueryCore();
+
+            ReportCore report = new ReportCore();
+
+            DataTable dtIntestazione = db.queryToDT(query.qryIntestazione(),false);
+
+            dtIntestazione.TableName = "Mittente";
+
+            dtDestinatario.TableName = "Destinatario";
+
+            DataSet dataSet = new DataSet();
+
+            dataSet.Tables.Add(dtIntestazione);
+
+            dataSet.Tables.Add(dtDestinatario);
+
+
+            ServiceStampaReport serviceStampaReport = new ServiceStampaReport();
+
+            serviceStampaReport.StampaMultiDataTable(dataSet, report.reportEtichettaSegnacollo(), true);
+
+
+
+
+        }
+
+
+    }
+}

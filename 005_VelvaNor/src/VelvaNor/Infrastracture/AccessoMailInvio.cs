@@ -1,0 +1,18 @@
+using System.ComponentModel.DataAnnotations;
+
+namespace VelvaNor.Infrastracture
+{
+    //Classe Per La Centralizzazione Dell'accesso Al INVIO della mail di Key.
+    //Definisco Solo Le Props Statiche In Quanto non è Necessario Istanziare La Classe Ma Una Semplice Referenza.
+    public static class AccessoMailInvio
+    {
+        [Required, DataType(DataType.EmailAddress), EmailAddress]
+        public static string IndirizzoMail { get; set; }
+        [Required]
+        public static string Password { get; set; }
+        public static string Smtp { get; set; }
+        public static int SmtpPort { get; set; }
+
+
+    }
+}
