@@ -130,5 +130,18 @@ namespace VelvaNor
         public static bool Server { get; set; }
         public static bool BoxInformation { get; set; }
         #endregion
+
+        #region ACCESSO DATI
+        public static string server { get; set; }
+        public static string database { get; set; }
+        public static string Dir_Company { get; set; }
+        public static string Contab { get; set; }
+        public static string PasswordFTP { get; set; }
+
+        public enum Livelli
+        {
+            amministratore = 10
+        }
+        #endregion
     }
 }

@@ -24,7 +24,33 @@ namespace VelvaNor.Infrastracture
         }
         public string inserisciRecord(string nomeTabella, Hashtable ht)
         {
-            throw new System.Exception();
+            SqlConnection cn = new SqlConnection(connectionStringSqlServer.connectionString());
+            SqlCommand cmd = new SqlCommand();
+            cmd.Connection = cn;
+            string campi = "";
+            string valori = "";
+            try
+            {
+                foreach (DictionaryEntry attributo in ht)
+                {
+                    campi += (campi == "" ? "" : ", ") + attributo.Key;
+                    valori += (valori == "" ? "@" : ", @") + attributo.Key;
+                    cmd.Parameters.AddWithValue("@" + attributo.Key, attributo.Value ?? DBNull.Value);
+                }
+                cmd.CommandText = "INSERT INTO " + nomeTabella + " (" + campi + ") VALUES (" + valori + ")";
+                cn.Open();
+                cmd.ExecuteNonQuery();
+                return "ok";
+            }
+            catch (Exception ex)
+            {
+                serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, "AccessoDbSQL", "inserisciRecord", true);
+                return "ko";
+            }
+            finally
+            {
+                cn.Close();
+            }
         }
         public int inserisciRecord<T>(object dto, string nomeTabella)
         {

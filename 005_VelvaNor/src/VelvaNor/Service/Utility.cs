@@ -1,7 +1,6 @@
 using CustomMessageBox;
 using VelvaNor.Exceptions;
 using VelvaNor.Infrastracture;
-using VelvaNor.Properties;
 using System;
 using System.Collections;
 using System.Collections.Generic;
