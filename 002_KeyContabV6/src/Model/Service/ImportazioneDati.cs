@@ -8,7 +8,6 @@ using CustomMessageBox;
 using VelvaNor;
 using VelvaNor.Infrastracture;
 using KeyContab_V6.Model;
-using KeyContab_V6.Interfacce;
 using System.IO;
 
 

@@ -2,8 +2,6 @@ using KeyComponent;
 using System;
 using System.Data;
 using KeyContab_V6.Model.ViewModel;
-using VelvaNor.Interface;
-using VelvaNor.Model.ViewModel;
 using Microsoft.VisualBasic;
 using VelvaNor.Infrastracture;
 using VelvaNor.Service;

@@ -10,10 +10,8 @@ using CustomMessageBox;
 using VelvaNor.Infrastracture;
 using VelvaNor.Service;
 using KeyContab_V6.Model;
-using KeyContab_V6.Entity.Entity;
 using VelvaNor.Exceptions;
 using VelvaNor;
-using VelvaNor.Commons;
 using KeyComponent;
 
 namespace KeyContab_V6.Model.Service

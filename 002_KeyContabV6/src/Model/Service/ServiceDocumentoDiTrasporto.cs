@@ -1,9 +1,7 @@
 using KeyContab_V6.Model.Service.ViewModel;
 using KeyContab_V6.Model.ViewModel;
-using KeyContab_V6.Model.ViewModel.SIAN;
 using VelvaNor;
 using VelvaNor.Infrastracture;
-using VelvaNor.Model.ViewModel;
 using VelvaNor.Service;
 
 using System;

@@ -8,7 +8,6 @@ using VelvaNor.Service;
 using System.Data;
 using VelvaNor;
 using VelvaNor.Exceptions;
-using VelvaNor.Model.Service.ViewModel;
 using CustomMessageBox;
 
 namespace KeyContab_V6.Model.Service
@@ -23,7 +22,7 @@ namespace KeyContab_V6.Model.Service
         public ServiceFatturaDifferita()
         {
             if (GlobalObject.Database == "SQL")
-                Db = new AccessoDbSQL("Data Source="+GlobalObject.server+";Initial Catalog="+GlobalObject.database+";User ID=<db-user>;Password=<db-password>;Connection Timeout=100");
+                Db = new AccessoDbSQL("");
             else
                 Db = new AccessoDbAccess("Provider=Microsoft.ACE.OLEDB.12.0;Data Source="+GlobalObject.Dir_Company + "\\" + GlobalObject.Contab + ";Persist Security Info=False;Max Pool Size=32767;");
         }

@@ -4,7 +4,6 @@ using KeyContab_V6.Model;
 using KeyContab_V6.Model.Service.ViewModel;
 using VelvaNor;
 using VelvaNor.ExtensionClass;
-using VelvaNor.Helper;
 using VelvaNor.Infrastracture;
 using VelvaNor.Service;
 using System;
