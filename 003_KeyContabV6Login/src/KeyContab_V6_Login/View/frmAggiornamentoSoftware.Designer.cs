@@ -17,7 +17,7 @@ namespace KeyContab_V6_Login.View
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmAggiornamentoSoftware));
-            this.btnChiudi = new KeyContab_V6.Model.Component.RJButton();
+            this.btnChiudi = new KeyComponent.Component.RJButton();
             this.panel3 = new System.Windows.Forms.Panel();
             this.lblAggiornamentoS = new System.Windows.Forms.Label();
             this.pnlContenitoreTastiForm = new System.Windows.Forms.Panel();
@@ -187,7 +187,7 @@ namespace KeyContab_V6_Login.View
             this.PerformLayout();
         }
 
-        private KeyContab_V6.Model.Component.RJButton btnChiudi;
+        private KeyComponent.Component.RJButton btnChiudi;
         private System.Windows.Forms.Panel panel3;
         private System.Windows.Forms.Panel pnlContenitoreTastiForm;
         private System.Windows.Forms.PictureBox pctMin;

@@ -1,0 +1,36 @@
+#!/usr/bin/env bash
+# Start command of KeyContab on this machine: builds the login and the SQL Server stand-in when needed,
+# starts the stand-in on 127.0.0.1:1433 with its catalogs in run/data (KC00012026 made from the schema
+# when missing), copies the login program into run/ (keeping an existing run/Risorse/Options.xml) and runs
+# it from there under Mono. The stand-in is stopped when the program exits.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+
+login=003_KeyContabV6Login/bin/Release/net48
+server=stubs/SqlServer/bin/Release/net10.0/SqlServer.dll
+
+if [ ! -f "$login/KeyContab_V6_Login.exe" ] || [ -n "$(find 001_KeyComponentComponent 003_KeyContabV6Login 005_VelvaNor \
+     \( -name bin -o -name obj \) -prune -o -type f -newer "$login/KeyContab_V6_Login.exe" -print -quit)" ]; then
+  dotnet build 003_KeyContabV6Login/KeyContab_V6_Login.csproj -c Release -nologo -v q
+fi
+if [ ! -f "$server" ] || [ -n "$(find stubs/SqlServer \( -name bin -o -name obj \) -prune -o -type f -newer "$server" -print -quit)" ]; then
+  dotnet build stubs/SqlServer -c Release -nologo -v q
+fi
+
+mkdir -p run/data run/Risorse
+dotnet "$server" --port 1433 --data run/data --user sa --password KeyContab.2026 \
+  --create KC00012026 --script 002_KeyContabV6/Database/KeyContab.sql > run/sqlserver.log 2>&1 &
+pid=$!
+trap 'kill $pid 2>/dev/null; wait $pid 2>/dev/null || true' EXIT
+until grep -q "listening on" run/sqlserver.log; do
+  kill -0 $pid 2>/dev/null || { cat run/sqlserver.log; exit 1; }
+  sleep 0.2
+done
+
+for f in "$login"/*; do
+  [ "$(basename "$f")" = Risorse ] || cp -r "$f" run/
+done
+cp -n "$login/Risorse/Options.xml" run/Risorse/
+
+cd run
+MONO_IOMAP=all LANG=it_IT.UTF-8 mono KeyContab_V6_Login.exe
