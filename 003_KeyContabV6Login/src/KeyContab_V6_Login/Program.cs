@@ -83,6 +83,7 @@ namespace KeyContab_V6_Login
                     GlobalObject.StartProject = ConfigurationModel.StartProject;
                     GlobalObject.SoftwareVersion = ConfigurationModel.SoftwareVersion;
                     GlobalObject.SoftwareKey = ConfigurationModel.SoftwareKey;
+                    GlobalObject.PasswordFTP = ConfigurationModel.PasswordFTP;
                     GlobalObject.Server = ConfigurationModel.Server;
                 }
             }

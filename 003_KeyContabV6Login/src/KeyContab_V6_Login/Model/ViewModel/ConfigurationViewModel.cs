@@ -13,6 +13,7 @@ namespace KeyContab_V6_Login.Model.ViewModel
         public string ServerPath { get; set; }
         public string SoftwareVersion { get; set; }
         public string SoftwareKey { get; set; }
+        public string PasswordFTP { get; set; }
        
         
         public Boolean Server { get; set; }
