@@ -563,7 +563,7 @@ namespace KeyContab_V6
                 if (dialogResult.Equals(DialogResult.Yes))
                 {
                     Process.Start(new ProcessStartInfo("KeyContab_V6_Login.exe"));
-                    File.Delete(GlobalObject.ServerPath + "\\Risorse\\UserConnected\\" + GlobalObject.nomeUtente + ".User");
+                    File.Delete(GlobalObject.ServerPath + "\\Risorse\\UserConnected\\" + GlobalObject.nomeUtente + ".user");
                     Application.Exit();
                 }
             }

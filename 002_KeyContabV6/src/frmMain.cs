@@ -8,13 +8,10 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using CustomMessageBox;
 using KeyComponent;
-using KeyContab_V6.Model.Base;
-using KeyContab_V6.Model.Database;
 using KeyContab_V6.Model.Enumerazioni;
 using KeyContab_V6.Model.Service;
 using KeyContab_V6.View;
 using VelvaNor;
-using VelvaNor.FEFrameworkService;
 using VelvaNor.Service;
 using Exception = System.Exception;
 
@@ -265,7 +262,7 @@ namespace KeyContab_V6
             {
                 //viene scritto nel file l'uscita dalla connessione dell'utente
                 string path = GlobalObject.ServerPath + @"\Risorse\UserConnected\" +
-                              GlobalObject.nomeUtente + ".User";
+                              GlobalObject.nomeUtente + ".user";
 
                 //se la riga è una sola allora si cancella direttamente il file.
                 if (Convert.ToInt32(File.ReadAllLines(path).Length) == 1)

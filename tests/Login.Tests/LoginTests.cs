@@ -65,14 +65,15 @@ namespace Login.Tests
                 Assert.Equal("anna", Controllo<ComboBox>(login, "cmbUtente").SelectedItem);
 
                 Controllo<TextBox>(login, "txtPassword").Text = "segreta";
+                GlobalObject.StartProject = "Assente";
                 string[] messaggi = Clic(login, "btnAccedi");
 
                 Assert.Equal("anna", GlobalObject.nomeUtente);
                 string riga = Assert.Single(File.ReadAllLines(Path.Combine(cartella.Percorso, "Risorse", "UserConnected", "anna.user")));
                 Assert.Matches(@"^x\|\d\d/\d\d/\d{4} .+\|" + Environment.MachineName + "$", riga);
                 Assert.Equal("1-7-7-10", GlobalObject.hsPermessi["frmClienteRic"]);
-                // Finché il programma KeyContab_V6 non c'è, il login lo dice e resta aperto
-                Assert.Contains(messaggi, m => m.Contains("KeyContab_V6 Non è Disponibile"));
+                // Un programma che non c'è: il login lo dice e resta aperto
+                Assert.Contains(messaggi, m => m.Contains("Assente Non è Disponibile"));
                 Assert.True(login.Visible);
             }
         }

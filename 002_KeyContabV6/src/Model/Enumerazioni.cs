@@ -13,4 +13,11 @@ namespace KeyContab_V6.Model.Enumerazioni
         AW_SLIDE = 0x00040000,
         AW_BLEND = 0x00080000
     }
+
+    // Colonne di CliFatMovim che frmFatturaDifferita aggiorna per nome (ServiceFatturaDifferita.aggiornaCorpoFattura)
+    public enum TabellaCorpoFattura
+    {
+        CodiceArticolo,
+        TotaleArticolo
+    }
 }

@@ -1,7 +1,4 @@
-using KeyContab_V6.commonObject;
-using KeyContab_V6.ComponentFattura;
 using KeyContab_V6.Model.Service;
-using KeyContab_V6.Model.Service.Interface;
 using System;
 using System.Data;
 

@@ -1,6 +1,5 @@
 using CustomMessageBox;
 using KeyComponent.Component;
-using KeyContab_V6.Model.Bean;
 using KeyContab_V6.Model.Service;
 using VelvaNor;
 using VelvaNor.ExtensionClass;

@@ -1,11 +1,7 @@
 using CustomMessageBox;
-using KeyComponent.CustomComponent;
-using KeyComponent.Enumarator;
 using VelvaNor;
 using VelvaNor.Exceptions;
-using VelvaNor.Extensions;
 using VelvaNor.Service;
-using KeyContab_V6.Helper;
 using KeyContab_V6.Model.ExtensionClass;
 using KeyContab_V6.Model.Service;
 using KeyContab_V6.Model.ViewModel;

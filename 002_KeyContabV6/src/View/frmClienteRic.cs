@@ -5,8 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using KeyComponent.Infrastracture;
-using KeyContab_V6.Model.EntityModel;
 using KeyContab_V6.Model.Service;
 using KeyContab_V6.Model.ViewModel;
 using KeyContab_V6.Properties;

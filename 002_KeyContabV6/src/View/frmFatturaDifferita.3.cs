@@ -1,6 +1,5 @@
 using CustomMessageBox;
-using KeyContab_V6.Enums;
-using KeyContab_V6.Interface;
+using KeyContab_V6.Model.Enumerazioni;
 using KeyContab_V6.Model;
 using KeyContab_V6.Model.ExtensionClass;
 using KeyContab_V6.Model.Service;

@@ -3,32 +3,12 @@
  * the panels and linking the hidden print preview to printDocument, then resumes the suspended
  * layouts.
  */
-using KeyContab_V6.Controller;
-using KeyContab_V6.Controller.Provider;
-using KeyContab_V6.Entity;
-using KeyContab_V6.Entity.Report;
-using KeyContab_V6.View.frmCatalogo;
-using VelvaNor.Model;
-using VelvaNor.Model.Bll;
-using VelvaNor.Model.Entity;
-using VelvaNor.Model.Entity.Annotation;
-using VelvaNor.Model.Entity.Dte;
-using VelvaNor.Model.Enums;
-using VelvaNor.Model.Tools;
-using VelvaNor.View;
-using VelvaNor.View.Message;
-using VelvaNor.View.Resource;
-using VelvaNor.View.Validation;
-using KeyStore_V6.View.ctlCataloghi.frmReferenteAlArticolo;
-using KeyStore_V6.View.frmDocumenti;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Net.Mail;
 using System.Windows.Forms;
-using static KeyComponent.Print.PrintQuery;
-using View = VelvaNor.View.Resource.View;
 
 namespace KeyContab_V6.View
 {

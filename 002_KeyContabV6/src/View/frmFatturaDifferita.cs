@@ -1,15 +1,6 @@
 using KeyComponent.Component;
 using VelvaNor;
-using VelvaNor.Model.Draw;
 using VelvaNor.Service;
-using VelvaNor.Service.Enum;
-using VelvaNor.View.Interface;
-using KeyContab_V6.Model.Context.Entities.FatturaElettronica.DatiOrdineAcquisto;
-using KeyContab_V6.Model.Context.Entities.GestioneFatturaDifferita.Tabelle;
-using KeyContab_V6.Model.Entities.DatiOrdineAcquisto;
-using KeyContab_V6.Model.Entities.DatiTraporto;
-using KeyContab_V6.Model.Entities.FatturaDifferita;
-using KeyContab_V6.Model.Entities.FatturaElettronica;
 using KeyContab_V6.Model.Service;
 using System;
 using System.ComponentModel;

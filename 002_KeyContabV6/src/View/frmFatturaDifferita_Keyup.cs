@@ -1,11 +1,5 @@
-using KeyContab_V6.commonObject;
-using KeyContab_V6.ComponentFattura;
 using KeyContab_V6.Model.Service;
-using KeyContab_V6.Model.Service.Interface;
 
-using VelvaNor.BaseService.BaseService;
-using VelvaNor.Service.Service;
-using VelvaNor.Service.Service.Interface;
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;

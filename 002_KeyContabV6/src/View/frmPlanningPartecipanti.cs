@@ -4,7 +4,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using VelvaNor.Service;
-using KeyContab_V6.Delegates;
 using VelvaNor.Infrastracture;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;

@@ -1,7 +1,7 @@
 using System.Data;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using static KeyContab_V6.Model.Enumerazioni;
+using KeyContab_V6.Model.Enumerazioni;
 using CustomMessageBox;
 using KeyContab_V6.Model.Service;
 using VelvaNor.Service;

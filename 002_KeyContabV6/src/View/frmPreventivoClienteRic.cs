@@ -8,7 +8,6 @@ using VelvaNor.Exceptions;
 using VelvaNor.ExtensionClass;
 using VelvaNor.Service;
 using KeyComponent.Component;
-using KeyComponent.Extention;
 using KeyContab_V6.Model;
 using KeyContab_V6.Model.ExtensionClass;
 using KeyContab_V6.Model.Service;

@@ -1,5 +1,4 @@
 using KeyComponent;
-using VelvaNor.Interface;
 using KeyContab_V6.Model.Service;
 
 namespace KeyContab_V6.View;

@@ -1,10 +1,5 @@
-using VelvaNor.ExceptionExtension;
 using VelvaNor.ExtensionClass;
 using VelvaNor.Service;
-using VelvaNor.Service.Enti;
-using VelvaNor.Service.ORM;
-using VelvaNor.Service.Validation;
-using KeyContab_V6.Model.StoreProcedure;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -6,16 +6,10 @@ using System.Linq;
 using System.Windows.Forms;
 using CustomMessageBox;
 using VelvaNor;
-using VelvaNor.Domain;
 using VelvaNor.Service;
-using SelsaRel.DomainModel.AppEnum;
-using SelsaRel.Model.Domain;
-using SelsaRel.Model.Service;
-using SelsaRel.Properties;
-using SelsaRel.Report;
 using KeyComponent.Component;
 
-namespace SelsaRel.View
+namespace KeyContab_V6.View
 {
     public partial class frmFatturaDifferita : Form
     {
