@@ -9,7 +9,7 @@ cd "$(dirname "$0")/.."
 login=003_KeyContabV6Login/bin/Release/net48
 server=stubs/SqlServer/bin/Release/net10.0/SqlServer.dll
 
-if [ ! -f "$login/KeyContab_V6_Login.exe" ] || [ -n "$(find 001_KeyComponentComponent 003_KeyContabV6Login 005_VelvaNor \
+if [ ! -f "$login/KeyContab_V6_Login.exe" ] || [ -n "$(find 001_KeyComponentComponent 002_KeyContabV6 003_KeyContabV6Login 004_KeyContabV6Oblevel 005_VelvaNor stubs/FatturaElettronica stubs/FastReport \
      \( -name bin -o -name obj \) -prune -o -type f -newer "$login/KeyContab_V6_Login.exe" -print -quit)" ]; then
   dotnet build 003_KeyContabV6Login/KeyContab_V6_Login.csproj -c Release -nologo -v q
 fi
@@ -34,3 +34,5 @@ cp -n "$login/Risorse/Options.xml" run/Risorse/
 
 cd run
 MONO_IOMAP=all LANG=it_IT.UTF-8 mono KeyContab_V6_Login.exe
+# logout starts the login again: keep the stand-in until the last one exits
+while pgrep -f 'KeyContab_V6_Login\.exe$' >/dev/null; do sleep 1; done

@@ -69,7 +69,7 @@ public class CustomDataGridViewRicerca : DataGridView
     }
     protected override void Dispose(bool disposing)
     {
-        SaveColumnOrder();
+        if (disposing) SaveColumnOrder();
         base.Dispose(disposing);
     }
     private void SaveColumnOrder()
@@ -86,6 +86,7 @@ public class CustomDataGridViewRicerca : DataGridView
 
             columnInfos.Add(info);
         }
+        Directory.CreateDirectory(Directory.GetCurrentDirectory()+@"\Settings");
         using (var writer = new StreamWriter(Directory.GetCurrentDirectory()+@"\Settings\"+this.Name+".xml"))
         {
             var serializer = new XmlSerializer(typeof(List<ColumnInfo>));

@@ -84,7 +84,7 @@ public class DataGridViewCustom : DataGridView
         }
     protected override void Dispose(bool disposing)
     {
-        SaveColumnOrder();
+        if (disposing) SaveColumnOrder();
         base.Dispose(disposing);
     }
     private void SaveColumnOrder()
@@ -101,6 +101,7 @@ public class DataGridViewCustom : DataGridView
 
             columnInfos.Add(info);
         }
+        Directory.CreateDirectory(Directory.GetCurrentDirectory()+@"\Settings");
         using (var writer = new StreamWriter(Directory.GetCurrentDirectory()+@"\Settings\"+this.Name+".xml"))
         {
             var serializer = new XmlSerializer(typeof(List<ColumnInfo>));
