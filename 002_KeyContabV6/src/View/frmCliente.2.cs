@@ -3,7 +3,6 @@
 #pragma warning disable CS8604
 #pragma warning disable CS0067
 using KeyComponent.Component;
-using KeyContab_V6.Model.Model;
 using KeyContab_V6.Model.Service;
 using KeyContab_V6.Model.ViewModel;
 using System;

@@ -1,14 +1,8 @@
 using FatturaElettronica;
-using KeyComponent.MyClass;
-using KeyComponent.View;
 using KeyContab_V6.Model.ExtensionClass;
 using KeyContab_V6.Model.ViewModel;
-using KeyContab_V6.Service;
-using KeyContab_V6.Service.ServiceFatturazioneElettronica;
-using KeyContab_V6.Service.ServiceStampa;
 using VelvaNor.ExtensionClass;
 using VelvaNor.Service;
-using VelvaNor.View;
 using System;
 using System.Data;
 using System.Diagnostics;
