@@ -6,13 +6,6 @@ namespace KeyContab_V6.View
     // dalla compilazione finché la loro riga sta qui (KeyContab_V6.csproj).
 
     // passo 7: anagrafiche
-    public partial class frmClienteCategoriaRic : Form { public frmClienteCategoriaRic(Form frmChiamante, bool frmRichiamato) { } }
-    public partial class frmFornitoreRic : Form { public frmFornitoreRic(Form frmChiamante, bool frmRichiamato) { } }
-    public partial class frmAgenteRic : Form { public frmAgenteRic(Form frmChiamante, bool frmRichiamato) { } }
-    public partial class frmDipendenteRic : Form { public frmDipendenteRic(Form frmChiamante, bool frmRichiamato = false) { } }
-    public partial class frmVettoriRic : Form { public frmVettoriRic(Form frmChiamante, bool frmRichiamato) { } }
-    public partial class frmComune : Form { public frmComune(Form frmChiamante) { } }
-    public partial class frmNatura : Form { public frmNatura(Form frmChiamante) { } }
 
     // passo 8: archivio
     public partial class frmArticolo : Form { public frmArticolo(string codiceArticolo, bool newArt, bool idEsterno, bool daRicerca = false) { } }
