@@ -3,6 +3,7 @@
 # {"countryCode", "vatNumber", "isValid", "name", "address"}, taken from a data file of registered numbers
 # (JSON list of objects with countryCode, vatNumber, name, address). Numbers not in the file answer isValid false.
 #   /usr/bin/python3 stubs/vies/vies.py --port 8099 --data stubs/vies/registrati.json
+# (--port 0 takes a free port; the first line printed is "listening on 127.0.0.1:PORT")
 import argparse, json, re
 from http.server import BaseHTTPRequestHandler, HTTPServer
 
@@ -39,4 +40,6 @@ class Servizio(BaseHTTPRequestHandler):
         pass
 
 
-HTTPServer(("127.0.0.1", args.port), Servizio).serve_forever()
+server = HTTPServer(("127.0.0.1", args.port), Servizio)
+print("listening on 127.0.0.1:%d" % server.server_address[1], flush=True)
+server.serve_forever()

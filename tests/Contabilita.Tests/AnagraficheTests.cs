@@ -1,0 +1,281 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using KeyContab_V6.Model.Service;
+using KeyContab_V6.View;
+using VelvaNor;
+using VelvaNor.Infrastracture;
+using VelvaNor.Service;
+using Xunit;
+
+namespace KeyContab.Tests
+{
+    [Collection("Database")]
+    public class AnagraficheTests : IDisposable
+    {
+        private readonly IAccessoDB db;
+        private readonly CartellaDiProva cartella = new CartellaDiProva();
+        private readonly string cartellaCorrente = Environment.CurrentDirectory;
+
+        public AnagraficheTests(ServerSqlDiProva server)
+        {
+            // come gira il programma: dalla sua cartella (le griglie di ricerca salvano le colonne in Settings), permessi letti al login
+            Environment.CurrentDirectory = cartella.Percorso;
+            Directory.CreateDirectory(Path.Combine(cartella.Percorso, "Settings"));
+            GlobalObject.hsPermessi = new System.Collections.Hashtable();
+            server.ImpostaAzienda();
+            db = new AccessoDbSQL("");
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = cartellaCorrente;
+            cartella.Dispose();
+        }
+
+        private static T Campo<T>(object form, string nome)
+        {
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                var f = t.GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null) return (T)f.GetValue(form);
+            }
+            throw new MissingFieldException(nome);
+        }
+
+        private static object Chiama(object form, string nome, params object[] argomenti)
+        {
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                var m = t.GetMethod(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                if (m != null) return m.Invoke(form, argomenti);
+            }
+            throw new MissingMethodException(nome);
+        }
+
+        private static string Radice()
+        {
+            string radice = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(radice, "KeyContab.sln"))) radice = Path.GetDirectoryName(radice.TrimEnd(Path.DirectorySeparatorChar));
+            return radice;
+        }
+
+        // avvia uno stand-in in Python e restituisce la sua prima riga ("listening on ..." o simile)
+        private static Process AvviaStandIn(string argomenti, out string primaRiga)
+        {
+            var p = Process.Start(new ProcessStartInfo("/usr/bin/python3", argomenti) { UseShellExecute = false, RedirectStandardOutput = true });
+            primaRiga = p.StandardOutput.ReadLine();
+            return p;
+        }
+
+        private static int PortaLibera()
+        {
+            var libera = new TcpListener(IPAddress.Loopback, 0);
+            libera.Start();
+            int porta = ((IPEndPoint)libera.LocalEndpoint).Port;
+            libera.Stop();
+            return porta;
+        }
+
+        [Fact]
+        public void ClienteSalvatoDallaSchedaConLaSedeETrovatoPerCodice()
+        {
+            using (var form = new frmCliente("C901", true))
+            {
+                Campo<TextBox>(form, "txbNomeSocietà").Text = "Ferramenta Verdi";
+                Campo<TextBox>(form, "txbIndirizzoFatturazione").Text = "Via Po 3";
+                Campo<TextBox>(form, "txbCitta").Text = "Torino";
+                Campo<TextBox>(form, "txbEmail").Text = "info@verdi.it";
+                ServerSqlDiProva.ConMessaggi(() => Chiama(form, "Salva"));
+                Chiama(form, "btnCopiaDati_Click", null, EventArgs.Empty);
+            }
+            Assert.Equal("FERRAMENTA VERDI", db.recuperaCampo("Cliente", "NomeSocietà", "CodiceCliente = 'C901'"));
+            Assert.Equal("Via Po 3", db.recuperaCampo("ClienteSedi", "Indirizzo_Destinazione", "CodiceCliente = 'C901'"));
+        }
+
+        [Fact]
+        public void EmailNonValidaFermaIlSalvataggioDelCliente()
+        {
+            string[] messaggi;
+            using (var form = new frmCliente("C902", true))
+            {
+                Campo<TextBox>(form, "txbNomeSocietà").Text = "Cliente Errato";
+                Campo<TextBox>(form, "txbEmail").Text = "non-una-mail";
+                messaggi = ServerSqlDiProva.ConMessaggi(() => Chiama(form, "Salva"));
+            }
+            Assert.Contains(messaggi, m => m.Contains("Indirizzo Mail non Valido"));
+            Assert.Equal("", db.recuperaCampo("Cliente", "CodiceCliente", "CodiceCliente = 'C902'"));
+        }
+
+        [Fact]
+        public void ClienteEliminatoDallaRicercaConLeSueSedi()
+        {
+            db.sqlCommand("INSERT INTO Cliente (CodiceCliente, NomeSocietà) VALUES ('C903', 'DA ELIMINARE')");
+            db.sqlCommand("INSERT INTO ClienteSedi (CodiceCliente, Indirizzo_Destinazione) VALUES ('C903', 'VIA LONTANA 1')");
+            using (var form = new frmClienteRic(null, false))
+            {
+                form.Show();
+                var griglia = Campo<DataGridView>(form, "dtgvClienti");
+                var elenco = new DataTable();
+                elenco.Columns.Add("CodiceCliente");
+                elenco.Columns.Add("ClienteDisabilitato", typeof(bool));
+                elenco.Rows.Add("C903", false);
+                griglia.DataSource = elenco;
+                griglia.Rows[0].Selected = true;
+                ServerSqlDiProva.ConMessaggi(() => Chiama(form, "Elimina"), DialogResult.Yes);
+            }
+            Assert.Equal("", db.recuperaCampo("Cliente", "CodiceCliente", "CodiceCliente = 'C903'"));
+            Assert.Equal("", db.recuperaCampo("ClienteSedi", "CodiceCliente", "CodiceCliente = 'C903'"));
+        }
+
+        [Fact]
+        public void PartitaIvaRegistrataLettaDalServizioEuropeo()
+        {
+            string vies = Path.Combine(Radice(), "stubs", "vies");
+            using (var servizio = AvviaStandIn($"\"{Path.Combine(vies, "vies.py")}\" --port 0 --data \"{Path.Combine(vies, "registrati.json")}\"", out string riga))
+            {
+                string indirizzo = EuropeanVatInformation.IndirizzoServizio;
+                try
+                {
+                    EuropeanVatInformation.IndirizzoServizio = "http://" + riga.Substring(riga.LastIndexOf(' ') + 1);
+                    var info = EuropeanVatInformation.Get("IT01234567897");
+                    Assert.Equal("ROSSI FORNITURE SRL", info.Name);
+                    Assert.Equal("IT", info.CountryCode);
+                    Assert.Equal("VIA ROMA 10\n20121 MILANO MI", info.Address);
+                    Assert.Null(EuropeanVatInformation.Get("IT99999999999"));
+                }
+                finally
+                {
+                    EuropeanVatInformation.IndirizzoServizio = indirizzo;
+                    servizio.Kill();
+                }
+            }
+        }
+
+        [Fact]
+        public void MailAlClienteInviataAlServerDiPosta()
+        {
+            using (var cartella = new CartellaDiProva())
+            {
+                int porta = PortaLibera();
+                string posta = Path.Combine(cartella.Percorso, "posta");
+                using (var smtp = AvviaStandIn($"\"{Path.Combine(Radice(), "stubs", "smtp", "smtp.py")}\" --port {porta} --dir \"{posta}\" --user info@azienda.it --password segreta", out _))
+                {
+                    try
+                    {
+                        AccessoMailInvio.IndirizzoMail = "info@azienda.it";
+                        AccessoMailInvio.Password = "segreta";
+                        AccessoMailInvio.Smtp = "127.0.0.1";
+                        AccessoMailInvio.SmtpPort = porta;
+                        string[] messaggi;
+                        using (var form = new frmInvioMail("Comunicazione", "Buongiorno", "cliente@verdi.it", "", false))
+                        {
+                            form.Show();
+                            messaggi = ServerSqlDiProva.ConMessaggi(() =>
+                            {
+                                var invio = (Task)Chiama(form, "Invia");
+                                while (!invio.IsCompleted) Application.DoEvents();
+                            });
+                        }
+                        Assert.Contains("Mail Inviata Con Successo", messaggi);
+                        string mail = File.ReadAllText(Directory.GetFiles(posta)[0]);
+                        Assert.Contains("cliente@verdi.it", mail);
+                        Assert.Contains("Comunicazione", mail);
+                    }
+                    finally
+                    {
+                        smtp.Kill();
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void FornitoreSalvatoDallaSchedaETrovatoPerCodice()
+        {
+            using (var form = new frmFornitore("F901", true))
+            {
+                var caselle = Campo<Dictionary<string, Control>>(form, "caselle");
+                caselle["NomeSocietà"].Text = "Legnami Srl";
+                caselle["Città"].Text = "Udine";
+                ServerSqlDiProva.ConMessaggi(() => Chiama(form, "Salva"));
+            }
+            Assert.Equal("LEGNAMI SRL", db.recuperaCampo("Fornitore", "NomeSocietà", "CodiceFornitore = 'F901'"));
+            Assert.Equal("UDINE", db.recuperaCampo("Fornitore", "Città", "CodiceFornitore = 'F901'"));
+        }
+
+        [Fact]
+        public void VettoreEsistenteModificato()
+        {
+            db.sqlCommand("INSERT INTO Vettore (idVettore, DenominazioneVettore) VALUES ('V901', 'VECCHIO NOME')");
+            using (var form = (Form)Activator.CreateInstance(typeof(frmVettoriRic).Assembly.GetType("KeyContab_V6.View.frmVettore"), "V901", false))
+            {
+                var caselle = Campo<Dictionary<string, Control>>(form, "caselle");
+                Chiama(form, "Modifica");
+                caselle["DenominazioneVettore"].Text = "Trasporti Veloci";
+                ServerSqlDiProva.ConMessaggi(() => Chiama(form, "Salva"));
+            }
+            Assert.Equal("TRASPORTI VELOCI", db.recuperaCampo("Vettore", "DenominazioneVettore", "idVettore = 'V901'"));
+        }
+
+        [Fact]
+        public void CategoriaClienteSenzaDescrizioneNonSalvata()
+        {
+            string[] messaggi;
+            using (var form = new frmClienteCategoria("K901", true))
+                messaggi = ServerSqlDiProva.ConMessaggi(() => Chiama(form, "Salva"));
+            Assert.Contains(messaggi, m => m.Contains("Descrizione Obbligatoria"));
+            Assert.Equal("", db.recuperaCampo("ClienteCategoria", "CodiceClienteCategoria", "CodiceClienteCategoria = 'K901'"));
+        }
+
+        [Fact]
+        public void AgentiSelezionatiEliminatiDallaRicerca()
+        {
+            db.sqlCommand("INSERT INTO Agente (CodiceAgente, NomeSocietà) VALUES ('A901', 'PRIMO')");
+            db.sqlCommand("INSERT INTO Agente (CodiceAgente, NomeSocietà) VALUES ('A902', 'SECONDO')");
+            using (var form = new frmAgenteRic(null, false))
+            {
+                form.Show();
+                var griglia = Campo<DataGridView>(form, "dtgvRicerca");
+                var elenco = new DataTable();
+                elenco.Columns.Add("CodiceAgente");
+                elenco.Rows.Add("A901");
+                elenco.Rows.Add("A902");
+                griglia.DataSource = elenco;
+                griglia.SelectAll();
+                ServerSqlDiProva.ConMessaggi(() => Chiama(form, "Elimina"), DialogResult.Yes);
+            }
+            Assert.Equal(0, db.recordCount("Agente", "CodiceAgente IN ('A901', 'A902')"));
+        }
+
+        [Fact]
+        public void NaturaSceltaScrittaNellaFormChiamante()
+        {
+            using (var chiamante = new Form())
+            {
+                var natura = new TextBox();
+                chiamante.Controls.Add(natura);
+                chiamante.Show();
+                chiamante.ActiveControl = natura;
+                using (var form = new frmNatura(chiamante))
+                {
+                    form.Show();
+                    var griglia = Campo<DataGridView>(form, "dtgvRicerca");
+                    Campo<TextBox>(form, "txbFiltri").Text = "N2.2";
+                    griglia.CurrentCell = griglia.Rows[0].Cells[0];
+                    Chiama(form, "InvioDati");
+                }
+                Assert.Equal("N2.2", natura.Text);
+            }
+        }
+    }
+}
