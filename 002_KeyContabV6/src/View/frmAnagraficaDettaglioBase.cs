@@ -104,6 +104,7 @@ namespace KeyContab_V6.View
             Controls.Add(tabDettaglio);
             Controls.Add(tlsMenu);
             ClientSize = new Size(920, 520);
+            FormBorderStyle = FormBorderStyle.None;
             KeyPreview = true;
             KeyUp += frmAnagraficaDettaglioBase_KeyUp;
             Load += (s, e) =>
@@ -233,6 +234,7 @@ namespace KeyContab_V6.View
                 Modificato = false;
                 abilitaDisabilitaBottoni(true);
                 abilitaDisabilitaTesti(false);
+                tabDettaglio.Focus();
                 new Form_Alert().showAlert("Salvataggio Effettuato", Form_Alert.enmType.Success);
                 return true;
             }

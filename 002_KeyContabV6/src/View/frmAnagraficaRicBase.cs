@@ -97,6 +97,9 @@ namespace KeyContab_V6.View
             Controls.Add(pnlFiltri);
             Controls.Add(tlsMenu);
             ClientSize = new Size(900, 500);
+            //nel pannello della finestra principale senza bordo, come finestra di scelta al centro
+            FormBorderStyle = frmRichiamato ? FormBorderStyle.Sizable : FormBorderStyle.None;
+            StartPosition = FormStartPosition.CenterScreen;
             KeyPreview = true;
             KeyUp += frmAnagraficaRicBase_KeyUp;
             Load += frmAnagraficaRicBase_Load;
@@ -166,10 +169,22 @@ namespace KeyContab_V6.View
             if (codice == null)
                 return;
             if (frmRichiamato)
+            {
                 frmChiamante.ActiveControl.Text = codice;
-            else
-                utility.aperturaFormInPanel(ApriDettaglio(codice, false), GlobalObject.pnlContenitoreForm);
+                Chiudi();
+                return;
+            }
+            utility.aperturaFormInPanel(ApriDettaglio(codice, false), GlobalObject.pnlContenitoreForm);
             Dispose();
+        }
+
+        //finestra di scelta aperta con ShowDialog: Close termina il ciclo modale (Dispose lo lascia aperto sotto Mono)
+        protected void Chiudi()
+        {
+            if (Modal)
+                Close();
+            else
+                Dispose();
         }
 
         protected void Nuovo()
@@ -247,7 +262,7 @@ namespace KeyContab_V6.View
         {
             if (!frmRichiamato)
                 utility.aperturaFormInPanel(new frmPaginaPrincipale(), GlobalObject.pnlContenitoreForm);
-            Dispose();
+            Chiudi();
         }
     }
 }

@@ -126,7 +126,7 @@ namespace KeyContab_V6.View
             //
             // tabAnagrafica: campi anagrafici
             //
-            txbNomeSocietà = campo(tabAnagrafica, "Nome Società", 0, 0, 420);
+            txbNomeSocietà = campo(tabAnagrafica, "Nome Società", 0, 0, 300);
             txbNome = campo(tabAnagrafica, "Nome", 0, 1, 200);
             txbCognome = campo(tabAnagrafica, "Cognome", 0, 2, 200);
             txbIndirizzoFatturazione = campo(tabAnagrafica, "Indirizzo", 0, 3, 300);
@@ -238,6 +238,7 @@ namespace KeyContab_V6.View
             Controls.Add(tabCliente);
             Controls.Add(pnlTestata);
             Controls.Add(tlsMenu);
+            FormBorderStyle = FormBorderStyle.None;
             KeyPreview = true;
             Name = "frmCliente";
             Text = "Cliente";

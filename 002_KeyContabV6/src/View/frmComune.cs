@@ -25,7 +25,7 @@ namespace KeyContab_V6.View
                 riga.Row.Table.Columns.Contains(nome) ? riga[nome].ToString() : riga.Row.Table.Columns.Count > posizione ? riga[posizione].ToString() : "";
             string comune = riga.Row.Table.Columns.Contains("Comune") ? riga["Comune"].ToString() : campo("Città", 0);
             frmChiamante.ActiveControl.Text = comune + "." + campo("Provincia", 1) + "." + campo("CAP", 2);
-            Dispose();
+            Chiudi();
         }
     }
 }

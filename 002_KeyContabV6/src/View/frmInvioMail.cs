@@ -46,7 +46,7 @@ namespace KeyContab_V6.View
                 await new MailInvio().inviaMail(GlobalObject.NomeAzienda ?? "", mittente, txbDestinatario.Text.Trim(), txbDestinatario.Text.Trim(),
                     txbOggetto.Text, txbTesto.Text.Replace(Environment.NewLine, "<br>"), allegati, mailEccezione);
                 RJMessageBox.Show("Mail Inviata Con Successo", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                Dispose();
+                Close();
             }
             catch (Exception ex)
             {
@@ -65,7 +65,7 @@ namespace KeyContab_V6.View
 
         private void btnChiudi_Click(object sender, EventArgs e)
         {
-            Dispose();
+            Close();
         }
     }
 }
