@@ -64,5 +64,56 @@ namespace Contabilita.Tests
             Assert.Equal("ART1", db.recuperaCampo("DDTMovim", "CodiceArticolo", "NumeroDDT = '" + numeroDDT + "'"));
             Assert.Equal("1", db.recuperaCampo("OrdProdTesta", "FlagDDT", "NumeroOrdine = '" + numero + "'"));
         }
+        [Fact]
+        public void PreventivoConRigheScontateEsportatoInFattura()
+        {
+            string numero = "P1101";
+            db.sqlCommand("INSERT INTO PreTesta (NumeroPreventivo) VALUES ('P1101')");
+            db.sqlCommand("INSERT INTO Cliente (CodiceCliente, NomeSocietà) VALUES ('0P12', 'CLIENTE PREVENTIVO')");
+
+            frmPreventivoCliente form = null;
+            ServerSqlDiProva.ConMessaggi(() => form = new frmPreventivoCliente(numero, true));
+            form.Show();
+            Controllo<TextBox>(form, "txbCodiceCliente").Text = "0P12";
+            Controllo<ComboBox>(form, "cmbMagazzino").Text = "MAG1";
+
+            Controllo<ToolStripButton>(form, "btnNuovaRiga").PerformClick();
+            DataGridView griglia = Controllo<DataGridView>(form, "dtgvCorpoPreventivo");
+            Assert.Equal(1, griglia.Rows.Count);
+            griglia.Rows[0].Cells["Descrizione"].Value = "POSA";
+            griglia.Rows[0].Cells["QtArticolo"].Value = 2.0;
+            griglia.Rows[0].Cells["PrezzoArticolo"].Value = 50.0;
+            ServerSqlDiProva.ConMessaggi(() => griglia.Rows[0].Cells["SC1"].Value = 10.0);
+            ServerSqlDiProva.ConMessaggi(() => griglia.Rows[0].Cells["SC2"].Value = 50.0);
+            Assert.Equal("45", db.recuperaCampo("PreMovim", "TotaleArticolo", "NumeroPreventivo = '" + numero + "'"));
+
+            string[] messaggi = ServerSqlDiProva.ConMessaggi(() => Controllo<ToolStripMenuItem>(form, "btnFormatoFPR").PerformClick());
+            // la fattura aperta dopo (frmFatturaDifferita) legge la query salvata delle causali
+            Assert.Equal(new[] { "Preventivo Esportato Con Successo" }, messaggi);
+            Assert.Equal("0P12", db.recuperaCampo("PreTesta", "CodiceCliente", "NumeroPreventivo = '" + numero + "'"));
+            Assert.Equal("1", db.recuperaCampo("PreTesta", "FlagFatturato", "NumeroPreventivo = '" + numero + "'"));
+            DataTable fattura = db.queryToDT("SELECT t.NumeroFattura, t.TipoDocumento, m.Descrizione, m.TotaleArticolo FROM CliFatTesta t JOIN CliFatMovim m ON m.NumeroFattura = t.NumeroFattura WHERE t.CodiceCliente = '0P12'");
+            Assert.Equal(1, fattura.Rows.Count);
+            Assert.StartsWith("FPR-", fattura.Rows[0]["NumeroFattura"].ToString());
+            Assert.Equal("TD01", fattura.Rows[0]["TipoDocumento"].ToString());
+            Assert.Equal("POSA", fattura.Rows[0]["Descrizione"].ToString());
+            Assert.Equal(45.0, Convert.ToDouble(fattura.Rows[0]["TotaleArticolo"]));
+        }
+
+        [Fact]
+        public void PreventivoSenzaClienteNonSiSalva()
+        {
+            string numero = "P1102";
+            db.sqlCommand("INSERT INTO PreTesta (NumeroPreventivo) VALUES ('P1102')");
+            frmPreventivoCliente form = null;
+            ServerSqlDiProva.ConMessaggi(() => form = new frmPreventivoCliente(numero, true));
+            Controllo<ComboBox>(form, "cmbMagazzino").Text = "MAG1";
+
+            string[] messaggi = ServerSqlDiProva.ConMessaggi(() => Controllo<ToolStripButton>(form, "btnSave").PerformClick());
+            Assert.Contains(messaggi, m => m.Contains("Codice Cliente Non Valido"));
+            Assert.True(Controllo<ToolStripButton>(form, "btnSave").Enabled);
+            Assert.Equal("", db.recuperaCampo("PreTesta", "CodiceMagazzino", "NumeroPreventivo = '" + numero + "'"));
+            form.Dispose();
+        }
     }
 }

@@ -51,8 +51,6 @@ namespace KeyContab_V6.View
     public partial class frmDocumentoDiTrasportoRic : Form { public frmDocumentoDiTrasportoRic() { } }
 
     // passo 11: preventivi, ordini, vendite al banco, trasferimenti
-    public partial class frmPreventivoCliente : Form { public frmPreventivoCliente(string codice, bool nuovo) { } }
-    public partial class frmPreventivoClienteNew : Form { public frmPreventivoClienteNew(string codice, bool nuovo) { } }
     public partial class frmProduzioneGiornaliera : Form { public frmProduzioneGiornaliera() { } }
     public partial class frmOrdineFornitoreRic : Form { public frmOrdineFornitoreRic() { } }
     public partial class frmOrdineWeb : Form { public frmOrdineWeb() { } }
