@@ -115,5 +115,30 @@ namespace Contabilita.Tests
             Assert.Equal("", db.recuperaCampo("PreTesta", "CodiceMagazzino", "NumeroPreventivo = '" + numero + "'"));
             form.Dispose();
         }
+        [Fact]
+        public void OrdineFornitoreConRigaSalvatoEConfermato()
+        {
+            string numero = new ServiceOrdineFornitore().InserisciNuovoOrdine();
+            db.sqlCommand("INSERT INTO Fornitore (CodiceFornitore, NomeSocietà, IDPagamento) VALUES ('F011', 'FORNITORE ORDINE', 'RB30')");
+
+            var form = new frmOrdineFornitore(numero, true);
+            form.Show();
+            Controllo<TextBox>(form, "txbCodiceFornitore").Text = "F011";
+            Assert.Equal("FORNITORE ORDINE", Controllo<Label>(form, "lblNomeFornitore").Text);
+            Assert.Equal("RB30", Controllo<TextBox>(form, "txbIDPagamento").Text);
+
+            Controllo<ToolStripButton>(form, "btnNuovaRiga").PerformClick();
+            DataGridView griglia = Controllo<DataGridView>(form, "dtgvCorpoOrdine");
+            griglia.Rows[0].Cells["QtArticolo"].Value = 3.0;
+            ServerSqlDiProva.ConMessaggi(() => griglia.Rows[0].Cells["PrezzoArticolo"].Value = 4.0);
+            Assert.Equal("12", db.recuperaCampo("OrdForMovim", "TotaleArticolo", "NumeroOrdine = '" + numero + "'"));
+
+            string[] messaggi = ServerSqlDiProva.ConMessaggi(() => Controllo<ToolStripButton>(form, "btnConferma").PerformClick(), DialogResult.Yes);
+            Assert.Equal(new[] { "Confermare l'ordine al fornitore?", "Ordine Confermato Con Successo" }, messaggi);
+            Assert.Equal("F011", db.recuperaCampo("OrdForTesta", "CodiceFornitore", "NumeroOrdine = '" + numero + "'"));
+            Assert.True(Convert.ToBoolean(db.recuperaCampo("OrdForTesta", "Ordinato", "NumeroOrdine = '" + numero + "'")));
+            Assert.Equal("Ordinato", Controllo<Label>(form, "lblStato").Text);
+            form.Dispose();
+        }
     }
 }

@@ -52,7 +52,6 @@ namespace KeyContab_V6.View
 
     // passo 11: preventivi, ordini, vendite al banco, trasferimenti
     public partial class frmProduzioneGiornaliera : Form { public frmProduzioneGiornaliera() { } }
-    public partial class frmOrdineFornitoreRic : Form { public frmOrdineFornitoreRic() { } }
     public partial class frmOrdineWeb : Form { public frmOrdineWeb() { } }
     public partial class frmVenditeAlBanco : Form { public frmVenditeAlBanco(string numeroVendita, bool nuovo) { } }
     public partial class frmVenditeAlBancoRic : Form { public frmVenditeAlBancoRic() { } }
