@@ -140,5 +140,24 @@ namespace Contabilita.Tests
             Assert.Equal("Ordinato", Controllo<Label>(form, "lblStato").Text);
             form.Dispose();
         }
+        [Fact]
+        public void VenditaAlBancoRegistrataELaSuccessivaConNumeroNuovo()
+        {
+            // dal menu senza vendite in archivio (massimo vuoto): la form apre una vendita nuova
+            var form = new frmVenditeAlBanco(db.recuperaCampo("VenTesta", "MAX(NumeroVendita) AS Massimo", "NumeroVendita IS NOT NULL"), false);
+            string numero = Controllo<TextBox>(form, "txbNumeroVendita").Text;
+            Assert.True(Controllo<ToolStripButton>(form, "btnSave").Enabled);
+            Controllo<TextBox>(form, "txbCodiceCliente").Text = "0v11";
+            Controllo<TextBox>(form, "txbTotaleVendita").Text = "12,50";
+
+            ServerSqlDiProva.ConMessaggi(() => Controllo<ToolStripButton>(form, "btnSave").PerformClick());
+            Assert.Equal("0V11", db.recuperaCampo("VenTesta", "CodiceCliente", "NumeroVendita = '" + numero + "'"));
+            Assert.Equal(12.5, Convert.ToDouble(db.recuperaCampo("VenTesta", "TotaleVendita", "NumeroVendita = '" + numero + "'")));
+
+            Controllo<ToolStripButton>(form, "btnNuovo").PerformClick();
+            Assert.Equal((int.Parse(numero) + 1).ToString("0000"), Controllo<TextBox>(form, "txbNumeroVendita").Text);
+            Assert.Equal("", Controllo<TextBox>(form, "txbCodiceCliente").Text);
+            form.Dispose();
+        }
     }
 }

@@ -53,8 +53,6 @@ namespace KeyContab_V6.View
     // passo 11: preventivi, ordini, vendite al banco, trasferimenti
     public partial class frmProduzioneGiornaliera : Form { public frmProduzioneGiornaliera() { } }
     public partial class frmOrdineWeb : Form { public frmOrdineWeb() { } }
-    public partial class frmVenditeAlBanco : Form { public frmVenditeAlBanco(string numeroVendita, bool nuovo) { } }
-    public partial class frmVenditeAlBancoRic : Form { public frmVenditeAlBancoRic() { } }
     public partial class frmTrasferimentoMagazzinoRic : Form { public frmTrasferimentoMagazzinoRic() { } }
 
     // passo 12: acquisti

@@ -1,0 +1,197 @@
+namespace KeyContab_V6.View
+{
+    partial class frmVenditeAlBanco
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            tlsMenu = new ToolStrip();
+            btnNuovo = new ToolStripButton();
+            btnEdit = new ToolStripButton();
+            btnSave = new ToolStripButton();
+            toolStripSeparator1 = new ToolStripSeparator();
+            btnExportCSV = new ToolStripButton();
+            toolStripSeparator2 = new ToolStripSeparator();
+            btnClosing = new ToolStripButton();
+            pnlTestata = new Panel();
+            lblNumeroVendita = new Label();
+            txbNumeroVendita = new TextBox();
+            lblDataVendita = new Label();
+            dtpDataVendita = new DateTimePicker();
+            lblCodiceCliente = new Label();
+            txbCodiceCliente = new TextBox();
+            lblModPagamento = new Label();
+            txbModPagamento = new TextBox();
+            lblCodiceMagazzino = new Label();
+            txbCodiceMagazzino = new TextBox();
+            lblTotaleVendita = new Label();
+            txbTotaleVendita = new TextBox();
+            dtgvDettaglio = new DataGridView();
+            tlsMenu.SuspendLayout();
+            pnlTestata.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)dtgvDettaglio).BeginInit();
+            SuspendLayout();
+            tlsMenu.Items.AddRange(new ToolStripItem[] { btnNuovo, btnEdit, btnSave, toolStripSeparator1, btnExportCSV, toolStripSeparator2, btnClosing });
+            tlsMenu.Name = "tlsMenu";
+            tlsMenu.TabIndex = 0;
+            btnNuovo.Name = "btnNuovo";
+            btnNuovo.Text = "Nuova Vendita (F2)";
+            btnNuovo.Click += btnNuovo_Click;
+            btnEdit.Name = "btnEdit";
+            btnEdit.Text = "Modifica (F7)";
+            btnEdit.Click += btnEdit_Click;
+            btnSave.Name = "btnSave";
+            btnSave.Text = "Salva (F5)";
+            btnSave.Click += btnSave_Click;
+            toolStripSeparator1.Name = "toolStripSeparator1";
+            btnExportCSV.Name = "btnExportCSV";
+            btnExportCSV.Text = "Esporta CSV";
+            btnExportCSV.Click += btnExportCSV_Click;
+            toolStripSeparator2.Name = "toolStripSeparator2";
+            btnClosing.Name = "btnClosing";
+            btnClosing.Text = "Chiudi (Esc)";
+            btnClosing.Click += btnClosing_Click;
+            btnClosing.Alignment = ToolStripItemAlignment.Right;
+            pnlTestata.Controls.Add(lblNumeroVendita);
+            lblNumeroVendita.Name = "lblNumeroVendita";
+            lblNumeroVendita.Location = new Point(10, 12);
+            lblNumeroVendita.AutoSize = true;
+            lblNumeroVendita.Text = "Numero Vendita";
+            pnlTestata.Controls.Add(txbNumeroVendita);
+            txbNumeroVendita.Name = "txbNumeroVendita";
+            txbNumeroVendita.Location = new Point(110, 9);
+            txbNumeroVendita.Size = new Size(80, 23);
+            txbNumeroVendita.TabIndex = 1;
+            pnlTestata.Controls.Add(lblDataVendita);
+            lblDataVendita.Name = "lblDataVendita";
+            lblDataVendita.Location = new Point(210, 12);
+            lblDataVendita.AutoSize = true;
+            lblDataVendita.Text = "Data";
+            pnlTestata.Controls.Add(dtpDataVendita);
+            dtpDataVendita.Name = "dtpDataVendita";
+            dtpDataVendita.Location = new Point(250, 9);
+            dtpDataVendita.Size = new Size(110, 23);
+            dtpDataVendita.TabIndex = 3;
+            dtpDataVendita.ValueChanged += Testata_TextChanged;
+            pnlTestata.Controls.Add(lblCodiceCliente);
+            lblCodiceCliente.Name = "lblCodiceCliente";
+            lblCodiceCliente.Location = new Point(10, 44);
+            lblCodiceCliente.AutoSize = true;
+            lblCodiceCliente.Text = "Cliente (F1)";
+            pnlTestata.Controls.Add(txbCodiceCliente);
+            txbCodiceCliente.Name = "txbCodiceCliente";
+            txbCodiceCliente.Location = new Point(110, 41);
+            txbCodiceCliente.Size = new Size(80, 23);
+            txbCodiceCliente.TabIndex = 5;
+            txbCodiceCliente.TextChanged += Testata_TextChanged;
+            txbCodiceCliente.KeyUp += txbCodiceCliente_KeyUp;
+            txbCodiceCliente.Enter += Textbox_Enter;
+            txbCodiceCliente.Leave += Textbox_Leave;
+            pnlTestata.Controls.Add(lblModPagamento);
+            lblModPagamento.Name = "lblModPagamento";
+            lblModPagamento.Location = new Point(210, 44);
+            lblModPagamento.AutoSize = true;
+            lblModPagamento.Text = "Pagamento";
+            pnlTestata.Controls.Add(txbModPagamento);
+            txbModPagamento.Name = "txbModPagamento";
+            txbModPagamento.Location = new Point(285, 41);
+            txbModPagamento.Size = new Size(80, 23);
+            txbModPagamento.TabIndex = 7;
+            txbModPagamento.TextChanged += Testata_TextChanged;
+            txbModPagamento.Enter += Textbox_Enter;
+            txbModPagamento.Leave += Textbox_Leave;
+            pnlTestata.Controls.Add(lblCodiceMagazzino);
+            lblCodiceMagazzino.Name = "lblCodiceMagazzino";
+            lblCodiceMagazzino.Location = new Point(380, 44);
+            lblCodiceMagazzino.AutoSize = true;
+            lblCodiceMagazzino.Text = "Magazzino";
+            pnlTestata.Controls.Add(txbCodiceMagazzino);
+            txbCodiceMagazzino.Name = "txbCodiceMagazzino";
+            txbCodiceMagazzino.Location = new Point(455, 41);
+            txbCodiceMagazzino.Size = new Size(80, 23);
+            txbCodiceMagazzino.TabIndex = 9;
+            txbCodiceMagazzino.TextChanged += Testata_TextChanged;
+            txbCodiceMagazzino.Enter += Textbox_Enter;
+            txbCodiceMagazzino.Leave += Textbox_Leave;
+            pnlTestata.Controls.Add(lblTotaleVendita);
+            lblTotaleVendita.Name = "lblTotaleVendita";
+            lblTotaleVendita.Location = new Point(560, 44);
+            lblTotaleVendita.AutoSize = true;
+            lblTotaleVendita.Text = "Totale";
+            pnlTestata.Controls.Add(txbTotaleVendita);
+            txbTotaleVendita.Name = "txbTotaleVendita";
+            txbTotaleVendita.Location = new Point(610, 41);
+            txbTotaleVendita.Size = new Size(100, 23);
+            txbTotaleVendita.TabIndex = 11;
+            txbTotaleVendita.TextChanged += Testata_TextChanged;
+            txbTotaleVendita.Enter += Textbox_Enter;
+            txbTotaleVendita.Leave += Textbox_Leave;
+            txbNumeroVendita.ReadOnly = true;
+            dtpDataVendita.Format = DateTimePickerFormat.Short;
+            txbTotaleVendita.TextAlign = HorizontalAlignment.Right;
+            pnlTestata.Dock = DockStyle.Top;
+            pnlTestata.Name = "pnlTestata";
+            pnlTestata.Size = new Size(1000, 81);
+            pnlTestata.TabIndex = 1;
+            dtgvDettaglio.AllowUserToAddRows = false;
+            dtgvDettaglio.AllowUserToDeleteRows = false;
+            dtgvDettaglio.BackgroundColor = SystemColors.Control;
+            dtgvDettaglio.Dock = DockStyle.Fill;
+            dtgvDettaglio.Name = "dtgvDettaglio";
+            dtgvDettaglio.TabIndex = 2;
+            dtgvDettaglio.ReadOnly = true;
+            AutoScaleDimensions = new SizeF(7F, 15F);
+            AutoScaleMode = AutoScaleMode.Font;
+            ClientSize = new Size(1000, 560);
+            Controls.Add(dtgvDettaglio);
+            Controls.Add(pnlTestata);
+            Controls.Add(tlsMenu);
+            FormBorderStyle = FormBorderStyle.None;
+            KeyPreview = true;
+            Name = "frmVenditeAlBanco";
+            Text = "Vendita al Banco";
+            Load += frmVenditeAlBanco_Load;
+            KeyUp += frmVenditeAlBanco_KeyUp;
+            tlsMenu.ResumeLayout(false);
+            tlsMenu.PerformLayout();
+            pnlTestata.ResumeLayout(false);
+            pnlTestata.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)dtgvDettaglio).EndInit();
+            ResumeLayout(false);
+            PerformLayout();
+        }
+
+        private ToolStrip tlsMenu;
+        private ToolStripButton btnNuovo;
+        private ToolStripButton btnEdit;
+        private ToolStripButton btnSave;
+        private ToolStripSeparator toolStripSeparator1;
+        private ToolStripButton btnExportCSV;
+        private ToolStripSeparator toolStripSeparator2;
+        private ToolStripButton btnClosing;
+        private Panel pnlTestata;
+        private Label lblNumeroVendita;
+        private TextBox txbNumeroVendita;
+        private Label lblDataVendita;
+        private DateTimePicker dtpDataVendita;
+        private Label lblCodiceCliente;
+        private TextBox txbCodiceCliente;
+        private Label lblModPagamento;
+        private TextBox txbModPagamento;
+        private Label lblCodiceMagazzino;
+        private TextBox txbCodiceMagazzino;
+        private Label lblTotaleVendita;
+        private TextBox txbTotaleVendita;
+        private DataGridView dtgvDettaglio;
+    }
+}
