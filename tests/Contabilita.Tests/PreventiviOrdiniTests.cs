@@ -159,5 +159,22 @@ namespace Contabilita.Tests
             Assert.Equal("", Controllo<TextBox>(form, "txbCodiceCliente").Text);
             form.Dispose();
         }
+        [Fact]
+        public void TrasferimentoMagazzinoChiedeLaDestinazionePoiSiRegistra()
+        {
+            frmTrasferimentoMagazzino form = null;
+            ServerSqlDiProva.ConMessaggi(() => form = new frmTrasferimentoMagazzino(null));
+            Controllo<ComboBox>(form, "cmbCodiceMagazzino").Text = "mag1";
+
+            string[] messaggi = ServerSqlDiProva.ConMessaggi(() => Controllo<ToolStripButton>(form, "btnSave").PerformClick());
+            Assert.Contains(messaggi, m => m.Contains("Il Codice Magazzino di Destinazione è obbligatorio"));
+            Assert.Equal("0", db.recuperaCampo("SELECT COUNT(*) FROM TrasferimentoMagazzino WHERE CodiceMagazzino = 'MAG1'"));
+
+            Controllo<ComboBox>(form, "cmbCodiceMagazzinoDestinazione").Text = "mag2";
+            ServerSqlDiProva.ConMessaggi(() => Controllo<ToolStripButton>(form, "btnSave").PerformClick());
+            Assert.Equal("MAG2", db.recuperaCampo("TrasferimentoMagazzino", "CodiceMagazzinoDestinazione", "CodiceMagazzino = 'MAG1'"));
+            Assert.False(Controllo<ToolStripButton>(form, "btnSave").Enabled);
+            form.Dispose();
+        }
     }
 }

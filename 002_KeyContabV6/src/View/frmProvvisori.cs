@@ -53,7 +53,6 @@ namespace KeyContab_V6.View
     // passo 11: preventivi, ordini, vendite al banco, trasferimenti
     public partial class frmProduzioneGiornaliera : Form { public frmProduzioneGiornaliera() { } }
     public partial class frmOrdineWeb : Form { public frmOrdineWeb() { } }
-    public partial class frmTrasferimentoMagazzinoRic : Form { public frmTrasferimentoMagazzinoRic() { } }
 
     // passo 12: acquisti
     public partial class frmCaricoFattura : Form { public frmCaricoFattura(string numFattura, bool aperturaDaEstrattoConto, bool NuovoCaricoFattura = false, bool caricoKit = false) { } }
