@@ -51,7 +51,6 @@ namespace KeyContab_V6.View
     public partial class frmDocumentoDiTrasportoRic : Form { public frmDocumentoDiTrasportoRic() { } }
 
     // passo 11: preventivi, ordini, vendite al banco, trasferimenti
-    public partial class frmProduzioneGiornaliera : Form { public frmProduzioneGiornaliera() { } }
     public partial class frmOrdineWeb : Form { public frmOrdineWeb() { } }
 
     // passo 12: acquisti
