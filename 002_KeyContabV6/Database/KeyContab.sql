@@ -674,6 +674,18 @@ CREATE TABLE dbo.Marca (
 )
 GO
 
+-- OrdCliTesta: customer order heads taken from the web catalogue (frmOrdineWeb; OrdineClienteViewModel)
+CREATE TABLE dbo.OrdCliTesta (
+    NumeroOrdine nvarchar(20) NOT NULL PRIMARY KEY,
+    Data datetime NULL,
+    CodiceCliente nvarchar(20) NULL,
+    IDPagamento nvarchar(20) NULL,
+    Imponibile float NULL,
+    Iva float NULL,
+    Totale float NULL
+)
+GO
+
 -- OrdForMovim: supplier order lines (ServiceOrdineFornitore; ArticoloRichiamatoViewModel)
 CREATE TABLE dbo.OrdForMovim (
     Contatore int IDENTITY(1,1) NOT NULL PRIMARY KEY,

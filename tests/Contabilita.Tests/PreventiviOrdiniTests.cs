@@ -176,5 +176,33 @@ namespace Contabilita.Tests
             Assert.False(Controllo<ToolStripButton>(form, "btnSave").Enabled);
             form.Dispose();
         }
+        [Fact]
+        public void OrdineWebSugliArticoliDelCatalogo()
+        {
+            db.sqlCommand("INSERT INTO ArticoloWeb (CodiceArticolo, Descrizione, Prezzo) VALUES ('W11A', 'MAGLIA', 12.50)");
+            db.sqlCommand("INSERT INTO ArticoloWeb (CodiceArticolo, Descrizione, Prezzo) VALUES ('W11B', 'CAPPELLO', 4)");
+
+            var form = new frmOrdineWeb();
+            form.Show();
+            string numero = Controllo<TextBox>(form, "txbNumeroOrdine").Text;
+            string[] messaggi = ServerSqlDiProva.ConMessaggi(() => Controllo<ToolStripButton>(form, "btnSave").PerformClick());
+            Assert.Equal(new[] { "Indicare la quantità di almeno un articolo" }, messaggi);
+
+            DataGridView griglia = Controllo<DataGridView>(form, "dtgvArticoliWeb");
+            foreach (DataGridViewRow riga in griglia.Rows)
+            {
+                if (riga.Cells["CodiceArticolo"].Value.ToString() == "W11A") riga.Cells["Quantita"].Value = 2m;
+                if (riga.Cells["CodiceArticolo"].Value.ToString() == "W11B") riga.Cells["Quantita"].Value = 1m;
+            }
+            Controllo<TextBox>(form, "txbCodiceCliente").Text = "0w11";
+            Controllo<TextBox>(form, "txbIva").Text = "6,38";
+            Assert.Equal("35,38", Controllo<TextBox>(form, "txbTotale").Text);
+
+            ServerSqlDiProva.ConMessaggi(() => Controllo<ToolStripButton>(form, "btnSave").PerformClick());
+            Assert.Equal("0W11", db.recuperaCampo("OrdCliTesta", "CodiceCliente", "NumeroOrdine = '" + numero + "'"));
+            Assert.Equal(29.0, Convert.ToDouble(db.recuperaCampo("OrdCliTesta", "Imponibile", "NumeroOrdine = '" + numero + "'")));
+            Assert.Equal(35.38, Convert.ToDouble(db.recuperaCampo("OrdCliTesta", "Totale", "NumeroOrdine = '" + numero + "'")));
+            form.Dispose();
+        }
     }
 }

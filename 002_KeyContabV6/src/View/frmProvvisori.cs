@@ -51,7 +51,6 @@ namespace KeyContab_V6.View
     public partial class frmDocumentoDiTrasportoRic : Form { public frmDocumentoDiTrasportoRic() { } }
 
     // passo 11: preventivi, ordini, vendite al banco, trasferimenti
-    public partial class frmOrdineWeb : Form { public frmOrdineWeb() { } }
 
     // passo 12: acquisti
     public partial class frmCaricoFattura : Form { public frmCaricoFattura(string numFattura, bool aperturaDaEstrattoConto, bool NuovoCaricoFattura = false, bool caricoKit = false) { } }
