@@ -38,15 +38,6 @@ namespace KeyContab_V6.View
     public partial class frmDocumentoDiTrasportoRic : Form { public frmDocumentoDiTrasportoRic() { } }
 
     // passo 11: preventivi, ordini, vendite al banco, trasferimenti
-    public partial class frmPreventivoCliente : Form { public frmPreventivoCliente(string codice, bool nuovo) { } }
-    public partial class frmPreventivoClienteNew : Form { public frmPreventivoClienteNew(string codice, bool nuovo) { } }
-    public partial class frmOrdineProduzione : Form { public frmOrdineProduzione(string numeroOrdine, bool nuovo) { } }
-    public partial class frmProduzioneGiornaliera : Form { public frmProduzioneGiornaliera() { } }
-    public partial class frmOrdineFornitoreRic : Form { public frmOrdineFornitoreRic() { } }
-    public partial class frmOrdineWeb : Form { public frmOrdineWeb() { } }
-    public partial class frmVenditeAlBanco : Form { public frmVenditeAlBanco(string numeroVendita, bool nuovo) { } }
-    public partial class frmVenditeAlBancoRic : Form { public frmVenditeAlBancoRic() { } }
-    public partial class frmTrasferimentoMagazzinoRic : Form { public frmTrasferimentoMagazzinoRic() { } }
 
     // passo 12: acquisti
     public partial class frmCaricoFattura : Form { public frmCaricoFattura(string numFattura, bool aperturaDaEstrattoConto, bool NuovoCaricoFattura = false, bool caricoKit = false) { } }
