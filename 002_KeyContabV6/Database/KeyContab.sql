@@ -363,8 +363,8 @@ CREATE TABLE dbo.Contab_Ban (
     DataValuta datetime NULL,
     DataScadenza datetime NULL,
     Descrizione nvarchar(255) NULL,
-    Entrate float NULL,
-    Uscite float NULL,
+    Entrate float NULL DEFAULT 0,
+    Uscite float NULL DEFAULT 0,
     Flag nvarchar(10) NULL,
     CodiceGiroConto nvarchar(20) NULL
 )
@@ -378,8 +378,8 @@ CREATE TABLE dbo.Contab_Cli (
     NumeroFattura nvarchar(30) NULL,
     Data datetime NULL,
     Descrizione nvarchar(255) NULL,
-    Dare float NULL,
-    Avere float NULL,
+    Dare float NULL DEFAULT 0,
+    Avere float NULL DEFAULT 0,
     Scadenza datetime NULL,
     Flag nvarchar(10) NULL
 )
@@ -410,8 +410,8 @@ CREATE TABLE dbo.Contab_For (
     NumeroDocumento nvarchar(50) NULL,
     Data datetime NULL,
     Descrizione nvarchar(255) NULL,
-    Dare float NULL,
-    Avere float NULL,
+    Dare float NULL DEFAULT 0,
+    Avere float NULL DEFAULT 0,
     Scadenza datetime NULL,
     Flag nvarchar(10) NULL,
     PathFile nvarchar(500) NULL

@@ -67,9 +67,6 @@ namespace KeyContab_V6.View
     public partial class frmContabilizzaCaricoFattura : Form { public frmContabilizzaCaricoFattura() { } }
 
     // passo 13: contabilità e statistiche
-    public partial class frmEstrattoContoCliente : Form { public frmEstrattoContoCliente() { } }
-    public partial class frmEstrattoContoFornitore : Form { public frmEstrattoContoFornitore() { } }
-    public partial class frmEstrattoContoBanca : Form { public frmEstrattoContoBanca() { } }
     public partial class frmGiroConto : Form { public frmGiroConto(string codice, bool nuovo) { } }
     public partial class frmOpzioniStampaContabilita : Form { public frmOpzioniStampaContabilita(bool fornitore) { } }
     public partial class frmGraphFatturato : Form { public frmGraphFatturato() { } }

@@ -1,0 +1,174 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using KeyContab_V6.Model.Service;
+using KeyContab_V6.Model.Service.ViewModel;
+using KeyContab_V6.Model.ViewModel;
+using KeyContab_V6.View;
+using KeyContab.Tests;
+using VelvaNor;
+using VelvaNor.Infrastracture;
+using Xunit;
+
+namespace Contabilita.Tests
+{
+    // Passo 13: estratti conto, giroconti, stampe contabili e grafici, azionati dalle loro form
+    [Collection("Database")]
+    public class ContabilitaStatisticheTests
+    {
+        private readonly IAccessoDB db;
+
+        public ContabilitaStatisticheTests(ServerSqlDiProva server)
+        {
+            server.ImpostaAzienda();
+            GlobalObject.nomeUtente = "operatore13";
+            GlobalObject.livelloUtente = 10;
+            GlobalObject.hsPermessi = new System.Collections.Hashtable
+            {
+                { "frmEstrattoContoCliente", "1-1-1-1" }, { "frmEstrattoContoFornitore", "1-1-1-1" }, { "frmEstrattoContoBanca", "1-1-1-1" },
+                { "frmGiroContoRic", "1-1-1-1" }, { "frmGiroConto", "1-1-1-1" }
+            };
+            db = new AccessoDbSQL("");
+        }
+
+        private static T Campo<T>(object form, string nome)
+        {
+            for (Type t = form.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo f = t.GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (f != null)
+                    return (T)f.GetValue(form);
+            }
+            throw new ArgumentException(nome);
+        }
+
+        private static string[] Clic(object form, string pulsante, DialogResult risposta = DialogResult.OK) =>
+            ServerSqlDiProva.ConMessaggi(() => Campo<ToolStripButton>(form, pulsante).PerformClick(), risposta);
+
+        // Scrive nella cella come farebbe l'utente: entra in modifica, cambia il testo, conferma
+        private static void ScriviCella(DataGridView griglia, int riga, string colonna, string testo)
+        {
+            griglia.CurrentCell = griglia.Rows[riga].Cells[colonna];
+            Assert.True(griglia.BeginEdit(false));
+            griglia.EditingControl.Text = testo;
+            Assert.True(griglia.EndEdit());
+        }
+
+        private static T Apri<T>(T form, string codice) where T : frmEstrattoContoBase
+        {
+            form.Show();
+            Campo<TextBox>(form, "txbCodice").Text = codice;
+            form.CaricaEstrattoConto();
+            return form;
+        }
+
+        [Fact]
+        public void EstrattoContoClienteSaldoDopoLaRegistrazioneDellaFatturaEMovimentoEliminatoInCanc()
+        {
+            db.sqlCommand("INSERT INTO Cliente (CodiceCliente, Nomesocietà) VALUES ('C130', 'Rossi Srl')");
+            db.sqlCommand("INSERT INTO Pagamento (IDPagamento, Descrizione) VALUES ('P130', 'Rimessa diretta')");
+            db.sqlCommand("INSERT INTO PagamentoDettaglio (IDPagamento, Giorni, FineMese, PiuGiorni) VALUES ('P130', 0, 0, 0)");
+            var fatture = new ServiceFatturaDifferita();
+            string numero = fatture.InserisciNuovaFattura("F13");
+            fatture.ModificaClienteFatturaTesta(new CliFatTestaViewModel
+            {
+                NumeroFattura = numero, Data = new DateTime(2026, 3, 10), CodiceCliente = "C130", CodiceMagazzino = "01", IDPagamento = "P130",
+                TipoDocumento = "TD01", Totale = 122, Iva = 22, RitenutaImponibile = 0, RitenutaPerc = 0
+            });
+            Assert.True(new ServiceFatturaElettronica().RegistraFattura(numero));
+
+            using (var form = Apri(new frmEstrattoContoCliente(), "C130"))
+            {
+                var griglia = Campo<DataGridView>(form, "dtgvEstrattoConto");
+                Assert.Equal("Rossi Srl", Campo<Label>(form, "lblDescrizioneIntestatario").Text);
+                Assert.Equal(1, griglia.Rows.Count);
+                Assert.Equal(122.0, form.Saldo);
+
+                // incasso scritto nella griglia: nuovo movimento, poi Avere e descrizione
+                Clic(form, "btnNuovo");
+                Assert.Equal(2, griglia.Rows.Count);
+                int nuova = griglia.CurrentCell.RowIndex;
+                Assert.Equal(DBNull.Value, griglia.Rows[nuova].Cells["NumeroFattura"].Value);
+                ScriviCella(griglia, nuova, "Avere", "100");
+                ScriviCella(griglia, nuova, "Descrizione", "Acconto");
+                Assert.Equal(22.0, form.Saldo);
+                form.CaricaEstrattoConto();
+                Assert.Equal(22.0, form.Saldo);
+                Assert.Equal("100", db.recuperaCampo("Contab_Cli", "Avere", "CodiceCliente = 'C130' AND Descrizione = 'Acconto'"));
+
+                // eliminato, il movimento passa in Contab_CliCanc con l'operatore
+                griglia.ClearSelection();
+                griglia.CurrentCell = griglia.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["Descrizione"].Value.ToString() == "Acconto").Cells["Descrizione"];
+                string[] messaggi = Clic(form, "btnElimina", DialogResult.Yes);
+                Assert.Contains(messaggi, m => m.Contains("eliminare il movimento"));
+                Assert.Equal(1, griglia.Rows.Count);
+                Assert.Equal(122.0, form.Saldo);
+                Assert.Equal(0, db.recordCount("Contab_Cli", "WHERE CodiceCliente = 'C130' AND Descrizione = 'Acconto'"));
+                Assert.Equal("operatore13", db.recuperaCampo("Contab_CliCanc", "Operatore", "CodiceCliente = 'C130' AND Avere = 100"));
+            }
+        }
+
+        [Fact]
+        public void EstrattoContoFornitoreSaldoAvereMenoDareEdEliminazioneMultiplaInCanc()
+        {
+            db.sqlCommand("INSERT INTO Fornitore (CodiceFornitore, NomeSocietà) VALUES ('F130', 'Bianchi Spa')");
+            var giro = new ServiceGiroConto();
+            giro.ContabilizzaFornitore(new ContabForViewModel { CodiceFornitore = "F130", NumeroProgressivo = "P1", NumeroDocumento = "A/1", Data = new DateTime(2026, 2, 1), Descrizione = "Fattura", Avere = 500, Flag = "FF" });
+            giro.ContabilizzaFornitore(new ContabForViewModel { CodiceFornitore = "F130", NumeroProgressivo = "P1", NumeroDocumento = "A/1", Data = new DateTime(2026, 2, 20), Descrizione = "Bonifico", Dare = 200 });
+            giro.ContabilizzaFornitore(new ContabForViewModel { CodiceFornitore = "F130", NumeroProgressivo = "P1", NumeroDocumento = "A/1", Data = new DateTime(2026, 2, 25), Descrizione = "Bonifico", Dare = 100 });
+
+            using (var form = Apri(new frmEstrattoContoFornitore(), "F130"))
+            {
+                var griglia = Campo<DataGridView>(form, "dtgvEstrattoConto");
+                Assert.Equal("Bianchi Spa", Campo<Label>(form, "lblDescrizioneIntestatario").Text);
+                Assert.Equal(200.0, form.Saldo);
+                Assert.Equal(3, griglia.Rows.Count);
+
+                griglia.ClearSelection();
+                griglia.Rows[1].Cells["Descrizione"].Selected = true;
+                griglia.Rows[2].Cells["Descrizione"].Selected = true;
+                Clic(form, "btnElimina", DialogResult.Yes);
+                Assert.Equal(500.0, form.Saldo);
+                Assert.Equal(2, db.recordCount("Contab_ForCanc", "WHERE CodiceFornitore = 'F130' AND Operatore = 'operatore13'"));
+                Assert.Equal(1, db.recordCount("Contab_For", "WHERE CodiceFornitore = 'F130'"));
+            }
+        }
+
+        [Fact]
+        public void EstrattoContoBancaDelMeseConNuovaOperazioneEdEliminazione()
+        {
+            db.sqlCommand("INSERT INTO Banca (IdBanca, Banca, IBAN) VALUES ('B130', 'Banca Tredici', 'IT00X0000000000000000000130')");
+            var giro = new ServiceGiroConto();
+            giro.ContabilizzaBanca(new ContabBanViewModel { idBanca = "B130", DataOperazione = new DateTime(2026, 1, 15), Descrizione = "Versamento", Entrate = 1000 });
+            giro.ContabilizzaBanca(new ContabBanViewModel { idBanca = "B130", DataOperazione = new DateTime(2026, 2, 15), Descrizione = "Affitto", Uscite = 300 });
+
+            using (var form = Apri(new frmEstrattoContoBanca(), "B130"))
+            {
+                var griglia = Campo<DataGridView>(form, "dtgvEstrattoConto");
+                Assert.StartsWith("Banca Tredici", Campo<Label>(form, "lblDescrizioneIntestatario").Text);
+                Assert.Equal(700.0, form.Saldo);
+
+                Campo<ComboBox>(form, "cmbMese").SelectedIndex = 2;
+                Assert.Equal(1, griglia.Rows.Count);
+                Assert.Equal(-300.0, form.Saldo);
+
+                Campo<ComboBox>(form, "cmbMese").SelectedIndex = 0;
+                Clic(form, "btnNuovo");
+                Assert.Equal(3, griglia.Rows.Count);
+                int nuova = griglia.CurrentCell.RowIndex;
+                Assert.Equal(DBNull.Value, griglia.Rows[nuova].Cells["Descrizione"].Value);
+                Assert.Equal(DateTime.Today, Convert.ToDateTime(griglia.Rows[nuova].Cells["DataOperazione"].Value).Date);
+                ScriviCella(griglia, nuova, "Entrate", "50,5");
+                Assert.Equal(750.5, form.Saldo);
+
+                griglia.ClearSelection();
+                griglia.CurrentCell = griglia.Rows[nuova].Cells["Entrate"];
+                Clic(form, "btnElimina", DialogResult.Yes);
+                Assert.Equal(2, griglia.Rows.Count);
+                Assert.Equal(700.0, form.Saldo);
+            }
+        }
+    }
+}
