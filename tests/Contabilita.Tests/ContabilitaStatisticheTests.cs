@@ -16,9 +16,11 @@ namespace Contabilita.Tests
 {
     // Passo 13: estratti conto, giroconti, stampe contabili e grafici, azionati dalle loro form
     [Collection("Database")]
-    public class ContabilitaStatisticheTests
+    public class ContabilitaStatisticheTests : IDisposable
     {
         private readonly IAccessoDB db;
+        private readonly CartellaDiProva cartella = new CartellaDiProva();
+        private readonly string cartellaCorrente = Environment.CurrentDirectory;
 
         public ContabilitaStatisticheTests(ServerSqlDiProva server)
         {
@@ -31,6 +33,15 @@ namespace Contabilita.Tests
                 { "frmGiroContoRic", "1-1-1-1" }, { "frmGiroConto", "1-1-1-1" }
             };
             db = new AccessoDbSQL("");
+            // le griglie di ricerca salvano le colonne in Settings della cartella corrente
+            Environment.CurrentDirectory = cartella.Percorso;
+            System.IO.Directory.CreateDirectory(System.IO.Path.Combine(cartella.Percorso, "Settings"));
+        }
+
+        public void Dispose()
+        {
+            Environment.CurrentDirectory = cartellaCorrente;
+            cartella.Dispose();
         }
 
         private static T Campo<T>(object form, string nome)
@@ -168,6 +179,89 @@ namespace Contabilita.Tests
                 Clic(form, "btnElimina", DialogResult.Yes);
                 Assert.Equal(2, griglia.Rows.Count);
                 Assert.Equal(700.0, form.Saldo);
+            }
+        }
+        // Una finestra col pannello in cui le form si aprono, come frmMain
+        private static Panel Contenitore()
+        {
+            var host = new Form { Size = new System.Drawing.Size(1200, 800) };
+            var pannello = new Panel { Dock = DockStyle.Fill };
+            host.Controls.Add(pannello);
+            host.Show();
+            GlobalObject.pnlContenitoreForm = pannello;
+            return pannello;
+        }
+
+        private static void DoppioClic(DataGridView griglia, int riga, int colonna) =>
+            typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(griglia, new object[] { new DataGridViewCellEventArgs(colonna, riga) });
+
+        [Fact]
+        public void GiroContoDaClienteABancaChiudeLaFatturaEAnnullatoTogliePostazioni()
+        {
+            db.sqlCommand("INSERT INTO Cliente (CodiceCliente, Nomesocietà) VALUES ('C131', 'Verdi Snc')");
+            db.sqlCommand("INSERT INTO Banca (IdBanca, Banca) VALUES ('B131', 'Banca Giro')");
+            new ServiceGiroConto().ContabilizzaCliente(new ContabCliViewModel { CodiceCliente = "C131", NumeroFattura = "FT-131", Data = new DateTime(2026, 5, 1), Descrizione = "Fattura", Dare = 200, Scadenza = new DateTime(2026, 5, 31), Flag = "FC" });
+            Panel pannello = Contenitore();
+            try
+            {
+                new VelvaNor.Service.Utility().aperturaFormInPanel(new frmGiroContoRic(pannello.FindForm()), pannello);
+                Clic(pannello.Controls[0], "btnNuovo");
+                var form = Assert.IsType<frmGiroConto>(pannello.Controls[0]);
+                string codice = db.recuperaCampo("GiroConto", "MAX(CodiceGiroConto)", "1 = 1");
+
+                Campo<ComboBox>(form, "cmbFamigliaDare").Text = "Banca";
+                Campo<TextBox>(form, "txbCodiceDare").Text = "B131";
+                Campo<ComboBox>(form, "cmbFamigliaAvere").Text = "Cliente";
+                Campo<TextBox>(form, "txbCodiceAvere").Text = "C131";
+                Assert.Equal("Verdi Snc", Campo<Label>(form, "lblDescrizioneAvere").Text);
+                var sospesi = Campo<DataGridView>(form, "dtgvSospesi");
+                Assert.Equal("FT-131", Assert.Single(sospesi.Rows.Cast<DataGridViewRow>()).Cells["NumeroFattura"].Value);
+
+                // scelta la fattura sospesa, il giro conto ne prende numero e saldo
+                DoppioClic(sospesi, 0, 0);
+                Assert.Equal("200,00", Campo<TextBox>(form, "txbImporto").Text);
+                string[] messaggi = Clic(form, "btnContabilizza");
+                Assert.Contains(messaggi, m => m.Contains("Contabilizzato Con Successo"));
+                Assert.Equal("200", db.recuperaCampo("Contab_Ban", "Entrate", "idBanca = 'B131' AND CodiceGiroConto = '" + codice + "'"));
+                Assert.Equal("200", db.recuperaCampo("Contab_Cli", "Avere", "CodiceCliente = 'C131' AND NumeroFattura = 'FT-131' AND CodiceGiroConto = '" + codice + "'"));
+                Assert.Equal("True", db.recuperaCampo("GiroConto", "Contabilizzato", "CodiceGiroConto = '" + codice + "'"));
+                Assert.Empty(sospesi.Rows);
+                Assert.Contains("200,00", Campo<Label>(form, "lblSaldoBanca").Text);
+
+                // annullata la contabilizzazione, i movimenti spariscono e la fattura torna sospesa
+                Clic(form, "btnAnnullaContabilizzazione", DialogResult.Yes);
+                Assert.Equal(0, db.recordCount("Contab_Ban", "WHERE CodiceGiroConto = '" + codice + "'"));
+                Assert.Equal(0, db.recordCount("Contab_Cli", "WHERE CodiceGiroConto = '" + codice + "'"));
+                Assert.Equal("False", db.recuperaCampo("GiroConto", "Contabilizzato", "CodiceGiroConto = '" + codice + "'"));
+                Assert.Single(sospesi.Rows);
+
+                // chiuso, torna alla ricerca e il giro conto salvato resta
+                Clic(form, "btnChiudiForm");
+                Assert.IsType<frmGiroContoRic>(pannello.Controls[0]);
+                Assert.Equal("B131", db.recuperaCampo("GiroConto", "CodiceDare", "CodiceGiroConto = '" + codice + "'"));
+            }
+            finally
+            {
+                pannello.FindForm().Dispose();
+            }
+        }
+
+        [Fact]
+        public void GiroContoNuovoChiusoSenzaSalvareNonResta()
+        {
+            Panel pannello = Contenitore();
+            try
+            {
+                new VelvaNor.Service.Utility().aperturaFormInPanel(new frmGiroContoRic(pannello.FindForm()), pannello);
+                int prima = db.recordCount("GiroConto");
+                Clic(pannello.Controls[0], "btnNuovo");
+                Assert.Equal(prima + 1, db.recordCount("GiroConto"));
+                Clic(pannello.Controls[0], "btnChiudiForm");
+                Assert.Equal(prima, db.recordCount("GiroConto"));
+            }
+            finally
+            {
+                pannello.FindForm().Dispose();
             }
         }
     }

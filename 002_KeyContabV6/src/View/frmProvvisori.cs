@@ -67,7 +67,6 @@ namespace KeyContab_V6.View
     public partial class frmContabilizzaCaricoFattura : Form { public frmContabilizzaCaricoFattura() { } }
 
     // passo 13: contabilità e statistiche
-    public partial class frmGiroConto : Form { public frmGiroConto(string codice, bool nuovo) { } }
     public partial class frmOpzioniStampaContabilita : Form { public frmOpzioniStampaContabilita(bool fornitore) { } }
     public partial class frmGraphFatturato : Form { public frmGraphFatturato() { } }
     public partial class frmGraphIncasso : Form { public frmGraphIncasso() { } }

@@ -11,5 +11,6 @@ namespace KeyContab_V6.Model.Service.ViewModel
         public double Avere { get; set; }
         public DateTime? Scadenza { get; set; }
         public string Flag { get; set; }
+        public string CodiceGiroConto { get; set; }
     }
 }

@@ -13,5 +13,6 @@ namespace KeyContab_V6.Model.Service.ViewModel
         public DateTime? Scadenza { get; set; }
         public string Flag { get; set; }
         public string PathFile { get; set; }
+        public string CodiceGiroConto { get; set; }
     }
 }
