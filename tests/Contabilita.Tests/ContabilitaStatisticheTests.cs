@@ -264,5 +264,41 @@ namespace Contabilita.Tests
                 pannello.FindForm().Dispose();
             }
         }
+        [Fact]
+        public void StampaContabilitaFornitoreMostraLaRagioneSocialeDelCodice()
+        {
+            db.sqlCommand("INSERT INTO Fornitore (CodiceFornitore, NomeSocietà) VALUES ('F132', 'Gialli Sas')");
+            using (var form = new frmOpzioniStampaContabilita(true))
+            {
+                form.Show();
+                Campo<TextBox>(form, "txbCodice").Text = "F132";
+                Assert.Equal("Gialli Sas", Campo<Label>(form, "lblDescrizione").Text);
+                Campo<TextBox>(form, "txbCodice").Text = "F999";
+                Assert.Equal("", Campo<Label>(form, "lblDescrizione").Text);
+            }
+        }
+
+        [Fact]
+        public void GraficoFatturatoSommaLeFattureDelMeseSenzaArchivioDellAnnoPrima()
+        {
+            using (var form = new frmGraphFatturato())
+            {
+                form.Show();
+                Func<string, double> mese = nome => Convert.ToDouble(form.Fatturato.Rows.Cast<DataRow>().Single(r => r["Mese"].ToString() == nome)["Anno 2026"]);
+                double marzo = mese("Marzo"), luglio = mese("Luglio");
+
+                db.sqlCommand("INSERT INTO CliFatTesta (NumeroFattura, CodiceCliente, Data, Totale) VALUES ('G13-1', 'C133', '2026-07-03', 150.5)");
+                db.sqlCommand("INSERT INTO CliFatTesta (NumeroFattura, CodiceCliente, Data, Totale) VALUES ('G13-2', 'C133', '2026-07-28', 49.5)");
+                db.sqlCommand("INSERT INTO CliFatTesta (NumeroFattura, CodiceCliente, Data, Totale) VALUES ('G13-3', 'C133', '2026-03-15', 10)");
+                Campo<ToolStripButton>(form, "btnAggiorna").PerformClick();
+
+                Assert.Equal(luglio + 200, mese("Luglio"), 2);
+                Assert.Equal(marzo + 10, mese("Marzo"), 2);
+                Assert.All(form.Fatturato.Rows.Cast<DataRow>(), r => Assert.Equal(0.0, Convert.ToDouble(r["Anno 2025"])));
+                Assert.Equal("2026", GlobalObject.AnnoSelezionato);
+                Campo<CheckBox>(form, "checkConfronto").Checked = true;
+                Assert.Equal(12, form.Fatturato.Rows.Count);
+            }
+        }
     }
 }

@@ -66,11 +66,6 @@ namespace KeyContab_V6.View
     public partial class frmCaricoFatturaRic : Form { public frmCaricoFatturaRic(Form frmChiamante, bool frmRichiamato, bool caricoKit) { } }
     public partial class frmContabilizzaCaricoFattura : Form { public frmContabilizzaCaricoFattura() { } }
 
-    // passo 13: contabilità e statistiche
-    public partial class frmOpzioniStampaContabilita : Form { public frmOpzioniStampaContabilita(bool fornitore) { } }
-    public partial class frmGraphFatturato : Form { public frmGraphFatturato() { } }
-    public partial class frmGraphIncasso : Form { public frmGraphIncasso() { } }
-
     // passo 14: planning, utenti e permessi, parametri, servizio
     public partial class frmPlanning : Form { public frmPlanning() { } }
     public partial class frmPlanningSceltaVisualizzazionePartecipanti : Form { public frmPlanningSceltaVisualizzazionePartecipanti(string contatore) { } }

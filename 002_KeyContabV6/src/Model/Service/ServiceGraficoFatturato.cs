@@ -13,6 +13,10 @@ namespace KeyContab_V6.Model.Service
         VelvaNor.Infrastracture.IAccessoDB Db;
         VelvaNor.Infrastracture.IAccessoDB Db2;
         private readonly Utility utility = new Utility();
+        // il fatturato per mese dell'anno selezionato e di quello prima (null se non c'è il suo archivio)
+        public string[] Mesi;
+        public double[] valoriY;
+        public double[] valoriY2;
         public ServiceGraficoFatturato()
         {
             if (GlobalObject.Database == "SQL")
@@ -34,13 +38,13 @@ namespace KeyContab_V6.Model.Service
             accessi = Db.queryToDT(query, false);
 
 
-            string[] Mesi = new string[12];
+            Mesi = new string[12];
             for (int i = 0; i < 12; i++)
             {
                 System.Globalization.DateTimeFormatInfo dfi = new System.Globalization.DateTimeFormatInfo();
                 Mesi[i] = dfi.GetMonthName((i + 1));
             }
-            double[] valoriY = new double[12];
+            valoriY = new double[12];
             for (int i = 0; i < accessi.Rows.Count; i++)
             {
                 valoriY[Convert.ToInt32(accessi.Rows[i].ItemArray[0]) - 1] = Convert.ToDouble(accessi.Rows[i].ItemArray[1].ToString());
@@ -48,6 +52,7 @@ namespace KeyContab_V6.Model.Service
 
 
             bool ExistsBackYear = true;
+            valoriY2 = null;
 
             GlobalObject.AnnoSelezionato = Convert.ToString((Convert.ToInt32(GlobalObject.AnnoSelezionato) - 1));
 
@@ -77,7 +82,7 @@ namespace KeyContab_V6.Model.Service
 
             if (ExistsBackYear)
             {
-                double[] valoriY2 = new double[12];
+                valoriY2 = new double[12];
                 for (int i = 0; i < accessi2.Rows.Count; i++)
                 {
                     valoriY2[Convert.ToInt32(accessi2.Rows[i].ItemArray[0]) - 1] = Convert.ToDouble(accessi2.Rows[i].ItemArray[1].ToString());
