@@ -6,7 +6,6 @@ using CustomMessageBox;
 using KeyContab_V6.View;
 using VelvaNor.Service;
 using KeyContab_V6_Oblevel.Models.Services;
-using KeyContab_V6_Oblevel.Views;
 
 namespace KeyContab_V6_Oblevel.View;
 
@@ -178,7 +177,7 @@ public partial class frmMain : Form
             if (pulsanteCliccato.Equals(DialogResult.Yes))
             {
                 Process.Start(new ProcessStartInfo("KeyContab_V6_Login.exe"));
-                File.Delete(GlobalObject.ServerPath + @"\Risorse\UserConnected\" + GlobalObject.nomeUtente + ".User");
+                File.Delete(GlobalObject.ServerPath + @"\Risorse\UserConnected\" + GlobalObject.nomeUtente + ".user");
                 Application.Exit();
             }
         }
@@ -299,7 +298,7 @@ public partial class frmMain : Form
         var percorsi = utilityFile.DeserializeXMLFileToObject<KeyContab_V6_Oblevel.Models.ViewModels.OpzioniPercorsiViewModel>(GlobalObject.ServerPath + "\\Risorse", "OpzioniPercorsi");
         if (percorsi != null)
         {
-            if (!string.IsNullOrEmpty(percorsi.PathImportXML))
+            if (!string.IsNullOrEmpty(percorsi.PathExportXML))
             {
                 var datiOrdini = serviceOblevel.CaricaGrigliaFase(true);
                 if (datiOrdini.Rows.Count > 0)
@@ -309,7 +308,7 @@ public partial class frmMain : Form
                         KeyContab_V6_Oblevel.Models.ViewModels.RPOrderGenerator odp = new KeyContab_V6_Oblevel.Models.ViewModels.RPOrderGenerator();
                         odp.Ordine = odp.PopolaDTO(datiOrdini.Rows[i]);
                         var nomeFile = @"Elaborato_" + DateTime.Now.Day + DateTime.Now.Month + DateTime.Now.Year + @"_" + DateTime.Now.Hour + DateTime.Now.Minute + DateTime.Now.Second + DateTime.Now.Millisecond;
-                        utilityFile.FileXMLfromDTO<KeyContab_V6_Oblevel.Models.ViewModels.RPOrderGenerator>(odp, percorsi.PathImportXML, nomeFile);
+                        utilityFile.FileXMLfromDTO<KeyContab_V6_Oblevel.Models.ViewModels.RPOrderGenerator>(odp, percorsi.PathExportXML, nomeFile);
                         serviceOblevel.UpdateEsportazione(datiOrdini.Rows[i]["Contatore"].ToString());
                     }
 
