@@ -21,23 +21,6 @@ namespace KeyContab_V6.View
     }
 
     // passo 8: archivio
-    public partial class frmArticolo : Form { public frmArticolo(string codiceArticolo, bool newArt, bool idEsterno, bool daRicerca = false) { } }
-    public partial class frmArticoloRic : Form
-    {
-        public string Lotto;
-        public frmArticoloRic(Form frmChiamante, bool frmRichiamato, bool inventario, string magazzino) { }
-        public frmArticoloRic(Form frmChiamante, string magazzino, bool Abilitazione) { }
-    }
-    public partial class frmArticoloRicercaKit : Form { public frmArticoloRicercaKit(Form frmChiamante) { } }
-    public partial class frmArticoloCategoria : Form { public frmArticoloCategoria(string codice, bool nuovo) { } }
-    public partial class frmMagazzinoRic : Form { public frmMagazzinoRic(Form frmChiamante, bool frmRichiamato) { } }
-    public partial class frmCodiceIvaRic : Form { public frmCodiceIvaRic(Form frmChiamante, bool Abilitazione) { } }
-    public partial class frmPagamentoRic : Form { public frmPagamentoRic(Form frmChiamante, bool frmRichiamato) { } }
-    public partial class frmBancaRic : Form { public frmBancaRic(Form frmChiamante, bool frmRichiamato) { } }
-    public partial class frmMarcaRic : Form { public frmMarcaRic(Form frmChiamante, bool frmRichiamato) { } }
-    public partial class frmDocumento : Form { public frmDocumento(Form frmChiamante) { } }
-    public partial class frmTipoRitenuta : Form { public frmTipoRitenuta(Form frmChiamante) { } }
-    public partial class frmCausaleRitenuta : Form { public frmCausaleRitenuta(Form frmChiamante) { } }
 
     // passo 9: fatture
     public partial class frmFatturaDifferitaRic : Form { public frmFatturaDifferitaRic(bool fatturaDifferita) { } }

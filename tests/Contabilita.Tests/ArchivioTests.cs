@@ -1,0 +1,236 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using KeyContab.Tests;
+using KeyContab_V6.View;
+using VelvaNor;
+using VelvaNor.Infrastracture;
+using Xunit;
+
+namespace Contabilita.Tests
+{
+    // Archivio: articoli e kit, listini, tabelle (codici iva, magazzini, pagamenti), macchine e codici FatturaPA,
+    // azionati dalle loro form come un utente nel contenitore della finestra principale
+    [Collection("Database")]
+    public class ArchivioTests : IDisposable
+    {
+        private readonly CartellaDiProva cartella = new CartellaDiProva();
+        private readonly string cartellaCorrente = Environment.CurrentDirectory;
+        private readonly IAccessoDB db;
+        private readonly Form principale = new Form { Width = 1200, Height = 800 };
+        private readonly Panel contenitore = new Panel { Dock = DockStyle.Fill };
+
+        public ArchivioTests(ServerSqlDiProva server)
+        {
+            Environment.CurrentDirectory = cartella.Percorso;
+            Directory.CreateDirectory(Path.Combine(cartella.Percorso, "Settings"));
+            server.ImpostaAzienda();
+            db = new AccessoDbSQL("");
+            GlobalObject.livelloUtente = 5;
+            GlobalObject.hsPermessi = new Hashtable();
+            foreach (string form in new[] { "frmArticoloRicercaKit", "frmArticolo", "frmCodiceIvaRic", "frmCodiceIva", "frmMagazzinoRic", "frmMagazzino", "frmPagamentoRic", "frmPagamento" })
+            {
+                GlobalObject.hsPermessi[form] = "1-1-1-1";
+            }
+            principale.Controls.Add(contenitore);
+            GlobalObject.pnlContenitoreForm = contenitore;
+            principale.Show();
+        }
+
+        public void Dispose()
+        {
+            principale.Dispose();
+            Environment.CurrentDirectory = cartellaCorrente;
+            cartella.Dispose();
+        }
+
+        private static T Controllo<T>(Control form, string nome) where T : Control => (T)form.Controls.Find(nome, true)[0];
+
+        private static ToolStripItem Bottone(Control form, string nome) =>
+            Tutti(form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == nome);
+
+        private static System.Collections.Generic.IEnumerable<Control> Tutti(Control c) =>
+            c.Controls.Cast<Control>().SelectMany(f => new[] { f }.Concat(Tutti(f)));
+
+        private static string[] Clic(Control form, string nome) => ServerSqlDiProva.ConMessaggi(() => Bottone(form, nome).PerformClick());
+
+        private Form Aperta => (Form)Assert.Single(contenitore.Controls.Cast<Control>());
+
+        private Form Apri(Form ricerca)
+        {
+            ServerSqlDiProva.ConMessaggi(() => new VelvaNor.Service.Utility().aperturaFormInPanel(ricerca, contenitore));
+            return ricerca;
+        }
+
+        // Scrive un valore in una cella come l'utente (modifica e conferma, che la form salva)
+        private static void Scrivi(DataGridView griglia, int riga, string colonna, string valore)
+        {
+            griglia.CurrentCell = griglia.Rows[riga].Cells[colonna];
+            griglia.BeginEdit(true);
+            griglia.EditingControl.Text = valore;
+            griglia.EndEdit();
+        }
+
+        [Fact]
+        public void ArticoloKitSalvatoConIlSuoComponenteRiapertoDallaRicerca()
+        {
+            Apri(new frmArticoloRicercaKit(principale));
+            Clic(Aperta, "btnNuovo");
+            var articolo = Assert.IsType<frmArticolo>(Aperta);
+            Assert.True(Controllo<CheckBox>(articolo, "chkKit").Checked);
+            string codice = Controllo<TextBox>(articolo, "txbCodiceArticolo").Text;
+            Assert.Equal(6, codice.Length);
+            Controllo<TextBox>(articolo, "txbDescrizioneArticolo").Text = "Cesto regalo";
+            Controllo<TextBox>(articolo, "txbListino1").Text = "25,5";
+            Assert.Contains("Dati Salvati", Clic(articolo, "btnSalva"));
+
+            Clic(articolo, "btnAggiungiComponente");
+            var distinta = Controllo<DataGridView>(articolo, "dtgvDistintaBase");
+            Scrivi(distinta, 0, "CodiceArticoloMateriaPrima", "VINO01");
+            Scrivi(distinta, 0, "Quantita", "2");
+
+            string dove = "CodiceArticolo = '" + codice + "'";
+            Assert.Equal("True", db.recuperaCampo("Articolo", "Kit", dove));
+            Assert.Equal("25.5", db.recuperaCampo("Articolo", "Listino1", dove).Replace(',', '.'));
+            Assert.Equal("VINO01", db.recuperaCampo("DistintaBase", "CodiceArticoloMateriaPrima", "CodiceArticoloKit = '" + codice + "'"));
+
+            // chiudendo si torna alla ricerca, e il dettaglio riaperto mostra il componente
+            Clic(articolo, "btnChiudiForm");
+            Assert.IsType<frmPaginaPrincipale>(Aperta);
+            Apri(new frmArticolo(codice, false, false, true));
+            var riaperta = Controllo<DataGridView>(Aperta, "dtgvDistintaBase");
+            Assert.Equal("VINO01", riaperta.Rows[0].Cells["CodiceArticoloMateriaPrima"].Value);
+            Assert.Equal(2m, Convert.ToDecimal(riaperta.Rows[0].Cells["Quantita"].Value));
+            Assert.Equal("Cesto regalo", Controllo<TextBox>(Aperta, "txbDescrizioneArticolo").Text);
+            Clic(Aperta, "btnChiudiForm");
+            Assert.IsType<frmArticoloRic>(Aperta);
+        }
+
+        [Fact]
+        public void CodiceIvaNuovoConIlCodiceScrittoDallUtente()
+        {
+            Apri(new frmCodiceIvaRic(principale, false));
+            Clic(Aperta, "btnNuovo");
+            Form dettaglio = Aperta;
+            Assert.Equal("frmCodiceIva", dettaglio.Name);
+            Controllo<TextBox>(dettaglio, "txbidCodiceIva").Text = "22";
+            Controllo<TextBox>(dettaglio, "txbDescrizione").Text = "Iva ordinaria";
+            Controllo<TextBox>(dettaglio, "txbAliQuota").Text = "22";
+            Assert.Contains("Dati Salvati", Clic(dettaglio, "btnSalva"));
+            Assert.True(Controllo<TextBox>(dettaglio, "txbidCodiceIva").ReadOnly);
+
+            Controllo<TextBox>(dettaglio, "txbDescrizione").Text = "Iva 22%";
+            Clic(dettaglio, "btnSalva");
+            Assert.Equal("Iva 22%", db.recuperaCampo("CodiceIva", "Descrizione", "idCodiceIva = '22'"));
+            Assert.Equal("22", db.recuperaCampo("CodiceIva", "Aliquota", "idCodiceIva = '22'"));
+        }
+
+        [Fact]
+        public void MagazzinoSenzaDescrizioneNonSiSalva()
+        {
+            Apri(new frmMagazzinoRic(principale, false));
+            Clic(Aperta, "btnNuovo");
+            Form dettaglio = Aperta;
+            string codice = Controllo<TextBox>(dettaglio, "txbCodiceMagazzino").Text;
+            Assert.Contains("Descrizione Magazzino Obbligatoria\r\n", Clic(dettaglio, "btnSalva"));
+            Assert.Equal(0, db.recordCount("Magazzino", "WHERE CodiceMagazzino = '" + codice + "'"));
+
+            Controllo<TextBox>(dettaglio, "txbDescrizione").Text = "Casoria";
+            // chiudendo con modifiche non salvate, il sì salva e torna alla ricerca
+            string[] messaggi = ServerSqlDiProva.ConMessaggi(() => Bottone(dettaglio, "btnChiudiForm").PerformClick(), DialogResult.Yes);
+            Assert.Equal(new[] { "Salvare le modifiche?", "Dati Salvati" }, messaggi);
+            Assert.Equal("Casoria", db.recuperaCampo("Magazzino", "Descrizione", "CodiceMagazzino = '" + codice + "'"));
+            Assert.IsType<frmMagazzinoRic>(Aperta);
+        }
+
+        [Fact]
+        public void PagamentoConLeSueScadenzeELaModalitaFatturaPA()
+        {
+            Apri(new frmPagamentoRic(principale, false));
+            Clic(Aperta, "btnNuovo");
+            var pagamento = Assert.IsType<frmPagamento>(Aperta);
+            Controllo<TextBox>(pagamento, "txbDescrizione").Text = "Bonifico 30/60";
+            Controllo<TextBox>(pagamento, "txbFE_CondizioniPagamento").Text = "TP01";
+            Clic(pagamento, "btnSalva");
+            Clic(pagamento, "btnAggiungiScadenza");
+            Clic(pagamento, "btnAggiungiScadenza");
+            var scadenze = Controllo<DataGridView>(pagamento, "dtgvScadenze");
+            Assert.Equal(2, scadenze.Rows.Count);
+            Scrivi(scadenze, 0, "Giorni", "30");
+            Scrivi(scadenze, 1, "Giorni", "60");
+
+            // F1 sulla modalità: la scelta da frmPagamentoModialita finisce nella scadenza
+            scadenze.CurrentCell = scadenze.Rows[1].Cells["FE_ModalitaPagamento"];
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var modalita = Application.OpenForms.OfType<frmPagamentoModialita>().FirstOrDefault();
+                if (modalita == null) return;
+                timer.Stop();
+                var griglia = Controllo<DataGridView>(modalita, "dtgvPagamentiModialita");
+                griglia.CurrentCell = griglia.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[0].Value) == "MP05").Cells[0];
+                typeof(frmPagamentoModialita).GetMethod("invioDatiFormChiamante", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(modalita, null);
+            };
+            timer.Start();
+            typeof(frmPagamento).GetMethod("dtgvScadenze_KeyUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(pagamento, new object[] { scadenze, new KeyEventArgs(Keys.F1) });
+            timer.Dispose();
+
+            string codice = Controllo<TextBox>(pagamento, "txbidPagamento").Text;
+            var righe = db.queryToDT("SELECT Giorni, FE_ModalitaPagamento FROM PagamentoDettaglio WHERE IDPagamento = '" + codice + "' ORDER BY Contatore").Rows;
+            Assert.Equal(new[] { "30", "60" }, righe.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r["Giorni"])));
+            Assert.Equal("MP05", righe[1]["FE_ModalitaPagamento"]);
+            Assert.Equal("TP01", db.recuperaCampo("Pagamento", "FE_CondizioniPagamento", "IDPagamento = '" + codice + "'"));
+        }
+
+        [Fact]
+        public void LeRicercheRichiamateScrivonoIlCodiceNelChiamante()
+        {
+            db.sqlCommand("INSERT INTO Macchina (CodiceMacchina, Descrizione) VALUES ('0001', 'Tornio'), ('0002', 'Pressa')");
+            using (var chiamante = new Form())
+            {
+                var txbMacchina = new TextBox();
+                var txbRitenuta = new TextBox();
+                chiamante.Controls.Add(txbMacchina);
+                chiamante.Controls.Add(txbRitenuta);
+                chiamante.Show();
+
+                chiamante.ActiveControl = txbMacchina;
+                var macchine = new frmMacchinaRic(chiamante);
+                macchine.Show();
+                var griglia = macchine.Controls.OfType<DataGridView>().First();
+                Controllo<TextBox>(macchine, "txbFiltriDescrizione").Text = "Pre";
+                Assert.Equal(1, griglia.Rows.Count);
+                macchine.selezionaDati();
+                Assert.Equal("0002", txbMacchina.Text);
+                Assert.True(macchine.IsDisposed);
+
+                chiamante.ActiveControl = txbRitenuta;
+                var ritenute = new frmTipoRitenuta(chiamante);
+                ritenute.Show();
+                griglia = ritenute.Controls.OfType<DataGridView>().First();
+                Controllo<TextBox>(ritenute, "txbFiltriCodice").Text = "RT02";
+                ritenute.selezionaDati();
+                Assert.Equal("RT02", txbRitenuta.Text);
+            }
+        }
+
+        [Fact]
+        public void ListiniRicalcolatiDalPrezzoDAcquistoConIRicarichiDellaCategoria()
+        {
+            db.sqlCommand("INSERT INTO ArticoloCategoria (idCategoriaArticolo, Descrizione, Listino1, Listino2, Listino3) VALUES ('0001', 'Vini', 30, 20, 58.6)");
+            db.sqlCommand("INSERT INTO Articolo (CodiceArticolo, DescrizioneArticolo, idCategoriaArticolo, Listino1) VALUES ('VINO01', 'Rosso', '0001', 9)");
+            using (var listino = new frmListinoArticolo("VINO01", 10m))
+            {
+                listino.Show();
+                Assert.Equal("9,00", Controllo<TextBox>(listino, "txbListino1").Text);
+                listino.CalcolaDaCategoria();
+                Assert.Equal(new[] { "13,00", "12,00", "15,86" }, new[] { 1, 2, 3 }.Select(i => Controllo<TextBox>(listino, "txbListino" + i).Text));
+                Assert.Contains("Listini Salvati", ServerSqlDiProva.ConMessaggi(() => listino.Salva()));
+            }
+            Assert.Equal("15.86", db.recuperaCampo("Articolo", "Listino3", "CodiceArticolo = 'VINO01'").Replace(',', '.'));
+        }
+    }
+}
