@@ -227,15 +227,10 @@ namespace KeyContab_V6.View
         /// </summary>
         public void Ricarica()
         {
+            dtDataSource = new DataTable();
             try
             {
                 dtDataSource = CaricaDati() ?? new DataTable();
-                dtgvRicerca.DataSource = dtDataSource;
-                dtgvRicerca.formattazioneGriglia();
-                foreach (TextBox txb in pnlFiltri.Controls.OfType<TextBox>())
-                {
-                    txb.Text = "";
-                }
             }
             //Gestisco l'eccezione del database non presente
             catch (DatabaseNonPresenteException ex)
@@ -245,6 +240,21 @@ namespace KeyContab_V6.View
             catch (Exception ex)
             {
                 serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, Name, MethodBase.GetCurrentMethod().ToString(), true);
+            }
+            // anche senza dati la griglia si svuota
+            try
+            {
+                dtgvRicerca.DataSource = dtDataSource;
+                dtgvRicerca.formattazioneGriglia();
+            }
+            catch (Exception ex)
+            {
+                // colonne salvate in Settings che la griglia vuota non ha
+                serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, Name, MethodBase.GetCurrentMethod().ToString(), false);
+            }
+            foreach (TextBox txb in pnlFiltri.Controls.OfType<TextBox>())
+            {
+                txb.Text = "";
             }
         }
 
