@@ -76,10 +76,6 @@ namespace KeyContab_V6.View
     public partial class frmGraphIncasso : Form { public frmGraphIncasso() { } }
 
     // passo 14: planning, utenti e permessi, parametri, servizio
-    public partial class frmPlanning : Form { public frmPlanning() { } }
-    public partial class frmPlanningSceltaVisualizzazionePartecipanti : Form { public frmPlanningSceltaVisualizzazionePartecipanti(string contatore) { } }
-    public partial class frmLivelloUtente : Form { public string livelloUtente; public frmLivelloUtente(string messaggio) { } }
-    public partial class frmPermessiForm : Form { public frmPermessiForm() { } }
     public partial class frmParametriIntestazione : Form { public frmParametriIntestazione() { } }
     public partial class frmParametriFatturaElettronica : Form { public frmParametriFatturaElettronica() { } }
     public partial class frmLegendaColori : Form { public frmLegendaColori() { } }
