@@ -28,6 +28,8 @@ namespace KeyContab_V6.View
     public partial class frmContabilizzaCaricoFattura : Form { public frmContabilizzaCaricoFattura() { } }
 
     // passo 14: planning, utenti e permessi, parametri, servizio
+    public partial class frmPlanning : Form { public frmPlanning() { } }
+    public partial class frmPlanningSceltaVisualizzazionePartecipanti : Form { public frmPlanningSceltaVisualizzazionePartecipanti(string contatore) { } }
     public partial class frmParametriIntestazione : Form { public frmParametriIntestazione() { } }
     public partial class frmParametriFatturaElettronica : Form { public frmParametriFatturaElettronica() { } }
     public partial class frmLegendaColori : Form { public frmLegendaColori() { } }
