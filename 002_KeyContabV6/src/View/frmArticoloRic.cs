@@ -83,6 +83,8 @@ namespace KeyContab_V6.View
 
         protected override bool HaDettaglio => true;
 
+        protected override string NomeReport() => inventario ? new ReportCore().reportInventario() : null;
+
         protected override Form CreaDettaglio(string codice, bool nuovo) => new frmArticolo(codice, nuovo, false, true);
 
         protected override bool EliminaCodici(string[] codici)

@@ -1,5 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
+using KeyContab_V6.Model.Service;
 using KeyContab_V6.Model.ViewModel;
 
 namespace KeyContab_V6.View
@@ -17,6 +18,8 @@ namespace KeyContab_V6.View
         protected override DataTable CaricaDati() => serTabella.GetAll(queryCore.qryBanca());
 
         protected override bool HaDettaglio => true;
+
+        protected override string NomeReport() => new ReportCore().reportBanca();
 
         protected override Form CreaDettaglio(string codice, bool nuovo) =>
             new frmDettaglioBase<BancaViewModel>("Banca", "Banca", codice, nuovo, () => new frmBancaRic(frmChiamante, false));

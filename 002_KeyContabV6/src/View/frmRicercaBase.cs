@@ -39,7 +39,7 @@ namespace KeyContab_V6.View
         private DataGridViewCellEventArgs mouseLocation;
 
         protected ToolStrip toolStrip;
-        protected ToolStripButton btnNuovo, btnElimina, btnChiudiForm, btnEsportaCSV, btnRicarica, btnEsportaXML;
+        protected ToolStripButton btnNuovo, btnElimina, btnChiudiForm, btnEsportaCSV, btnRicarica, btnEsportaXML, btnPrint;
         protected Panel pnlFiltri;
         protected CustomDataGridViewRicerca dtgvRicerca;
         protected ContextMenuStrip cmsInfo, cmsSeleziona;
@@ -78,8 +78,9 @@ namespace KeyContab_V6.View
             btnChiudiForm = Bottone("btnChiudiForm", "Esc = Chiudi", (s, e) => chiudiForm());
             btnEsportaCSV = Bottone("btnEsportaCSV", "F11 = Esporta CSV", (s, e) => EsportaCSV());
             btnEsportaXML = Bottone("btnEsportaXML", "Esporta XML", (s, e) => EsportaXML());
+            btnPrint = Bottone("btnPrint", "F12 = Stampa", (s, e) => Stampa());
             btnChiudiForm.Alignment = btnEsportaCSV.Alignment = btnEsportaXML.Alignment = ToolStripItemAlignment.Right;
-            toolStrip.Items.AddRange(new ToolStripItem[] { btnNuovo, btnElimina, new ToolStripSeparator(), btnRicarica, btnChiudiForm, btnEsportaCSV, btnEsportaXML });
+            toolStrip.Items.AddRange(new ToolStripItem[] { btnNuovo, btnElimina, new ToolStripSeparator(), btnRicarica, btnPrint, btnChiudiForm, btnEsportaCSV, btnEsportaXML });
 
             pnlFiltri = new Panel { Dock = DockStyle.Top, Height = 44, Name = "pnlFiltri" };
             int x = 12;
@@ -175,6 +176,9 @@ namespace KeyContab_V6.View
             return serTabella.Delete(nomeTabella, cond);
         }
 
+        /// <summary>Report (ReportCore) della stampa dell'elenco; null se l'elenco non si stampa</summary>
+        protected virtual string NomeReport() => null;
+
         /// <summary>Invia il valore scelto al chiamante (in modalità di selezione)</summary>
         protected virtual void InviaDati(DataGridViewRow riga)
         {
@@ -199,6 +203,7 @@ namespace KeyContab_V6.View
             Ricarica();
 
             dtgvRicerca.ContextMenuStrip = frmRichiamato ? cmsSeleziona : cmsInfo;
+            btnPrint.Available = !frmRichiamato && NomeReport() != null;
 
             if (!frmRichiamato)
             {
@@ -407,6 +412,30 @@ namespace KeyContab_V6.View
         }
 
         /// <summary>
+        /// Stampa in PDF delle righe filtrate con il report dell'elenco
+        /// </summary>
+        private void Stampa()
+        {
+            if (!btnPrint.Available)
+            {
+                return;
+            }
+            try
+            {
+                DataSet ds = new DataSet();
+                DataTable dtSource = dtDataSource.DefaultView.ToTable();
+                dtSource.TableName = NomeFile;
+                ds.Tables.Add(dtSource);
+                new ServiceStampaReport().StampaMultiDataTable(ds, NomeReport(), true);
+                ds.Dispose();
+            }
+            catch (Exception ex)
+            {
+                serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, Name, MethodBase.GetCurrentMethod().ToString(), true);
+            }
+        }
+
+        /// <summary>
         /// Logica x la chiusura della form
         /// </summary>
         protected void chiudiForm()
@@ -438,6 +467,9 @@ namespace KeyContab_V6.View
 
             if (e.KeyCode.Equals(Keys.F6))
                 Ricarica();
+
+            if (e.KeyCode.Equals(Keys.F12))
+                Stampa();
 
             if (e.KeyCode.Equals(Keys.Escape))
                 chiudiForm();
