@@ -174,8 +174,10 @@ namespace Contabilita.Tests
                 typeof(frmPagamentoModialita).GetMethod("invioDatiFormChiamante", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(modalita, null);
             };
             timer.Start();
-            typeof(frmPagamento).GetMethod("dtgvScadenze_KeyUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(pagamento, new object[] { scadenze, new KeyEventArgs(Keys.F1) });
+            // F1 premuto mentre si scrive nella cella
+            scadenze.BeginEdit(true);
+            typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(scadenze.EditingControl, new object[] { new KeyEventArgs(Keys.F1) });
             timer.Dispose();
 
             string codice = Controllo<TextBox>(pagamento, "txbidPagamento").Text;

@@ -57,7 +57,7 @@ namespace KeyContab_V6.View
             tabArticolo = new TabControl { Dock = DockStyle.Fill, Name = "tabArticolo" };
 
             dtgvDistintaBase = Griglia("dtgvDistintaBase");
-            dtgvDistintaBase.KeyUp += dtgvDistintaBase_KeyUp;
+            F1InGriglia(dtgvDistintaBase, ScegliComponente);
             dtgvDistintaBase.CellEndEdit += (s, e) =>
                 serArticolo.AggiornaRigaDistintaBase(Convert.ToString(dtgvDistintaBase.Rows[e.RowIndex].Cells["Contatore"].Value),
                                                      dtgvDistintaBase.Columns[e.ColumnIndex].Name, dtgvDistintaBase.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
@@ -212,10 +212,9 @@ namespace KeyContab_V6.View
         }
 
         // F1 sul componente della distinta base: ricerca articoli
-        private void dtgvDistintaBase_KeyUp(object sender, KeyEventArgs e)
+        private void ScegliComponente()
         {
-            if (e.KeyCode.Equals(Keys.F1) && dtgvDistintaBase.CurrentCell != null &&
-                dtgvDistintaBase.Columns[dtgvDistintaBase.CurrentCell.ColumnIndex].Name == "CodiceArticoloMateriaPrima")
+            if (dtgvDistintaBase.Columns[dtgvDistintaBase.CurrentCell.ColumnIndex].Name == "CodiceArticoloMateriaPrima")
             {
                 DataGridViewCell cella = dtgvDistintaBase.CurrentCell;
                 txbChiamanteArticolo.Text = "";

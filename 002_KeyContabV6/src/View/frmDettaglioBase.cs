@@ -84,7 +84,7 @@ namespace KeyContab_V6.View
                     }
                     controllo = txb;
                 }
-                pnlCampi.Controls.Add(new Label { Text = p.Name, AutoSize = true, Font = font, Anchor = AnchorStyles.Left, Name = "lbl" + p.Name });
+                pnlCampi.Controls.Add(new Label { Text = p.Name, AutoSize = true, Font = font, Anchor = AnchorStyles.Left, Name = "lbl" + p.Name, UseMnemonic = false });
                 pnlCampi.Controls.Add(controllo);
             }
 
@@ -120,6 +120,27 @@ namespace KeyContab_V6.View
                         frm.ShowDialog();
                     }
                 }
+            };
+        }
+
+        /// <summary>
+        /// F1 su una griglia, ferma o in modifica di una cella: chiude la modifica e richiama l'azione
+        /// </summary>
+        protected static void F1InGriglia(DataGridView griglia, Action azione)
+        {
+            KeyEventHandler f1 = (s, e) =>
+            {
+                if (e.KeyCode.Equals(Keys.F1) && griglia.CurrentCell != null)
+                {
+                    griglia.EndEdit();
+                    azione();
+                }
+            };
+            griglia.KeyUp += f1;
+            griglia.EditingControlShowing += (s, e) =>
+            {
+                e.Control.KeyUp -= f1;
+                e.Control.KeyUp += f1;
             };
         }
 

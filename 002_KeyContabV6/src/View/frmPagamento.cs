@@ -36,7 +36,7 @@ namespace KeyContab_V6.View
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect
             };
             dtgvScadenze.CellEndEdit += dtgvScadenze_CellEndEdit;
-            dtgvScadenze.KeyUp += dtgvScadenze_KeyUp;
+            F1InGriglia(dtgvScadenze, ScegliModalita);
             txbChiamante = new TextBox { Name = "txbChiamante", Visible = true, Width = 1, Left = -10 };
             pnlAltro.Controls.Add(dtgvScadenze);
             pnlAltro.Controls.Add(barra);
@@ -100,26 +100,26 @@ namespace KeyContab_V6.View
         }
 
         // F1 sulla modalità di pagamento: scelta dalle modalità FatturaPA
-        private void dtgvScadenze_KeyUp(object sender, KeyEventArgs e)
+        private void ScegliModalita()
         {
-            if (e.KeyCode.Equals(Keys.F1) && dtgvScadenze.CurrentCell != null &&
-                dtgvScadenze.Columns[dtgvScadenze.CurrentCell.ColumnIndex].Name == "FE_ModalitaPagamento")
+            if (dtgvScadenze.Columns[dtgvScadenze.CurrentCell.ColumnIndex].Name != "FE_ModalitaPagamento")
             {
-                int rigaCorrente = dtgvScadenze.CurrentCell.RowIndex;
-                int colonnaCorrente = dtgvScadenze.CurrentCell.ColumnIndex;
-                txbChiamante.Text = "";
-                ActiveControl = txbChiamante;
-                using (var frm = new frmPagamentoModialita(this) { MdiChildrenMinimizedAnchorBottom = true })
-                {
-                    frm.ShowDialog();
-                }
-                if (txbChiamante.Text != "")
-                {
-                    dtgvScadenze.Rows[rigaCorrente].Cells[colonnaCorrente].Value = txbChiamante.Text;
-                    dtgvScadenze_CellEndEdit(dtgvScadenze, new DataGridViewCellEventArgs(colonnaCorrente, rigaCorrente));
-                }
-                ActiveControl = dtgvScadenze;
+                return;
             }
+            int rigaCorrente = dtgvScadenze.CurrentCell.RowIndex;
+            int colonnaCorrente = dtgvScadenze.CurrentCell.ColumnIndex;
+            txbChiamante.Text = "";
+            ActiveControl = txbChiamante;
+            using (var frm = new frmPagamentoModialita(this) { MdiChildrenMinimizedAnchorBottom = true })
+            {
+                frm.ShowDialog();
+            }
+            if (txbChiamante.Text != "")
+            {
+                dtgvScadenze.Rows[rigaCorrente].Cells[colonnaCorrente].Value = txbChiamante.Text;
+                dtgvScadenze_CellEndEdit(dtgvScadenze, new DataGridViewCellEventArgs(colonnaCorrente, rigaCorrente));
+            }
+            ActiveControl = dtgvScadenze;
         }
     }
 }
