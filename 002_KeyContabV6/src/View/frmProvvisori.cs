@@ -20,8 +20,6 @@ namespace KeyContab_V6.View
         public static EuropeanVatInformation Get(string partitaIva) { return null; }
     }
 
-    // passo 8: archivio
-
     // passo 9: fatture
     public partial class frmFatturaDifferitaRic : Form { public frmFatturaDifferitaRic(bool fatturaDifferita) { } }
     public partial class frmElaboraFattureDifferite : Form { public frmElaboraFattureDifferite() { } }
