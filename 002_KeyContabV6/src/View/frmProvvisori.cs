@@ -7,8 +7,6 @@ namespace KeyContab_V6.View
 
     // passo 7: anagrafiche
 
-    // passo 8: archivio
-
     // passo 9: fatture
     public partial class frmFatturaDifferitaRic : Form { public frmFatturaDifferitaRic(bool fatturaDifferita) { } }
     public partial class frmElaboraFattureDifferite : Form { public frmElaboraFattureDifferite() { } }
