@@ -40,6 +40,7 @@ namespace Contabilita.Tests
             Controllo<TextBox>(form, "txbMacchina").Text = "M1";
             Assert.Equal("CLIENTE ORDINE", Controllo<Label>(form, "lblNomeCliente").Text);
 
+            ServerSqlDiProva.ConMessaggi(() => Controllo<ToolStripButton>(form, "btnNuovaRiga").PerformClick());
             ServerSqlDiProva.ConMessaggi(() => Controllo<ToolStripButton>(form, "btnSave").PerformClick());
             Assert.Equal("0P11", db.recuperaCampo("OrdProdTesta", "CodiceCliente", "NumeroOrdine = '" + numero + "'"));
             Assert.Equal("M1", db.recuperaCampo("OrdProdTesta", "CodiceMacchina", "NumeroOrdine = '" + numero + "'"));
@@ -49,7 +50,6 @@ namespace Contabilita.Tests
 
             // le righe della form vengono dalla query salvata 001OrdineProduzioneGrigliaMovim: qui le dà la tabella
             var service = new ServiceOrdineProduzione();
-            service.InserisciNuovoDettaglioOrdine(numero);
             string contatore = db.recuperaCampo("OrdProdMovim", "Contatore", "NumeroOrdine = '" + numero + "'");
             service.ModificaCorpoOrdineProduzione(contatore, "CodiceArticolo", "ART1");
             service.ModificaCorpoOrdineProduzione(contatore, "QTArticolo", 2);

@@ -217,6 +217,13 @@ namespace KeyContab_V6.View
             }
         }
 
+        private void btnNuovaRiga_Click(object sender, EventArgs e)
+        {
+            serviceOrdineProduzione.InserisciNuovoDettaglioOrdine(txbNumOrdine.Text);
+            caricaGrigliaMovimentiOrdine(false);
+            Modificato = true;
+        }
+
         private void btnEdit_Click(object sender, EventArgs e)
         {
             Modifica();
@@ -232,6 +239,7 @@ namespace KeyContab_V6.View
         {
             btnEdit.Enabled = valore;
             btnSave.Enabled = !valore;
+            btnNuovaRiga.Enabled = !valore;
         }
 
         private void abilitaDisabilitaTesti(bool valore)

@@ -11,6 +11,7 @@ namespace KeyContab_V6.View
             btnEdit = new ToolStripButton();
             btnSave = new ToolStripButton();
             toolStripSeparator1 = new ToolStripSeparator();
+            btnNuovaRiga = new ToolStripButton();
             btnIndietro = new ToolStripButton();
             btnAvanti = new ToolStripButton();
             toolStripSeparator2 = new ToolStripSeparator();
@@ -63,7 +64,7 @@ namespace KeyContab_V6.View
             // 
             // tlsMenu
             // 
-            tlsMenu.Items.AddRange(new ToolStripItem[] { btnEdit, btnSave, toolStripSeparator1, btnIndietro, btnAvanti, toolStripSeparator2, btnConverti, btnExportCSV, toolStripSeparator3, btnClosing });
+            tlsMenu.Items.AddRange(new ToolStripItem[] { btnEdit, btnSave, toolStripSeparator1, btnNuovaRiga, btnIndietro, btnAvanti, toolStripSeparator2, btnConverti, btnExportCSV, toolStripSeparator3, btnClosing });
             tlsMenu.Location = new Point(0, 0);
             tlsMenu.Name = "tlsMenu";
             tlsMenu.Size = new Size(1000, 25);
@@ -80,6 +81,12 @@ namespace KeyContab_V6.View
             btnSave.Name = "btnSave";
             btnSave.Text = "Salva (F5)";
             btnSave.Click += btnSave_Click;
+            // 
+            // btnNuovaRiga
+            // 
+            btnNuovaRiga.Name = "btnNuovaRiga";
+            btnNuovaRiga.Text = "Nuova Riga";
+            btnNuovaRiga.Click += btnNuovaRiga_Click;
             // 
             // btnIndietro
             // 
@@ -463,6 +470,7 @@ namespace KeyContab_V6.View
         private ToolStripButton btnEdit;
         private ToolStripButton btnSave;
         private ToolStripSeparator toolStripSeparator1;
+        private ToolStripButton btnNuovaRiga;
         private ToolStripButton btnIndietro;
         private ToolStripButton btnAvanti;
         private ToolStripSeparator toolStripSeparator2;
