@@ -156,6 +156,7 @@ namespace KeyContab_V6.View
             dtgvCorpoOrdine.Name = "dtgvCorpoOrdine";
             dtgvCorpoOrdine.TabIndex = 2;
             dtgvCorpoOrdine.CellValueChanged += dtgvCorpoOrdine_CellValueChanged;
+            dtgvCorpoOrdine.DataBindingComplete += dtgvCorpoOrdine_DataBindingComplete;
             dtgvCorpoOrdine.DataError += dtgvCorpoOrdine_DataError;
             dtgvCorpoOrdine.KeyUp += dtgvCorpoOrdine_KeyUp;
             pnlTotali.Controls.Add(lblImponibile);

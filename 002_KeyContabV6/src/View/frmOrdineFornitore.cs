@@ -61,6 +61,12 @@ namespace KeyContab_V6.View
         {
             CaricamentoGriglia = true;
             dtgvCorpoOrdine.DataSource = serviceOrdineFornitore.caricaGrigliaMovimentiOrdineFornitore(numeroOrdine);
+            CaricamentoGriglia = false;
+        }
+
+        // le colonne generate dal DataSource ci sono solo a collegamento finito
+        private void dtgvCorpoOrdine_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
             foreach (string nascosta in new[] { "Contatore", "NumeroOrdine" })
             {
                 if (dtgvCorpoOrdine.Columns.Contains(nascosta))
@@ -68,7 +74,6 @@ namespace KeyContab_V6.View
             }
             if (dtgvCorpoOrdine.Columns.Contains("TotaleArticolo"))
                 dtgvCorpoOrdine.Columns["TotaleArticolo"].ReadOnly = true;
-            CaricamentoGriglia = false;
         }
 
         /// <summary>
@@ -130,7 +135,7 @@ namespace KeyContab_V6.View
                 string colonna = dtgvCorpoOrdine.Columns[e.ColumnIndex].Name;
                 object valore = riga.Cells[e.ColumnIndex].Value;
 
-                if (colonna == "CodiceArticolo" && valore.ToString() != "")
+                if (colonna.Equals("CodiceArticolo", StringComparison.OrdinalIgnoreCase) && valore.ToString() != "")
                 {
                     caricaArticolo(valore.ToString(), contatore);
                     return;
@@ -138,7 +143,7 @@ namespace KeyContab_V6.View
 
                 serviceOrdineFornitore.ModificaCorpoOrdineFornitore(contatore, colonna, valore);
 
-                if (colonna == "QtArticolo" || colonna == "PrezzoArticolo" || colonna == "Sc1" || colonna == "Sc2")
+                if (Array.Exists(new[] { "QtArticolo", "PrezzoArticolo", "Sc1", "Sc2" }, c => c.Equals(colonna, StringComparison.OrdinalIgnoreCase)))
                 {
                     decimal totaleArticolo = Decimal.Round(calcolaTotaleRiga(riga), 2);
                     serviceOrdineFornitore.ModificaCorpoOrdineFornitore(contatore, "TotaleArticolo", totaleArticolo);
@@ -200,7 +205,7 @@ namespace KeyContab_V6.View
 
         private void dtgvCorpoOrdine_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode.Equals(Keys.F1) && dtgvCorpoOrdine.CurrentCell != null && dtgvCorpoOrdine.Columns[dtgvCorpoOrdine.CurrentCell.ColumnIndex].Name == "CodiceArticolo")
+            if (e.KeyCode.Equals(Keys.F1) && dtgvCorpoOrdine.CurrentCell != null && dtgvCorpoOrdine.Columns[dtgvCorpoOrdine.CurrentCell.ColumnIndex].Name.Equals("CodiceArticolo", StringComparison.OrdinalIgnoreCase))
             {
                 txbChiamanteArticolo.Text = "";
                 ActiveControl = txbChiamanteArticolo;

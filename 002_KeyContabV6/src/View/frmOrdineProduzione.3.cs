@@ -76,12 +76,6 @@ namespace KeyContab_V6.View
                 CancellazioneRiga = true;
                 dtgvCorpoOrdine.DataSource = serviceOrdineProduzione.caricaGrigliaMovimentiOrdine(txbNumOrdine.Text);
 
-                foreach (string nascosta in new[] { "Contatore", "NumeroOrdine" })
-                {
-                    if (dtgvCorpoOrdine.Columns.Contains(nascosta))
-                        dtgvCorpoOrdine.Columns[nascosta].Visible = false;
-                }
-
                 if (mantieniPosizione && RigaCorrente < dtgvCorpoOrdine.Rows.Count && ColonnaCorrente < dtgvCorpoOrdine.Columns.Count
                     && dtgvCorpoOrdine.Columns[ColonnaCorrente].Visible)
                 {
@@ -95,6 +89,16 @@ namespace KeyContab_V6.View
             finally
             {
                 CancellazioneRiga = false;
+            }
+        }
+
+        // le colonne generate dal DataSource ci sono solo a collegamento finito
+        private void dtgvCorpoOrdine_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            foreach (string nascosta in new[] { "Contatore", "NumeroOrdine" })
+            {
+                if (dtgvCorpoOrdine.Columns.Contains(nascosta))
+                    dtgvCorpoOrdine.Columns[nascosta].Visible = false;
             }
         }
 

@@ -377,6 +377,7 @@ namespace KeyContab_V6.View
             dtgvCorpoOrdine.CellEnter += dtgvCorpoOrdine_CellEnter;
             dtgvCorpoOrdine.CellLeave += dtgvCorpoOrdine_CellLeave;
             dtgvCorpoOrdine.CellValueChanged += dtgvCorpoOrdine_CellValueChanged;
+            dtgvCorpoOrdine.DataBindingComplete += dtgvCorpoOrdine_DataBindingComplete;
             dtgvCorpoOrdine.DataError += dtgvCorpoOrdine_DataError;
             dtgvCorpoOrdine.EditingControlShowing += dtgvCorpoOrdine_EditingControlShowing;
             dtgvCorpoOrdine.RowHeaderMouseClick += dtgvCorpoOrdine_RowHeaderMouseClick;

@@ -236,6 +236,7 @@ namespace KeyContab_V6.View
             dtgvCorpoPreventivo.Name = "dtgvCorpoPreventivo";
             dtgvCorpoPreventivo.TabIndex = 2;
             dtgvCorpoPreventivo.CellValueChanged += dtgvCorpoPreventivo_CellValueChanged;
+            dtgvCorpoPreventivo.DataBindingComplete += dtgvCorpoPreventivo_DataBindingComplete;
             dtgvCorpoPreventivo.DataError += dtgvCorpoPreventivo_DataError;
             dtgvCorpoPreventivo.KeyUp += dtgvCorpoPreventivo_KeyUp;
             pnlTotali.Controls.Add(lblImponibile);

@@ -80,6 +80,12 @@ namespace KeyContab_V6.View
         {
             CaricamentoGriglia = true;
             dtgvCorpoPreventivo.DataSource = servicePreventivoCliente.caricaGrigliaPreMovim(numeroPreventivo);
+            CaricamentoGriglia = false;
+        }
+
+        // le colonne generate dal DataSource ci sono solo a collegamento finito
+        private void dtgvCorpoPreventivo_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
             foreach (string nascosta in new[] { "CONTATORE", "NumeroPreventivo" })
             {
                 if (dtgvCorpoPreventivo.Columns.Contains(nascosta))
@@ -87,7 +93,6 @@ namespace KeyContab_V6.View
             }
             if (dtgvCorpoPreventivo.Columns.Contains("TotaleArticolo"))
                 dtgvCorpoPreventivo.Columns["TotaleArticolo"].ReadOnly = true;
-            CaricamentoGriglia = false;
         }
 
         /// <summary>
@@ -149,7 +154,7 @@ namespace KeyContab_V6.View
                 string colonna = dtgvCorpoPreventivo.Columns[e.ColumnIndex].Name;
                 object valore = riga.Cells[e.ColumnIndex].Value;
 
-                if (colonna == "CodiceArticolo" && valore.ToString() != "")
+                if (colonna.Equals("CodiceArticolo", StringComparison.OrdinalIgnoreCase) && valore.ToString() != "")
                 {
                     caricaArticolo(valore.ToString(), contatore);
                     return;
@@ -157,7 +162,7 @@ namespace KeyContab_V6.View
 
                 servicePreventivoCliente.AggiornaCorpoPreventivo(contatore, colonna, valore);
 
-                if (colonna == "QtArticolo" || colonna == "PrezzoArticolo" || colonna == "SC1" || colonna == "SC2")
+                if (Array.Exists(new[] { "QtArticolo", "PrezzoArticolo", "SC1", "SC2" }, c => c.Equals(colonna, StringComparison.OrdinalIgnoreCase)))
                 {
                     decimal totaleArticolo = Decimal.Round(calcolaTotaleRiga(riga), 2);
                     servicePreventivoCliente.AggiornaCorpoPreventivo(contatore, "TotaleArticolo", totaleArticolo);
@@ -225,7 +230,7 @@ namespace KeyContab_V6.View
 
         private void dtgvCorpoPreventivo_KeyUp(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode.Equals(Keys.F1) && dtgvCorpoPreventivo.CurrentCell != null && dtgvCorpoPreventivo.Columns[dtgvCorpoPreventivo.CurrentCell.ColumnIndex].Name == "CodiceArticolo")
+            if (e.KeyCode.Equals(Keys.F1) && dtgvCorpoPreventivo.CurrentCell != null && dtgvCorpoPreventivo.Columns[dtgvCorpoPreventivo.CurrentCell.ColumnIndex].Name.Equals("CodiceArticolo", StringComparison.OrdinalIgnoreCase))
             {
                 txbChiamanteArticolo.Text = "";
                 ActiveControl = txbChiamanteArticolo;
