@@ -3,7 +3,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using KeyComponent.Component;
-using KeyContab_V6.Model.ExtensionClass.DataGridViewExtension;
+using KeyContab_V6.Model.ExtensionClass;
 using KeyContab_V6.Model.Enumerazioni;
 using KeyContab_V6.Model.Service;
 using KeyContab_V6.Model.Service.IService;

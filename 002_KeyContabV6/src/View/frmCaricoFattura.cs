@@ -1,11 +1,9 @@
 using CustomMessageBox;
 using KeyComponent.Component;
 using KeyContab_V6.Model.Enumerazioni;
-using KeyContab_V6.Model.EntityModel;
 using KeyContab_V6.Model.ExtensionClass;
 using KeyContab_V6.Model.ViewModel;
 using KeyContab_V6.Model.Service;
-using VelvaNor.DataSet;
 using VelvaNor.ExtensionClass;
 using VelvaNor.Service;
 using System;

@@ -22,11 +22,6 @@ namespace KeyContab_V6.View
 
     // passo 11: preventivi, ordini, vendite al banco, trasferimenti
 
-    // passo 12: acquisti
-    public partial class frmCaricoFattura : Form { public frmCaricoFattura(string numFattura, bool aperturaDaEstrattoConto, bool NuovoCaricoFattura = false, bool caricoKit = false) { } }
-    public partial class frmCaricoFatturaRic : Form { public frmCaricoFatturaRic(Form frmChiamante, bool frmRichiamato, bool caricoKit) { } }
-    public partial class frmContabilizzaCaricoFattura : Form { public frmContabilizzaCaricoFattura() { } }
-
     // passo 14: planning, utenti e permessi, parametri, servizio
     public partial class frmPlanning : Form { public frmPlanning() { } }
     public partial class frmPlanningSceltaVisualizzazionePartecipanti : Form { public frmPlanningSceltaVisualizzazionePartecipanti(string contatore) { } }

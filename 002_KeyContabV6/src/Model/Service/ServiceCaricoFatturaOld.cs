@@ -804,11 +804,7 @@ namespace KeyContab_V6.Model.Service
                     for (int i = 0; i < numStampe; i++)
                     {
                         // stampo
-                        System.Windows.Forms.PrintDialog printDialog1 = new System.Windows.Forms.PrintDialog();
-                        printDialog1.PrinterSettings = new System.Drawing.Printing.PrinterSettings();
-                        printDialog1.PrinterSettings.PrinterName = "ZDesigner GK420t";
-
-                        RawPrinterHelper.SendStringToPrinter(printDialog1.PrinterSettings.PrinterName, codeCode);
+                        RawPrinterHelper.SendStringToPrinter("ZDesigner GK420t", codeCode);
                     }
                 }
             }
