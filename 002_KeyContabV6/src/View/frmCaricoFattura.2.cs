@@ -142,6 +142,7 @@ namespace KeyContab_V6.View
         
         private void aprifrmCodiceIva()
         {
+            ActiveControl = txbChiamanteIva;
             new frmCodiceIvaRic(this, true) { MdiChildrenMinimizedAnchorBottom = true }.ShowDialog();
         }
 
