@@ -32,6 +32,10 @@ namespace KeyContab.Tests
             Environment.CurrentDirectory = cartella.Percorso;
             Directory.CreateDirectory(Path.Combine(cartella.Percorso, "Settings"));
             GlobalObject.hsPermessi = new System.Collections.Hashtable();
+            // l'utente può inserire, modificare ed eliminare nelle anagrafiche su frmRicercaBase/frmDettaglioBase
+            GlobalObject.livelloUtente = 5;
+            foreach (string form in new[] { "frmAgenteRic", "frmFornitore", "frmVettore", "frmClienteCategoria" })
+                GlobalObject.hsPermessi[form] = "1-1-1-1";
             server.ImpostaAzienda();
             db = new AccessoDbSQL("");
         }
@@ -61,6 +65,9 @@ namespace KeyContab.Tests
             }
             throw new MissingMethodException(nome);
         }
+
+        // la casella di una proprietà del ViewModel nelle schede su frmDettaglioBase
+        private static Control Casella(Form form, string proprieta) => form.Controls.Find("txb" + proprieta, true)[0];
 
         private static string Radice()
         {
@@ -204,9 +211,9 @@ namespace KeyContab.Tests
         {
             using (var form = new frmFornitore("F901", true))
             {
-                var caselle = Campo<Dictionary<string, Control>>(form, "caselle");
-                caselle["NomeSocietà"].Text = "Legnami Srl";
-                caselle["Città"].Text = "Udine";
+                form.Show();
+                Casella(form, "NomeSocietà").Text = "Legnami Srl";
+                Casella(form, "Città").Text = "Udine";
                 ServerSqlDiProva.ConMessaggi(() => Chiama(form, "Salva"));
             }
             Assert.Equal("LEGNAMI SRL", db.recuperaCampo("Fornitore", "NomeSocietà", "CodiceFornitore = 'F901'"));
@@ -219,12 +226,44 @@ namespace KeyContab.Tests
             db.sqlCommand("INSERT INTO Vettore (idVettore, DenominazioneVettore) VALUES ('V901', 'VECCHIO NOME')");
             using (var form = (Form)Activator.CreateInstance(typeof(frmVettoriRic).Assembly.GetType("KeyContab_V6.View.frmVettore"), "V901", false))
             {
-                var caselle = Campo<Dictionary<string, Control>>(form, "caselle");
-                Chiama(form, "Modifica");
-                caselle["DenominazioneVettore"].Text = "Trasporti Veloci";
+                form.Show();
+                Casella(form, "DenominazioneVettore").Text = "Trasporti Veloci";
                 ServerSqlDiProva.ConMessaggi(() => Chiama(form, "Salva"));
             }
             Assert.Equal("TRASPORTI VELOCI", db.recuperaCampo("Vettore", "DenominazioneVettore", "idVettore = 'V901'"));
+        }
+
+        [Fact]
+        public void ComuneSceltoConF1SulCAPRiempieLeTreCaselleEChiudeLaScelta()
+        {
+            using (var form = new frmAgente("A903", true))
+            {
+                form.Show();
+                var cap = Casella(form, "CAP");
+                var timer = new System.Windows.Forms.Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    var comune = Application.OpenForms.OfType<frmComune>().FirstOrDefault();
+                    if (comune == null || !comune.Visible) return;
+                    timer.Stop();
+                    var elenco = new DataTable();
+                    elenco.Columns.Add("Comune");
+                    elenco.Columns.Add("Provincia");
+                    elenco.Columns.Add("CAP");
+                    elenco.Rows.Add("UDINE", "UD", "33100");
+                    var griglia = Campo<DataGridView>(comune, "dtgvRicerca");
+                    griglia.DataSource = elenco;
+                    griglia.CurrentCell = griglia.Rows[0].Cells[0];
+                    comune.selezionaDati();
+                };
+                timer.Start();
+                // F1 sul CAP apre frmComune come finestra di scelta: ShowDialog ritorna quando la scelta è fatta
+                typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(cap, new object[] { new KeyEventArgs(Keys.F1) });
+                timer.Dispose();
+                Assert.Equal("UDINE", Casella(form, "Città").Text);
+                Assert.Equal("UD", Casella(form, "Provincia").Text);
+                Assert.Equal("33100", cap.Text);
+            }
         }
 
         [Fact]
@@ -232,7 +271,10 @@ namespace KeyContab.Tests
         {
             string[] messaggi;
             using (var form = new frmClienteCategoria("K901", true))
+            {
+                form.Show();
                 messaggi = ServerSqlDiProva.ConMessaggi(() => Chiama(form, "Salva"));
+            }
             Assert.Contains(messaggi, m => m.Contains("Descrizione Obbligatoria"));
             Assert.Equal("", db.recuperaCampo("ClienteCategoria", "CodiceClienteCategoria", "CodiceClienteCategoria = 'K901'"));
         }
@@ -270,9 +312,9 @@ namespace KeyContab.Tests
                 {
                     form.Show();
                     var griglia = Campo<DataGridView>(form, "dtgvRicerca");
-                    Campo<TextBox>(form, "txbFiltri").Text = "N2.2";
+                    form.Controls.Find("txbFiltriCodice", true)[0].Text = "N2.2";
                     griglia.CurrentCell = griglia.Rows[0].Cells[0];
-                    Chiama(form, "InvioDati");
+                    form.selezionaDati();
                 }
                 Assert.Equal("N2.2", natura.Text);
             }

@@ -1,20 +1,19 @@
-using System.Windows.Forms;
+using KeyContab_V6.Model.Service;
 using KeyContab_V6.Model.ViewModel;
 
 namespace KeyContab_V6.View
 {
     //Scheda Agente su AgenteViewModel, salvata con Service<AgenteViewModel>
-    public partial class frmAgente : frmAnagraficaDettaglioBase<AgenteViewModel>
+    public partial class frmAgente : frmDettaglioBase<AgenteViewModel>
     {
-        public frmAgente(string codice, bool nuovo = false) : base(codice, nuovo)
+        public frmAgente(string codice, bool nuovo = false)
+            : base("Agente", "Agente", codice, nuovo, () => new frmAgenteRic(null, false))
         {
-            Name = "frmAgente";
-            Text = "Agente";
+            AggiungiRicercaComune();
         }
 
-        protected override string Tabella => "Agente";
-        protected override string CampoCodice => "CodiceAgente";
-        protected override string QueryGET() => queryCore.qryAgenteGET();
-        protected override Form ApriRicerca() => new frmAgenteRic(this, false);
+        protected override string QueryRecord() => new QueryCore().qryAgenteGET();
+
+        protected override bool InMaiuscolo => true;
     }
 }

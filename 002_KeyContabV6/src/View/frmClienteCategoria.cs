@@ -1,20 +1,18 @@
-using System.Windows.Forms;
+using KeyContab_V6.Model.Service;
 using KeyContab_V6.Model.ViewModel;
 
 namespace KeyContab_V6.View
 {
     //Scheda ClienteCategoria su ClienteCategoriaViewModel, salvata con Service<ClienteCategoriaViewModel>
-    public partial class frmClienteCategoria : frmAnagraficaDettaglioBase<ClienteCategoriaViewModel>
+    public partial class frmClienteCategoria : frmDettaglioBase<ClienteCategoriaViewModel>
     {
-        public frmClienteCategoria(string codice, bool nuovo = false) : base(codice, nuovo)
+        public frmClienteCategoria(string codice, bool nuovo = false)
+            : base("ClienteCategoria", "ClienteCategoria", codice, nuovo, () => new frmClienteCategoriaRic(null, false))
         {
-            Name = "frmClienteCategoria";
-            Text = "ClienteCategoria";
         }
 
-        protected override string Tabella => "ClienteCategoria";
-        protected override string CampoCodice => "CodiceClienteCategoria";
-        protected override string QueryGET() => queryCore.qryClienteCategoria();
-        protected override Form ApriRicerca() => new frmClienteCategoriaRic(this, false);
+        protected override string QueryRecord() => new QueryCore().qryClienteCategoria();
+
+        protected override bool InMaiuscolo => true;
     }
 }

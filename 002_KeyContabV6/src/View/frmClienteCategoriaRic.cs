@@ -1,20 +1,23 @@
+using System.Data;
 using System.Windows.Forms;
+using KeyContab_V6.Model.Service;
 
 namespace KeyContab_V6.View
 {
     //Ricerca ClienteCategoria: elenco da queryCore.qryClienteCategoria(), dettaglio frmClienteCategoria
-    public partial class frmClienteCategoriaRic : frmAnagraficaRicBase
+    public partial class frmClienteCategoriaRic : frmRicercaBase
     {
-        public frmClienteCategoriaRic(Form frmChiamante, bool frmRichiamato) : base(frmChiamante, frmRichiamato)
+        public frmClienteCategoriaRic(Form frmChiamante, bool frmRichiamato)
+            : base(frmChiamante, frmRichiamato, "Ricerca ClienteCategoria", "ClienteCategoria", "CodiceClienteCategoria", "CodiceClienteCategoria", "Descrizione")
         {
-            Name = "frmClienteCategoriaRic";
-            Text = "Ricerca ClienteCategoria";
         }
 
-        protected override string Tabella => "ClienteCategoria";
-        protected override string CampoCodice => "CodiceClienteCategoria";
-        protected override string QueryElenco() => queryCore.qryClienteCategoria();
-        protected override string ReportElenco() => reportCore.reportCategoriaClienti();
-        protected override Form ApriDettaglio(string codice, bool nuovo) => new frmClienteCategoria(codice, nuovo);
+        protected override DataTable CaricaDati() => serTabella.GetAll(queryCore.qryClienteCategoria());
+
+        protected override bool HaDettaglio => true;
+
+        protected override string NomeReport() => new ReportCore().reportCategoriaClienti();
+
+        protected override Form CreaDettaglio(string codice, bool nuovo) => new frmClienteCategoria(codice, nuovo);
     }
 }

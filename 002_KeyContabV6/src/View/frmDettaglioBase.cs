@@ -124,6 +124,31 @@ namespace KeyContab_V6.View
         }
 
         /// <summary>
+        /// F1 su CAP, Città o Provincia apre frmComune, che restituisce "Città.Provincia.CAP" nelle tre caselle
+        /// </summary>
+        protected void AggiungiRicercaComune()
+        {
+            var txbComune = new TextBox { Name = "txbChiamanteComune", Width = 1, Left = -10 };
+            txbComune.TextChanged += (s, e) =>
+            {
+                string[] parti = txbComune.Text.Split('.');
+                if (parti.Length < 3)
+                {
+                    return;
+                }
+                Campo("Città").Text = parti[0];
+                Campo("Provincia").Text = parti[1];
+                Campo("CAP").Text = parti[2];
+                txbComune.Text = "";
+            };
+            pnlAltro.Controls.Add(txbComune);
+            foreach (string nome in new[] { "CAP", "Città", "Provincia" })
+            {
+                AggiungiRicerca(nome, () => { ActiveControl = txbComune; return new frmComune(this); });
+            }
+        }
+
+        /// <summary>
         /// F1 su una griglia, ferma o in modifica di una cella: chiude la modifica e richiama l'azione
         /// </summary>
         protected static void F1InGriglia(DataGridView griglia, Action azione)
@@ -150,13 +175,10 @@ namespace KeyContab_V6.View
         private void frmDettaglioBase_Load(object sender, EventArgs e)
         {
             _service = new Service<T>();
+            Campo(proprieta[0].Name).Text = codice;
             if (!nuovo)
             {
                 CaricaRecord();
-            }
-            else
-            {
-                Campo(proprieta[0].Name).Text = codice;
             }
             new CaricaPermessi().controlloPermessiFormDettaglio(new ToolStripButton(), btnSalva, new ToolStripButton(), Name);
             DopoCaricamento();
@@ -166,6 +188,12 @@ namespace KeyContab_V6.View
         /// <summary>Le form derivate caricano qui le loro griglie</summary>
         protected virtual void DopoCaricamento() { }
 
+        /// <summary>Query del record (le anagrafiche usano la query GET di QueryCore)</summary>
+        protected virtual string QueryRecord() => "SELECT * FROM " + nomeTabella;
+
+        /// <summary>Testi salvati in maiuscolo (tranne la chiave), come nelle anagrafiche</summary>
+        protected virtual bool InMaiuscolo => false;
+
         /// <summary>
         /// Carica il record corrente nei controlli
         /// </summary>
@@ -173,10 +201,9 @@ namespace KeyContab_V6.View
         {
             try
             {
-                DataRow riga = _service.Get("SELECT * FROM " + nomeTabella, proprieta[0].Name + " = '" + codice.Replace("'", "''") + "'");
+                DataRow riga = _service.Get(QueryRecord(), proprieta[0].Name + " = '" + codice.Replace("'", "''") + "'");
                 if (riga == null)
                 {
-                    Campo(proprieta[0].Name).Text = codice;
                     return;
                 }
                 foreach (PropertyInfo p in proprieta)
@@ -215,7 +242,8 @@ namespace KeyContab_V6.View
                 }
                 else if (controllo.Text.Trim() != "")
                 {
-                    p.SetValue(vm, tipo == typeof(object) ? controllo.Text : Convert.ChangeType(controllo.Text.Trim(), tipo, CultureInfo.CurrentCulture));
+                    string testo = InMaiuscolo && p != proprieta[0] ? controllo.Text.ToUpper() : controllo.Text;
+                    p.SetValue(vm, tipo == typeof(object) ? testo : Convert.ChangeType(testo.Trim(), tipo, CultureInfo.CurrentCulture));
                 }
             }
             return vm;

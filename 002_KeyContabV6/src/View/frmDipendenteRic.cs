@@ -1,20 +1,23 @@
+using System.Data;
 using System.Windows.Forms;
+using KeyContab_V6.Model.Service;
 
 namespace KeyContab_V6.View
 {
     //Ricerca Dipendente: elenco da queryCore.qryDipendente(), dettaglio frmDipendente
-    public partial class frmDipendenteRic : frmAnagraficaRicBase
+    public partial class frmDipendenteRic : frmRicercaBase
     {
-        public frmDipendenteRic(Form frmChiamante, bool frmRichiamato = false) : base(frmChiamante, frmRichiamato)
+        public frmDipendenteRic(Form frmChiamante, bool frmRichiamato = false)
+            : base(frmChiamante, frmRichiamato, "Ricerca Dipendente", "Dipendente", "CodiceDipendente", "CodiceDipendente", "Nome", "Cognome")
         {
-            Name = "frmDipendenteRic";
-            Text = "Ricerca Dipendente";
         }
 
-        protected override string Tabella => "Dipendente";
-        protected override string CampoCodice => "CodiceDipendente";
-        protected override string QueryElenco() => queryCore.qryDipendente();
-        protected override string ReportElenco() => reportCore.reportDipendente();
-        protected override Form ApriDettaglio(string codice, bool nuovo) => new frmDipendente(codice, nuovo);
+        protected override DataTable CaricaDati() => serTabella.GetAll(queryCore.qryDipendente());
+
+        protected override bool HaDettaglio => true;
+
+        protected override string NomeReport() => new ReportCore().reportDipendente();
+
+        protected override Form CreaDettaglio(string codice, bool nuovo) => new frmDipendente(codice, nuovo);
     }
 }

@@ -1,35 +1,44 @@
 using System.Windows.Forms;
+using KeyContab_V6.Model.Service;
 using KeyContab_V6.Model.ViewModel;
 
 namespace KeyContab_V6.View
 {
     //Scheda Fornitore su FornitoreViewModel, salvata con Service<FornitoreViewModel>
-    public partial class frmFornitore : frmAnagraficaDettaglioBase<FornitoreViewModel>
+    public partial class frmFornitore : frmDettaglioBase<FornitoreViewModel>
     {
-        public frmFornitore(string codice, bool nuovo = false) : base(codice, nuovo)
+        private readonly DataGridView dtgvListino = new DataGridView { Name = "dtgvListino" };
+        private readonly DataGridView dtgvArticoliPreferiti = new DataGridView { Name = "dtgvArticoliPreferiti" };
+
+        public frmFornitore(string codice, bool nuovo = false)
+            : base("Fornitore", "Fornitore", codice, nuovo, () => new frmFornitoreRic(null, false))
         {
-            Name = "frmFornitore";
-            Text = "Fornitore";
+            AggiungiRicercaComune();
+            AggiungiRicerca("Natura", () => new frmNatura(this));
+            //listino e articoli preferiti del fornitore
+            var schede = new TabControl { Dock = DockStyle.Fill, Name = "tabFornitore" };
+            foreach (var (titolo, griglia) in new[] { ("Listino", dtgvListino), ("Articoli Preferiti", dtgvArticoliPreferiti) })
+            {
+                griglia.Dock = DockStyle.Fill;
+                griglia.ReadOnly = true;
+                griglia.AllowUserToAddRows = false;
+                griglia.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
+                var pagina = new TabPage(titolo);
+                pagina.Controls.Add(griglia);
+                schede.TabPages.Add(pagina);
+            }
+            pnlAltro.Controls.Add(schede);
         }
 
-        protected override string Tabella => "Fornitore";
-        protected override string CampoCodice => "CodiceFornitore";
-        protected override string QueryGET() => queryCore.qryFornitoreGET();
-        protected override Form ApriRicerca() => new frmFornitoreRic(this, false);
+        protected override string QueryRecord() => new QueryCore().qryFornitoreGET();
 
-        //listino e articoli preferiti del fornitore (ServiceFornitore)
-        protected override void AggiungiSchede()
+        protected override bool InMaiuscolo => true;
+
+        protected override void DopoCaricamento()
         {
-            var serviceFornitore = new KeyContab_V6.Model.Service.ServiceFornitore();
-            foreach (var (titolo, carica) in new (string, System.Func<string, System.Data.DataTable>)[]
-                { ("Listino", serviceFornitore.CaricaGrigliaListinoArticoli), ("Articoli Preferiti", serviceFornitore.CaricaGrigliaArticoliPreferiti) })
-            {
-                var pagina = new TabPage(titolo);
-                var griglia = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells };
-                pagina.Controls.Add(griglia);
-                tabDettaglio.TabPages.Add(pagina);
-                Load += (s, e) => griglia.DataSource = carica(caselle[CampoCodice].Text);
-            }
+            var serviceFornitore = new ServiceFornitore();
+            dtgvListino.DataSource = serviceFornitore.CaricaGrigliaListinoArticoli(codice);
+            dtgvArticoliPreferiti.DataSource = serviceFornitore.CaricaGrigliaArticoliPreferiti(codice);
         }
     }
 }

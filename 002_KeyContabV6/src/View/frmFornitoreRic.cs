@@ -1,20 +1,23 @@
+using System.Data;
 using System.Windows.Forms;
+using KeyContab_V6.Model.Service;
 
 namespace KeyContab_V6.View
 {
     //Ricerca Fornitore: elenco da queryCore.qryFornitore(), dettaglio frmFornitore
-    public partial class frmFornitoreRic : frmAnagraficaRicBase
+    public partial class frmFornitoreRic : frmRicercaBase
     {
-        public frmFornitoreRic(Form frmChiamante, bool frmRichiamato) : base(frmChiamante, frmRichiamato)
+        public frmFornitoreRic(Form frmChiamante, bool frmRichiamato)
+            : base(frmChiamante, frmRichiamato, "Ricerca Fornitore", "Fornitore", "CodiceFornitore", "CodiceFornitore", "NomeSocietà", "Città")
         {
-            Name = "frmFornitoreRic";
-            Text = "Ricerca Fornitore";
         }
 
-        protected override string Tabella => "Fornitore";
-        protected override string CampoCodice => "CodiceFornitore";
-        protected override string QueryElenco() => queryCore.qryFornitore();
-        protected override string ReportElenco() => reportCore.reportFornitori();
-        protected override Form ApriDettaglio(string codice, bool nuovo) => new frmFornitore(codice, nuovo);
+        protected override DataTable CaricaDati() => serTabella.GetAll(queryCore.qryFornitore());
+
+        protected override bool HaDettaglio => true;
+
+        protected override string NomeReport() => new ReportCore().reportFornitori();
+
+        protected override Form CreaDettaglio(string codice, bool nuovo) => new frmFornitore(codice, nuovo);
     }
 }

@@ -5,18 +5,13 @@ using FatturaElettronica.Tabelle;
 namespace KeyContab_V6.View
 {
     //Scelta della natura dell'operazione (tabella della fattura elettronica): scrive il codice nel controllo attivo della chiamante
-    public partial class frmNatura : frmAnagraficaRicBase
+    public partial class frmNatura : frmRicercaBase
     {
-        public frmNatura(Form frmChiamante) : base(frmChiamante, true)
+        public frmNatura(Form frmChiamante) : base(frmChiamante, true, "Natura", "Natura", "Codice", "Codice", "Nome")
         {
-            Name = "frmNatura";
-            Text = "Natura";
         }
 
-        protected override string Tabella => "Natura";
-        protected override string CampoCodice => "Codice";
-
-        protected override DataTable CaricaElenco()
+        protected override DataTable CaricaDati()
         {
             DataTable elenco = new DataTable();
             elenco.Columns.Add("Codice");

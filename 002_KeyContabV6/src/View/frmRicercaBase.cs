@@ -299,7 +299,7 @@ namespace KeyContab_V6.View
             if (frmRichiamato)
             {
                 InviaDati(dtgvRicerca.CurrentRow);
-                Dispose();
+                Chiudi();
             }
             else
             {
@@ -448,7 +448,16 @@ namespace KeyContab_V6.View
             {
                 frmChiamante.Enabled = true;
             }
-            Dispose();
+            Chiudi();
+        }
+
+        //finestra di scelta aperta con ShowDialog: Close termina il ciclo modale (Dispose lo lascia aperto sotto Mono)
+        protected void Chiudi()
+        {
+            if (Modal)
+                Close();
+            else
+                Dispose();
         }
 
         /// <summary>

@@ -1,20 +1,18 @@
-using System.Windows.Forms;
+using KeyContab_V6.Model.Service;
 using KeyContab_V6.Model.ViewModel;
 
 namespace KeyContab_V6.View
 {
     //Scheda Vettore su VettoreViewModel, salvata con Service<VettoreViewModel>
-    internal partial class frmVettore : frmAnagraficaDettaglioBase<VettoreViewModel>
+    internal partial class frmVettore : frmDettaglioBase<VettoreViewModel>
     {
-        public frmVettore(string codice, bool nuovo = false) : base(codice, nuovo)
+        public frmVettore(string codice, bool nuovo = false)
+            : base("Vettore", "Vettore", codice, nuovo, () => new frmVettoriRic(null, false))
         {
-            Name = "frmVettore";
-            Text = "Vettore";
         }
 
-        protected override string Tabella => "Vettore";
-        protected override string CampoCodice => "idVettore";
-        protected override string QueryGET() => queryCore.qryVettoreGET();
-        protected override Form ApriRicerca() => new frmVettoriRic(this, false);
+        protected override string QueryRecord() => new QueryCore().qryVettoreGET();
+
+        protected override bool InMaiuscolo => true;
     }
 }

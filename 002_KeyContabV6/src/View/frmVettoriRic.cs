@@ -1,20 +1,23 @@
+using System.Data;
 using System.Windows.Forms;
+using KeyContab_V6.Model.Service;
 
 namespace KeyContab_V6.View
 {
     //Ricerca Vettore: elenco da queryCore.qryVettore(), dettaglio frmVettore
-    public partial class frmVettoriRic : frmAnagraficaRicBase
+    public partial class frmVettoriRic : frmRicercaBase
     {
-        public frmVettoriRic(Form frmChiamante, bool frmRichiamato) : base(frmChiamante, frmRichiamato)
+        public frmVettoriRic(Form frmChiamante, bool frmRichiamato)
+            : base(frmChiamante, frmRichiamato, "Ricerca Vettore", "Vettore", "idVettore", "idVettore", "DenominazioneVettore")
         {
-            Name = "frmVettoriRic";
-            Text = "Ricerca Vettore";
         }
 
-        protected override string Tabella => "Vettore";
-        protected override string CampoCodice => "idVettore";
-        protected override string QueryElenco() => queryCore.qryVettore();
-        protected override string ReportElenco() => reportCore.reportVettore();
-        protected override Form ApriDettaglio(string codice, bool nuovo) => new frmVettore(codice, nuovo);
+        protected override DataTable CaricaDati() => serTabella.GetAll(queryCore.qryVettore());
+
+        protected override bool HaDettaglio => true;
+
+        protected override string NomeReport() => new ReportCore().reportVettore();
+
+        protected override Form CreaDettaglio(string codice, bool nuovo) => new frmVettore(codice, nuovo);
     }
 }
