@@ -234,5 +234,24 @@ namespace Contabilita.Tests
             }
             Assert.Equal("15.86", db.recuperaCampo("Articolo", "Listino3", "CodiceArticolo = 'VINO01'").Replace(',', '.'));
         }
+
+        [Fact]
+        public void DagliElenchiDiOrdiniFornitoreVenditeETrasferimentiIlNuovoApreIlDettaglio()
+        {
+            foreach (string form in new[] { "frmOrdineFornitoreRic", "frmVenditeAlBancoRic", "frmTrasferimentoMagazzinoRic" })
+            {
+                GlobalObject.hsPermessi[form] = "1-1-1-1";
+            }
+            Clic(Apri(new frmOrdineFornitoreRic()), "btnNuovo");
+            string ordine = Controllo<TextBox>(Assert.IsType<frmOrdineFornitore>(Aperta), "txbNumeroOrdine").Text;
+            Assert.Equal(1, db.recordCount("OrdForTesta", "WHERE NumeroOrdine = '" + ordine + "'"));
+
+            string vendita = new VelvaNor.Service.Service<object>().IncrementaProgressivo("NumeroVendita", "VenTesta", 4);
+            Clic(Apri(new frmVenditeAlBancoRic()), "btnNuovo");
+            Assert.Equal(vendita, Controllo<TextBox>(Assert.IsType<frmVenditeAlBanco>(Aperta), "txbNumeroVendita").Text);
+
+            Clic(Apri(new frmTrasferimentoMagazzinoRic()), "btnNuovo");
+            Assert.True(Bottone(Assert.IsType<frmTrasferimentoMagazzino>(Aperta), "btnSave").Enabled);
+        }
     }
 }
