@@ -2,7 +2,6 @@ using FluentValidation;
 using FluentValidation.Results;
 using KeyComponent;
 using KeyComponent.Component;
-using KeyContab_V6.Model.Domain;
 using KeyContab_V6.Model.Service;
 using KeyContab_V6.Model.ViewModel;
 using VelvaNor;

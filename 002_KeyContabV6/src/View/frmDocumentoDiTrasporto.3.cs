@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using Microsoft.VisualBasic.FileIO;
-using KeyContab_V6.Classi;
 using KeyComponent;
 using VelvaNor;
 

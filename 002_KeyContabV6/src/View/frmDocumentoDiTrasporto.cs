@@ -1,6 +1,5 @@
 using KeyComponent.Component;
 using KeyContab_V6.Model.Service;
-using KeyContab_V6.Model.Dto;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -46,10 +46,6 @@ namespace KeyContab_V6.View
     public partial class frmEsportazioneFattura : Form { public frmEsportazioneFattura() { } }
     public partial class frmOpzioniStampaFattureEmesse : Form { public frmOpzioniStampaFattureEmesse() { } }
 
-    // passo 10: documenti di trasporto
-    public partial class frmDocumentoDiTrasporto : Form { public frmDocumentoDiTrasporto(string numeroDDT, bool aperturaDaEstrattoConto, bool daCliente) { } }
-    public partial class frmDocumentoDiTrasportoRic : Form { public frmDocumentoDiTrasportoRic() { } }
-
     // passo 11: preventivi, ordini, vendite al banco, trasferimenti
     public partial class frmPreventivoCliente : Form { public frmPreventivoCliente(string codice, bool nuovo) { } }
     public partial class frmPreventivoClienteNew : Form { public frmPreventivoClienteNew(string codice, bool nuovo) { } }
