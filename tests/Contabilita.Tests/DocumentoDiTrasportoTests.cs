@@ -174,5 +174,32 @@ namespace Contabilita.Tests
             Assert.True(righe.Rows.Count >= sospese);
             Assert.Equal(db.queryToDT("SELECT DDTMovim.Contatore FROM DDTMovim LEFT JOIN DDTTesta ON DDTMovim.NumeroDDT = DDTTesta.NumeroDDT WHERE DDTTesta.FlagFattura IS NULL OR DDTTesta.FlagFattura = ''", false).Rows.Count, righe.Rows.Count);
         }
+
+        [Fact]
+        public void StampaDiUnDDTLungoSuDuePagine()
+        {
+            var form = NuovoDDTSalvato("D002", out string numeroDDT);
+            for (int i = 0; i < 40; i++)
+                AggiungiRiga(numeroDDT, "B" + i, 1, 1);
+            Invoca(form, "caricaGrigliaDDTMovim");
+            // le pagine come le disegna il documento di stampa (qui nessuna stampante è installata)
+            int pagine = 0;
+            using (var foglio = new System.Drawing.Bitmap(827, 1169))
+            using (var grafica = System.Drawing.Graphics.FromImage(foglio))
+            {
+                var pagina = new System.Drawing.Printing.PrintPageEventArgs(grafica, new System.Drawing.Rectangle(0, 0, 827, 1169), new System.Drawing.Rectangle(0, 0, 827, 1169), null);
+                do
+                {
+                    pagina.HasMorePages = false;
+                    Invoca(form, "printDocument_PrintPage", null, pagina);
+                    pagine++;
+                } while (pagina.HasMorePages && pagine < 5);
+                Invoca(form, "printDocument_EndPrint", null, new System.Drawing.Printing.PrintEventArgs());
+            }
+            Assert.Equal(2, pagine);
+            // la stampa successiva riparte dalla prima riga
+            Assert.Equal(0, Campo<int>(form, "numeroRigheConta"));
+            form.Dispose();
+        }
     }
 }
