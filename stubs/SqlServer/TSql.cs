@@ -266,6 +266,15 @@ sealed class Rewriter
                 case "LEFT": t.T = "tds_left"; break;
                 case "RIGHT": t.T = "tds_right"; break;
                 case "SCOPE_IDENTITY": t.T = "last_insert_rowid"; break;
+                case "DAY" or "MONTH" or "YEAR":
+                    {
+                        // DAY(x) = '12': SQL Server turns the string into the int, SQLite would compare int with text
+                        int c = Match(i + 1);
+                        if (c + 2 < L.Count && L[c + 1].K == K.Op && L[c + 1].T is "=" or "<>" or "<" or ">" or "<=" or ">="
+                            && L[c + 2].K == K.Str && long.TryParse(L[c + 2].T.Trim(), out long n))
+                            L[c + 2] = new Tok(K.Num, n.ToString(), L[c + 2].Sp);
+                        break;
+                    }
                 case "CONVERT":
                     {
                         int j = i + 2, d = 0; var ty = new StringBuilder();
