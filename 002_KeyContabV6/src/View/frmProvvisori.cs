@@ -76,9 +76,6 @@ namespace KeyContab_V6.View
     public partial class frmGraphIncasso : Form { public frmGraphIncasso() { } }
 
     // passo 14: planning, utenti e permessi, parametri, servizio
-    public partial class frmParametriIntestazione : Form { public frmParametriIntestazione() { } }
-    public partial class frmParametriFatturaElettronica : Form { public frmParametriFatturaElettronica() { } }
-    public partial class frmLegendaColori : Form { public frmLegendaColori() { } }
     public partial class frmServizio : Form { public frmServizio() { } }
     public partial class frmCaselleRecord : Form { public frmCaselleRecord() { } }
 }
