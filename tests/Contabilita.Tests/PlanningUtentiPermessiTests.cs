@@ -198,5 +198,19 @@ namespace Contabilita.Tests
                 Assert.True(nuovo);
             }
         }
+
+        [Fact]
+        public void LeCaselleContanoIRecordDiOgniTabella()
+        {
+            db.sqlCommand("DELETE FROM AppuntamentoInvitati");
+            db.sqlCommand("INSERT INTO AppuntamentoInvitati (ContatoreAppuntamento, Email_Invitato) VALUES (1, 'a@example.test'), (1, 'b@example.test')");
+            using (var caselle = new frmCaselleRecord())
+            {
+                caselle.Show();
+                Panel casella = Controllo<Panel>(caselle, "pnlAppuntamentoInvitati");
+                Assert.Equal("2", casella.Controls["lblRecord"].Text);
+                Assert.Equal(db.recordCount("Utente").ToString(), Controllo<Panel>(caselle, "pnlUtente").Controls["lblRecord"].Text);
+            }
+        }
     }
 }

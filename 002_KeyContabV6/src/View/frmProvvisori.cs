@@ -74,8 +74,4 @@ namespace KeyContab_V6.View
     public partial class frmOpzioniStampaContabilita : Form { public frmOpzioniStampaContabilita(bool fornitore) { } }
     public partial class frmGraphFatturato : Form { public frmGraphFatturato() { } }
     public partial class frmGraphIncasso : Form { public frmGraphIncasso() { } }
-
-    // passo 14: planning, utenti e permessi, parametri, servizio
-    public partial class frmServizio : Form { public frmServizio() { } }
-    public partial class frmCaselleRecord : Form { public frmCaselleRecord() { } }
 }
