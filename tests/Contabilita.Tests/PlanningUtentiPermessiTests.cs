@@ -32,8 +32,17 @@ namespace Contabilita.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 form.Dispose();
+            // Le NotifyIcon delle form del planning che hanno mostrato un fumetto vanno finalizzate finché X è aperto:
+            // al finalizzatore di fine dominio Mono chiuderebbe il fumetto su una connessione già chiusa
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            Application.DoEvents();
             cartella.Dispose();
         }
+
+        // Il fumetto (NotifyIcon KeyContab) che le form del planning mostrano dopo il salvataggio, chiuso finché X è aperto
+        private static void ChiudiFumetto(Form form) =>
+            ((NotifyIcon)form.GetType().GetField("KeyContab", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form)).Dispose();
 
         private static T Controllo<T>(Form form, string nome) where T : Control => (T)form.Controls.Find(nome, true)[0];
 
@@ -137,7 +146,8 @@ namespace Contabilita.Tests
                 inserimento.Show();
                 Controllo<TextBox>(inserimento, "txbNomeEvento").Text = "Riunione";
                 Controllo<TextBox>(inserimento, "txbLuogoAppuntamento").Text = "Sede";
-                ServerSqlDiProva.ConMessaggi(() => Controllo<Button>(inserimento, "btnSalvaAppuntamento").PerformClick());
+                Assert.Empty(ServerSqlDiProva.ConMessaggi(() => Controllo<Button>(inserimento, "btnSalvaAppuntamento").PerformClick()));
+                ChiudiFumetto(inserimento);
             }
             string contatore = db.recuperaCampo("SELECT Contatore FROM Appuntamento WHERE NomeAppuntamento = 'Riunione'");
 
@@ -159,6 +169,7 @@ namespace Contabilita.Tests
                 serie.Show();
                 Controllo<RadioButton>(serie, "rdbtnQuestoEventoeSuccessivo").Checked = true;
                 ServerSqlDiProva.ConMessaggi(() => Controllo<Button>(serie, "btnSalvaAppuntamento").PerformClick());
+                ChiudiFumetto(serie);
             }
             DataTable rimasti = service.recuperaGiorniOccupato(3);
             Assert.Equal(new[] { 2 }, rimasti.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["GiorniAppuntamento"])).ToArray());
