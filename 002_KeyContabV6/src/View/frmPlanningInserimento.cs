@@ -5,7 +5,7 @@
  * shows the participants button. On save, FromTextBox builds the view model from the controls.
  * With a counter set, the AppuntamentoDerivato field decides whether a recurrence options dialog
  * opens or the row is written directly; without a counter, a new row is inserted. Every closing
- * path calls Dispose.
+ * path calls Close (under Mono a modal form disposed inside ShowDialog leaves its owner disabled).
  */
 using System;
 using System.Drawing;
@@ -132,7 +132,7 @@ namespace KeyContab_V6.View
 
         private void btnAnnulla_Click(object sender, EventArgs e)
         {
-            Dispose();
+            Close();
         }
 
         private void btnSalvaAppuntamento_Click(object sender, EventArgs e)
@@ -160,7 +160,7 @@ namespace KeyContab_V6.View
                             Animate(frm.Handle, 300, AnimateWindowFlgs.AW_CENTER);
                             frm.MdiChildrenMinimizedAnchorBottom = true;
                             frm.ShowDialog();
-                            Dispose();
+                            Close();
                         }
                     }else
                     {
@@ -169,7 +169,7 @@ namespace KeyContab_V6.View
                         if (serviceAppuntamenti.InserisciNuovoAppuntamento(appuntamenti, contatore) > 0)
                         {
                             KeyContab.ShowBalloonTip(1000, "Appuntamento Modificato", "Modifica Appuntamento", ToolTipIcon.Info);
-                            Dispose();
+                            Close();
                         }
                     }                    
                 }
@@ -182,7 +182,7 @@ namespace KeyContab_V6.View
                         KeyContab.BalloonTipText = "Nuovo Appuntamento/Evento Inserito";
                         KeyContab.BalloonTipTitle = "Inserimento Appuntamento";
                         KeyContab.ShowBalloonTip(1000);
-                        Dispose();
+                        Close();
                     }
                 }
             }
@@ -214,7 +214,7 @@ namespace KeyContab_V6.View
             {
                 // Escape works from any focused control because the designer sets KeyPreview to
                 // true.
-                Dispose();
+                Close();
             }
         }
 
