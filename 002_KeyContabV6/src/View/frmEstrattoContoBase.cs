@@ -188,7 +188,10 @@ namespace KeyContab_V6.View
                     if (nuovo == null || Convert.ToInt64(riga.Cells["Contatore"].Value) > Convert.ToInt64(nuovo.Cells["Contatore"].Value))
                         nuovo = riga;
                 if (nuovo != null)
+                {
+                    dtgvEstrattoConto.Focus();
                     dtgvEstrattoConto.CurrentCell = nuovo.Cells[ColonnaDare];
+                }
             }
             catch (Exception er)
             {

@@ -34,6 +34,13 @@ namespace KeyContab_V6.View
 
         private void DisegnaGrafico()
         {
+            // finché la query non risponde il grafico resta vuoto, senza i valori d'esempio del controllo
+            grafico1.Titolo = "Grafico Incassi Giornalieri";
+            grafico1.serieY = "Anno " + GlobalObject.AnnoSelezionato;
+            grafico1.serieZ = "";
+            grafico1.datiY = new decimal[grafico1.datiX.Length];
+            grafico1.datiZ = new decimal[grafico1.datiX.Length];
+            grafico1.DisegnaGrafico();
             try
             {
                 DataTable dt = Db.queryToDT(queryCore.qryGraficoIncassoG(), false);
@@ -46,14 +53,13 @@ namespace KeyContab_V6.View
                     incassi[i] = dt.Rows[i].ItemArray[0] == DBNull.Value ? 0 : Convert.ToDecimal(dt.Rows[i].ItemArray[0]);
                     giorni[i] = dt.Rows[i].ItemArray[1].ToString();
                 }
-                grafico1.datiX = giorni;
-                grafico1.datiY = incassi;
-                grafico1.datiZ = new decimal[giorni.Length];
-                grafico1.serieY = "Anno " + GlobalObject.AnnoSelezionato;
-                grafico1.serieZ = "";
-                grafico1.Titolo = "Grafico Incassi Giornalieri";
                 if (giorni.Length > 0)
+                {
+                    grafico1.datiX = giorni;
+                    grafico1.datiY = incassi;
+                    grafico1.datiZ = new decimal[giorni.Length];
                     grafico1.DisegnaGrafico();
+                }
             }
             catch (Exception er)
             {
