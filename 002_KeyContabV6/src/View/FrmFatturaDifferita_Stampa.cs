@@ -123,7 +123,7 @@ namespace KeyContab_V6.View
         {
             point = utility.FromCm(0.5f, 0.5f);
 
-            immagineFattura = Image.FromFile(VelvaNor.GlobalObject.ServerPath + "\\Risorse\\" + VelvaNor.GlobalObject.NomeAzienda + "\\ModuloFattura.jpg");
+            immagineFattura = Image.FromFile(System.IO.Path.Combine(VelvaNor.GlobalObject.ServerPath, "Risorse", VelvaNor.GlobalObject.NomeAzienda, "ModuloFattura.jpg"));
             e.Graphics.DrawImage(immagineFattura, (int)point.X, (int)point.Y);
             //*****************************************ROW SINISTRA****************************************
             //POINT X E Y PER TIPO DOCUMENTO

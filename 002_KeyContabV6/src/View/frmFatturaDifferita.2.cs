@@ -228,6 +228,8 @@ public partial class frmFatturaDifferita : Form
     {
         try
         {
+            // Mono toglie le colonne prima di lasciare la cella corrente: la si lascia prima, come fa .NET
+            dtgvCorpoFattura.CurrentCell = null;
             dtgvCorpoFattura.DataSource = serFattDiff.caricaCorpoFattura(txbNumDocumento.Text);
             dtgvCorpoFattura.formattazioneGriglia();
             CalcolaImponibileIva();
@@ -268,7 +270,15 @@ public partial class frmFatturaDifferita : Form
 
     private void caricamentoComboCausaleDocumento()
     {
-        cmbCausaleFattura.DataSource = serFattDiff.caricaCausaleDocumento();
+        try
+        {
+            cmbCausaleFattura.DataSource = serFattDiff.caricaCausaleDocumento();
+        }
+        catch (Exception ex)
+        {
+            serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, Name,
+                System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
+        }
     }
 
     private void txbTipoDocumento_KeyUp(object sender, KeyEventArgs e)

@@ -55,18 +55,18 @@ namespace KeyContab_V6.View
                 CliFatTestaViewModel.idVettore = this.txbCodiceVettore.Text.ToUpper();
             }
             CliFatTestaViewModel.IndirizzoResa = this.txbIndirizzoResaTraporto.Text.ToUpper();
-            CliFatTestaViewModel.Iva = Convert.ToDouble(this.txbIva.Text);
+            try { CliFatTestaViewModel.Iva = Convert.ToDouble(this.txbIva.Text); } catch (Exception) { }
             CliFatTestaViewModel.Natura = this.txbNatura.Text.ToUpper();
             CliFatTestaViewModel.NazioneResa = this.txbPaeseTrasporto.Text.ToUpper();
             CliFatTestaViewModel.NumeroCivicoResa = this.txbNumCivicoTraporto.Text.ToUpper();
-            CliFatTestaViewModel.NumeroColli = Convert.ToInt32(this.txbNumeroColli.Text);
+            try { CliFatTestaViewModel.NumeroColli = Convert.ToInt32(this.txbNumeroColli.Text); } catch (Exception) { }
             CliFatTestaViewModel.NumeroFattura = this.txbNumDocumento.Text.ToUpper();
-            CliFatTestaViewModel.PesoLordo = Convert.ToDouble(this.txbPesoLordo.Text);
-            CliFatTestaViewModel.PesoNetto = Convert.ToDouble(this.txbPesoNetto.Text);
+            try { CliFatTestaViewModel.PesoLordo = Convert.ToDouble(this.txbPesoLordo.Text); } catch (Exception) { }
+            try { CliFatTestaViewModel.PesoNetto = Convert.ToDouble(this.txbPesoNetto.Text); } catch (Exception) { }
             CliFatTestaViewModel.ProgressivoInvio = this.txbProgressivoPA.Text.ToUpper();
             CliFatTestaViewModel.ProvinciaResa = this.txbProvinciaTrasporto.Text.ToUpper();
             try { CliFatTestaViewModel.RiferimentoData = Convert.ToDateTime(txbRiferimentoData.Text); } catch (Exception) { }
-            CliFatTestaViewModel.RiferimentoNumero = Convert.ToInt32(this.txbRiferimentoNumero.Text);
+            try { CliFatTestaViewModel.RiferimentoNumero = Convert.ToInt32(this.txbRiferimentoNumero.Text); } catch (Exception) { }
             CliFatTestaViewModel.RiferimentoTesto = this.txbRiferimentoTesto.Text.ToUpper();
             CliFatTestaViewModel.Causale = cmbCausaleFattura.Text.ToUpper();
             try { CliFatTestaViewModel.RitenutaImponibile = Convert.ToDouble(txbImponibileRitenuta.Text); } catch (Exception) { }
@@ -411,12 +411,12 @@ namespace KeyContab_V6.View
             }
 
             // setto il formato decimale
-            if (dtgvCorpoFattura.CurrentRow.Cells["QtArticolo"].Selected || dtgvCorpoFattura.CurrentRow.Cells["PrezzoArticolo"].Selected || dtgvCorpoFattura.CurrentRow.Cells["Sc1"].Selected || dtgvCorpoFattura.CurrentRow.Cells["Sc2"].Selected)
+            if (dtgvCorpoFattura.CurrentRow.Cells["QTArticolo"].Selected || dtgvCorpoFattura.CurrentRow.Cells["PrezzoArticolo"].Selected || dtgvCorpoFattura.CurrentRow.Cells["SC1"].Selected || dtgvCorpoFattura.CurrentRow.Cells["SC2"].Selected)
             {
-                dtgvCorpoFattura.Columns["QtArticolo"].DefaultCellStyle.Format = "##,##0.00";
+                dtgvCorpoFattura.Columns["QTArticolo"].DefaultCellStyle.Format = "##,##0.00";
                 dtgvCorpoFattura.Columns["PrezzoArticolo"].DefaultCellStyle.Format = "##,##0.00";
-                dtgvCorpoFattura.Columns["Sc1"].DefaultCellStyle.Format = "##,##0.00";
-                dtgvCorpoFattura.Columns["Sc2"].DefaultCellStyle.Format = "##,##0.00";
+                dtgvCorpoFattura.Columns["SC1"].DefaultCellStyle.Format = "##,##0.00";
+                dtgvCorpoFattura.Columns["SC2"].DefaultCellStyle.Format = "##,##0.00";
             }
 
             (sender as DataGridView).CurrentRow.Cells[e.ColumnIndex].Style.BackColor = System.Drawing.Color.FromArgb(245, 245, 245);

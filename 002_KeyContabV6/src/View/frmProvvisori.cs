@@ -40,7 +40,6 @@ namespace KeyContab_V6.View
     public partial class frmCausaleRitenuta : Form { public frmCausaleRitenuta(Form frmChiamante) { } }
 
     // passo 9: fatture
-    public partial class frmFatturaDifferitaRic : Form { public frmFatturaDifferitaRic(bool fatturaDifferita) { } }
     public partial class frmElaboraFattureDifferite : Form { public frmElaboraFattureDifferite() { } }
     public partial class frmElaboraFattureContratti : Form { public frmElaboraFattureContratti() { } }
     public partial class frmEsportazioneFattura : Form { public frmEsportazioneFattura() { } }

@@ -233,15 +233,15 @@ namespace KeyContab_V6.View
                 }
             }
 
-            if (dtgvCorpoFattura.CurrentRow.Cells["QtArticolo"].Selected || dtgvCorpoFattura.CurrentRow.Cells["PrezzoArticolo"].Selected || dtgvCorpoFattura.CurrentRow.Cells["Sc1"].Selected || dtgvCorpoFattura.CurrentRow.Cells["Sc2"].Selected)
+            if (dtgvCorpoFattura.CurrentRow.Cells["QTArticolo"].Selected || dtgvCorpoFattura.CurrentRow.Cells["PrezzoArticolo"].Selected || dtgvCorpoFattura.CurrentRow.Cells["SC1"].Selected || dtgvCorpoFattura.CurrentRow.Cells["SC2"].Selected)
             {
-                dtgvCorpoFattura.Columns["QtArticolo"].DefaultCellStyle.Format = "";
+                dtgvCorpoFattura.Columns["QTArticolo"].DefaultCellStyle.Format = "";
                 dtgvCorpoFattura.Columns["PrezzoArticolo"].DefaultCellStyle.Format = "";
-                dtgvCorpoFattura.Columns["Sc1"].DefaultCellStyle.Format = "";
-                dtgvCorpoFattura.Columns["Sc2"].DefaultCellStyle.Format = "";
+                dtgvCorpoFattura.Columns["SC1"].DefaultCellStyle.Format = "";
+                dtgvCorpoFattura.Columns["SC2"].DefaultCellStyle.Format = "";
             }
 
-            if (dtgvCorpoFattura.CurrentRow.Cells["CodiceArticolo"].Selected || dtgvCorpoFattura.CurrentRow.Cells["Natura"].Selected || dtgvCorpoFattura.CurrentRow.Cells["idCodiceIva"].Selected)
+            if (dtgvCorpoFattura.CurrentRow.Cells["CodiceArticolo"].Selected || dtgvCorpoFattura.CurrentRow.Cells["Natura"].Selected || dtgvCorpoFattura.CurrentRow.Cells["IdCodiceIva"].Selected)
             {
                 ((DataGridView)sender).CurrentRow.Cells[e.ColumnIndex].Style.BackColor = Color.CornflowerBlue;
             }
