@@ -38,7 +38,7 @@ namespace Contabilita.Tests
             GlobalObject.pnlContenitoreForm = contenitore;
             GlobalObject.NomeForm = "Fattura Differita";
             GlobalObject.sezionaleFattura = "FPR";
-            foreach (string tabella in new[] { "CliFatTesta", "CliFatMovim", "CliFatTestaCausale", "CliFatMovimAltriDatiGestionali", "Contab_Cli", "Contab_CliCanc", "Cliente", "Articolo", "Magazzino", "Pagamento", "PagamentoDettaglio" })
+            foreach (string tabella in new[] { "CliFatTesta", "CliFatMovim", "CliFatTestaCausale", "CliFatMovimAltriDatiGestionali", "Contab_Cli", "Contab_CliCanc", "Cliente", "Articolo", "Magazzino", "Pagamento", "PagamentoDettaglio", "ClienteContratti" })
                 db.sqlCommand("DELETE FROM " + tabella);
             db.sqlCommand("INSERT INTO Magazzino (CodiceMagazzino, Descrizione) VALUES ('01', 'Sede')");
             db.sqlCommand("INSERT INTO Cliente (CodiceCliente, NomeSocietà, IndFatturazione, CAP, Città, Provincia, Paese, PartitaIVA, IDPagamento, Listino) VALUES ('0001', 'Rossi Srl', 'Via Roma 1', '00100', 'Roma', 'RM', 'IT', '01234567890', '0030', '1')");
@@ -213,5 +213,39 @@ namespace Contabilita.Tests
             }
         }
 
+
+        [Fact]
+        public void ElaborazioneContrattiSegnalaISospesiERifiutaSenzaTipoDocumento()
+        {
+            db.sqlCommand("INSERT INTO ClienteContratti (CodiceCliente, TipoContratto, Sospeso) VALUES ('0001', 'Assistenza annuale', 1)");
+            using (var form = new frmElaboraFattureContratti())
+            {
+                string[] apertura = ServerSqlDiProva.ConMessaggi(() => form.Show());
+                Assert.Contains("Contratto : Assistenza annuale Sospeso", apertura);
+                Controllo<TextBox>(form, "txbTipoDocumento").Text = "";
+                string[] messaggi = ServerSqlDiProva.ConMessaggi(() => Premi(Controllo<Button>(form, "btnElabora")));
+                Assert.Contains("Dati Obbligatori Mancanti, Ti Prego di inserire Tutti I Campi Richiesti", messaggi);
+                Assert.Equal(0, db.recordCount("CliFatTesta", ""));
+            }
+        }
+
+        [Fact]
+        public void EsportazioneMassivaPerNumeroContabilizzaSoloLeFattureDellIntervallo()
+        {
+            string prima = FatturaSalvata();
+            string seconda = FatturaSalvata();
+            using (var form = new frmEsportazioneFattura())
+            {
+                form.Show();
+                Controllo<RadioButton>(form, "rdbNumero").Checked = true;
+                Controllo<TextBox>(form, "txbDal").Text = seconda;
+                Controllo<TextBox>(form, "txbAl").Text = seconda;
+                // l'esportazione XML che segue la contabilizzazione legge la query salvata 001DatiTrasmissioneFattura (qui assente)
+                ServerSqlDiProva.ConMessaggi(() => Premi(Controllo<Button>(form, "btnContabilizzaEsporta")));
+            }
+            Assert.Equal(122.0, Convert.ToDouble(db.recuperaCampo("Contab_Cli", "Dare", "NumeroFattura = '" + seconda + "'")));
+            Assert.Equal("1", db.recuperaCampo("CliFatTesta", "FlagFatturato", "NumeroFattura = '" + seconda + "'"));
+            Assert.Equal(0, db.recordCount("Contab_Cli", "WHERE NumeroFattura = '" + prima + "'"));
+        }
     }
 }

@@ -39,12 +39,6 @@ namespace KeyContab_V6.View
     public partial class frmTipoRitenuta : Form { public frmTipoRitenuta(Form frmChiamante) { } }
     public partial class frmCausaleRitenuta : Form { public frmCausaleRitenuta(Form frmChiamante) { } }
 
-    // passo 9: fatture
-    public partial class frmElaboraFattureDifferite : Form { public frmElaboraFattureDifferite() { } }
-    public partial class frmElaboraFattureContratti : Form { public frmElaboraFattureContratti() { } }
-    public partial class frmEsportazioneFattura : Form { public frmEsportazioneFattura() { } }
-    public partial class frmOpzioniStampaFattureEmesse : Form { public frmOpzioniStampaFattureEmesse() { } }
-
     // passo 10: documenti di trasporto
     public partial class frmDocumentoDiTrasporto : Form { public frmDocumentoDiTrasporto(string numeroDDT, bool aperturaDaEstrattoConto, bool daCliente) { } }
     public partial class frmDocumentoDiTrasportoRic : Form { public frmDocumentoDiTrasportoRic() { } }
