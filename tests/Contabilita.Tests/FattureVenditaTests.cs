@@ -32,7 +32,8 @@ namespace Contabilita.Tests
             Directory.CreateDirectory(Path.Combine(cartella.Percorso, "Settings"));
             server.ImpostaAzienda();
             db = new AccessoDbSQL("");
-            GlobalObject.hsPermessi = new Hashtable();
+            // i permessi (Risorse/secaut.dll) che danno a ogni livello nuovo, modifica, stampa ed esportazione
+            GlobalObject.hsPermessi = new Hashtable { { "frmFatturaDifferitaRic", "0-0-0-0" }, { "frmFatturaDifferita", "0-0-0-0" } };
             GlobalObject.livelloUtente = 1;
             GlobalObject.nomeUtente = "prova";
             GlobalObject.pnlContenitoreForm = contenitore;
