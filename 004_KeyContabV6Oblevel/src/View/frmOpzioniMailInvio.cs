@@ -49,7 +49,7 @@ namespace KeyContab_V6_Oblevel.View
                 utilityFile.FileXMLfromDTO<AccessoMailViewModel>(opzioni, GlobalObject.ServerPath + "\\Risorse", "OpzioniMailInvio");
                 ImpostaAccessoMail(opzioni);
                 RJMessageBox.Show("Configurazione salvata con successo", "SUCCESSO", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.Dispose();
+                this.Close();
             }
         }
     }

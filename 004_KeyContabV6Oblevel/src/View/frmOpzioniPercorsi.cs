@@ -38,8 +38,8 @@ namespace KeyContab_V6_Oblevel.View
                 utilityFile.FileXMLfromDTO<OpzioniPercorsiViewModel>(opzioniPercorsiViewModel, GlobalObject.ServerPath + "\\Risorse", "OpzioniPercorsi");
                 CustomMessageBox.RJMessageBox.Show("Configurazione salvata con successo", "SUCCESSO", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                // Reached only after a successful save; disposing closes the dialog.
-                this.Dispose();
+                // Reached only after a successful save; closing ends the dialog (Mono leaves the owner disabled when a modal form is disposed instead).
+                this.Close();
             }
         }
 

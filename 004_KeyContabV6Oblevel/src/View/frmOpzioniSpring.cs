@@ -65,7 +65,7 @@ namespace KeyContab_V6_Oblevel.View
             {
                 utilityFile.FileXMLfromDTO<OptionsSpringViewModel>(opzioni, GlobalObject.ServerPath + "\\Risorse", "OptionsSpringSQL");
                 RJMessageBox.Show("Configurazione salvata con successo", "SUCCESSO", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                this.Dispose();
+                this.Close();
             }
         }
     }
