@@ -192,6 +192,7 @@ namespace KeyContab_V6_Oblevel.View
             this.Controls.Add(this.dtgvFase);
             this.Controls.Add(this.pnlFiltri);
             this.Controls.Add(this.tlsMenu);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
             this.KeyPreview = true;
             this.Name = "frmFaseRic";
             this.Text = "Fasi";
