@@ -470,7 +470,18 @@ namespace KeyContab_V6.View
             }
         }
 
+        private bool aggiornamentoCorpoFattura;
+
         private void dtgvCorpoFattura_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            // Mono segnala di nuovo CellValueChanged quando l'aggiornamento sposta la cella corrente: non si rientra
+            if (aggiornamentoCorpoFattura) return;
+            aggiornamentoCorpoFattura = true;
+            try { aggiornaCellaCorpoFattura(sender, e); }
+            finally { aggiornamentoCorpoFattura = false; }
+        }
+
+        private void aggiornaCellaCorpoFattura(object sender, DataGridViewCellEventArgs e)
         {
             // Mi server per non entrare in questo evento
             if (!CancellazioneRiga)
