@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using VelvaNor.Infrastracture;
 using VelvaNor.Service;
@@ -101,6 +102,20 @@ namespace KeyContab.Tests
             service.CommandInsertField("Utente", "NomeUtente", "P0010");
 
             Assert.Equal("P0011", service.IncrementaProgressivo("NomeUtente", "Utente", 4, "P"));
+        }
+
+        [Fact]
+        public void ValoreConApiceTrovatoECancellatoComeParametro()
+        {
+            var service = new Service<RigaUtente>();
+            service.Create(new RigaUtente { NomeUtente = "O'Brien", Password = "x" }, "Utente");
+            var parametri = new Hashtable { { "@nomeUtente", "O'Brien" } };
+
+            Assert.Equal("O'Brien", service.Get("SELECT * FROM Utente", "NomeUtente = @nomeUtente", parametri)["NomeUtente"]);
+            Assert.Equal(1, service.UpdateField("Utente", "NomeUtente = @nomeUtente", "y'z", "Password", parametri));
+            Assert.Equal("y'z", service.GetField("Utente", "Password", "NomeUtente = @nomeUtente", parametri));
+            Assert.True(service.Delete("Utente", "NomeUtente = @nomeUtente", parametri));
+            Assert.Empty(service.GetAll("SELECT * FROM Utente WHERE NomeUtente = @nomeUtente", parametri).Rows);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Reflection;
@@ -34,8 +35,7 @@ namespace KeyContab_V6.View
         /// </summary>
         public bool AggiungiKit(string codiceKit, decimal quantita, string lotto)
         {
-            string codice = codiceKit.Replace("'", "''");
-            if (serCarFat.GetField("Articolo", "CodiceArticolo", "CodiceArticolo = '" + codice + "' AND Kit = 1").ToString() == "")
+            if (serCarFat.GetField("Articolo", "CodiceArticolo", "CodiceArticolo = @codice AND Kit = 1", new Hashtable { { "@codice", codiceKit } }).ToString() == "")
             {
                 RJMessageBox.Show("L'articolo " + codiceKit + " non è un kit", "Kit", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false;
@@ -48,8 +48,8 @@ namespace KeyContab_V6.View
             try
             {
                 serviceCaricoFatturaOld.InserisciRigaFornMovimDaViewModel(new KitArticoloViewModel { NumeroProgressivo = numeroProgressivo, CodiceArticolo = codiceKit, QTArticolo = quantita, Lotto = lotto });
-                string contatoreKit = serCarFat.GetField("FornMovim", "MAX(Contatore)", "NumeroProgressivo = '" + numeroProgressivo.Replace("'", "''") + "'").ToString();
-                serCarFat.UpdateField("FornMovim", "Contatore = " + Convert.ToInt64(contatoreKit), serCarFat.GetField("Articolo", "DescrizioneArticolo", "CodiceArticolo = '" + codice + "'").ToString(), "Descrizione");
+                string contatoreKit = serCarFat.GetField("FornMovim", "MAX(Contatore)", "NumeroProgressivo = @numeroProgressivo", new Hashtable { { "@numeroProgressivo", numeroProgressivo } }).ToString();
+                serCarFat.UpdateField("FornMovim", "Contatore = @contatore", serCarFat.GetField("Articolo", "DescrizioneArticolo", "CodiceArticolo = @codice", new Hashtable { { "@codice", codiceKit } }).ToString(), "Descrizione", new Hashtable { { "@contatore", Convert.ToInt64(contatoreKit) } });
 
                 foreach (DataRow componente in serviceCaricoFatturaOld.RecuperaKitArticolo(codiceKit).Rows)
                 {
@@ -61,8 +61,8 @@ namespace KeyContab_V6.View
                         QTArticolo = Convert.ToDecimal(componente["Quantita"]) * quantita * -1,
                         CodiceArticoloKit = contatoreKit
                     });
-                    string contatoreComponente = serCarFat.GetField("FornMovim", "MAX(Contatore)", "NumeroProgressivo = '" + numeroProgressivo.Replace("'", "''") + "'").ToString();
-                    serCarFat.UpdateField("FornMovim", "Contatore = " + Convert.ToInt64(contatoreComponente), serCarFat.GetField("Articolo", "DescrizioneArticolo", "CodiceArticolo = '" + codiceComponente.Replace("'", "''") + "'").ToString(), "Descrizione");
+                    string contatoreComponente = serCarFat.GetField("FornMovim", "MAX(Contatore)", "NumeroProgressivo = @numeroProgressivo", new Hashtable { { "@numeroProgressivo", numeroProgressivo } }).ToString();
+                    serCarFat.UpdateField("FornMovim", "Contatore = @contatore", serCarFat.GetField("Articolo", "DescrizioneArticolo", "CodiceArticolo = @codice", new Hashtable { { "@codice", codiceComponente } }).ToString(), "Descrizione", new Hashtable { { "@contatore", Convert.ToInt64(contatoreComponente) } });
                 }
                 return true;
             }

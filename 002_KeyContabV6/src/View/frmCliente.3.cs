@@ -2,6 +2,7 @@ using CustomMessageBox;
 using KeyContab_V6.Model.Service;
 using KeyContab_V6.Model.ViewModel;
 using System;
+using System.Collections;
 using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
@@ -50,7 +51,7 @@ namespace KeyContab_V6.View
         {
             try
             {
-                DataRow cliente = _service.Get(queryCore.qryClienteGET(), "CodiceCliente = '" + txbCodiceCliente.Text.Replace("'", "''") + "'");
+                DataRow cliente = _service.Get(queryCore.qryClienteGET(), "CodiceCliente = @codice", new Hashtable { { "@codice", txbCodiceCliente.Text } });
                 if (cliente == null)
                     return;
 

@@ -1,5 +1,6 @@
 using CustomMessageBox;
 using System;
+using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
@@ -201,7 +202,7 @@ namespace KeyContab_V6.View
         {
             try
             {
-                DataRow riga = _service.Get(QueryRecord(), proprieta[0].Name + " = '" + codice.Replace("'", "''") + "'");
+                DataRow riga = _service.Get(QueryRecord(), proprieta[0].Name + " = @codice", new Hashtable { { "@codice", codice } });
                 if (riga == null)
                 {
                     return;

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -98,7 +99,7 @@ namespace KeyContab_V6.View
 
         private void txbCodiceCliente_TextChanged(object sender, EventArgs e)
         {
-            lblDescrizioneCliente.Text = utility.RecuperaCampo("Cliente", "NomeSocietà", "CodiceCliente = '" + txbCodiceCliente.Text.Replace("'", "''") + "'");
+            lblDescrizioneCliente.Text = utility.RecuperaCampo("Cliente", "NomeSocietà", "CodiceCliente = @codice", new Hashtable { { "@codice", txbCodiceCliente.Text } });
         }
 
         private void dtpDataDal_ValueChanged(object sender, EventArgs e) => txbDataDal.Text = utility.assegnazioneDataCampo(dtpDataDal);

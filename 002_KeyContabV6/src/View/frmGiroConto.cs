@@ -3,6 +3,7 @@ using KeyContab_V6.Model.Service;
 using KeyContab_V6.Model.Service.ViewModel;
 using KeyContab_V6.Model.ViewModel;
 using System;
+using System.Collections;
 using System.Data;
 using System.Globalization;
 using System.Reflection;
@@ -87,11 +88,11 @@ namespace KeyContab_V6.View
         /// </summary>
         private string RiferimentoContabilizzato()
         {
-            string where = "CodiceGiroConto = '" + codiceGiroConto.Replace("'", "''") + "'";
+            Hashtable parametri = new Hashtable { { "@codiceGiroConto", codiceGiroConto } };
             if (cmbFamigliaDare.Text == "Cliente" || cmbFamigliaAvere.Text == "Cliente")
-                return utility.RecuperaCampo("Contab_Cli", "NumeroFattura", where);
+                return utility.RecuperaCampo("Contab_Cli", "NumeroFattura", "CodiceGiroConto = @codiceGiroConto", parametri);
             if (cmbFamigliaDare.Text == "Fornitore" || cmbFamigliaAvere.Text == "Fornitore")
-                return utility.RecuperaCampo("Contab_For", "NumeroDocumento", where);
+                return utility.RecuperaCampo("Contab_For", "NumeroDocumento", "CodiceGiroConto = @codiceGiroConto", parametri);
             return "";
         }
 
@@ -164,15 +165,15 @@ namespace KeyContab_V6.View
         {
             if (codice == "")
                 return "";
-            string codiceSql = codice.Replace("'", "''");
+            Hashtable parametri = new Hashtable { { "@codice", codice } };
             switch (famiglia)
             {
                 case "Cliente":
-                    return utility.RecuperaCampo("Cliente", "Nomesocietà", "CodiceCliente = '" + codiceSql + "'");
+                    return utility.RecuperaCampo("Cliente", "Nomesocietà", "CodiceCliente = @codice", parametri);
                 case "Fornitore":
-                    return utility.RecuperaCampo("Fornitore", "NomeSocietà", "CodiceFornitore = '" + codiceSql + "'");
+                    return utility.RecuperaCampo("Fornitore", "NomeSocietà", "CodiceFornitore = @codice", parametri);
                 case "Banca":
-                    return utility.RecuperaCampo("Banca", "Banca", "IdBanca = '" + codiceSql + "'");
+                    return utility.RecuperaCampo("Banca", "Banca", "IdBanca = @codice", parametri);
                 default:
                     return "";
             }

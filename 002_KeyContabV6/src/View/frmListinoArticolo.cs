@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Globalization;
@@ -80,7 +81,7 @@ namespace KeyContab_V6.View
         /// </summary>
         public void CalcolaDaCategoria()
         {
-            string categoria = new Utility().RecuperaCampo("Articolo", "idCategoriaArticolo", "CodiceArticolo = '" + codiceArticolo.Replace("'", "''") + "'");
+            string categoria = new Utility().RecuperaCampo("Articolo", "idCategoriaArticolo", "CodiceArticolo = @codice", new Hashtable { { "@codice", codiceArticolo } });
             DataTable dt = serArticolo.recuperaDatiCategoriaArticoloCorrente(categoria);
             if (dt.Rows.Count == 0)
             {

@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Data;
 using System.Windows.Forms;
 using KeyContab_V6.Model.Service;
 
@@ -51,7 +53,7 @@ namespace KeyContab_V6.View
                 if (fornitore)
                     lblDescrizione.Text = serOpzioniStampa.RecuperaNomeSocietaFornitore(txbCodice.Text);
                 else
-                    lblDescrizione.Text = utility.RecuperaCampo("Cliente", "Nomesocietà", "CodiceCliente = '" + txbCodice.Text.Replace("'", "''") + "'");
+                    lblDescrizione.Text = utility.RecuperaCampo("Cliente", "Nomesocietà", "CodiceCliente = @codice", new Hashtable { { "@codice", txbCodice.Text } });
             }
             catch (Exception)
             {
@@ -101,13 +103,19 @@ namespace KeyContab_V6.View
                     strQuery = strQuery.Replace("Data2", txbDataAl.Text);
                 }
 
+                Hashtable parametri = new Hashtable();
                 if (txbCodice.Text != "")
-                    strQuery = strQuery + " AND NomeSocietà = '" + lblDescrizione.Text.Replace("'", "''") + "'";
+                {
+                    strQuery = strQuery + " AND NomeSocietà = @nomeSocieta";
+                    parametri.Add("@nomeSocieta", lblDescrizione.Text);
+                }
 
                 strQuery = strQuery + " ORDER BY Data DESC";
 
                 ReportCore reportCore = new ReportCore();
-                new ServiceStampaReport().Stampa(strQuery, fornitore ? "ContabFor" : "ContabCli",
+                DataSet ds = new DataSet();
+                ds.Tables.Add(new VelvaNor.Service.Service<object>().GetAll(strQuery, parametri));
+                new ServiceStampaReport().StampaDaDataSet(ds, fornitore ? "ContabFor" : "ContabCli",
                     fornitore ? reportCore.reportContabilitaFornitore() : reportCore.reportContabilitaCliente());
             }
             catch (Exception exc)

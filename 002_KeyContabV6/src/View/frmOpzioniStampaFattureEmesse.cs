@@ -1,4 +1,6 @@
 using System;
+using System.Collections;
+using System.Data;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
@@ -35,7 +37,7 @@ namespace KeyContab_V6.View
 
         private void txbCodiceCliente_TextChanged(object sender, EventArgs e)
         {
-            lblDescrizioneCliente.Text = utility.RecuperaCampo("Cliente", "NomeSocietà", "CodiceCliente = '" + txbCodiceCliente.Text.Replace("'", "''") + "'");
+            lblDescrizioneCliente.Text = utility.RecuperaCampo("Cliente", "NomeSocietà", "CodiceCliente = @codice", new Hashtable { { "@codice", txbCodiceCliente.Text } });
         }
 
         private void btnStampa_Click(object sender, EventArgs e)
@@ -55,11 +57,17 @@ namespace KeyContab_V6.View
                     strQuery = strQuery.Replace("Data1", txbDataDal.Text);
                     strQuery = strQuery.Replace("Data2", txbDataAl.Text);
                 }
+                Hashtable parametri = new Hashtable();
                 if (txbCodiceCliente.Text != "")
-                    strQuery = strQuery + " AND NomeSocietà = '" + lblDescrizioneCliente.Text.Replace("'", "''") + "'";
+                {
+                    strQuery = strQuery + " AND NomeSocietà = @nomeSocieta";
+                    parametri.Add("@nomeSocieta", lblDescrizioneCliente.Text);
+                }
                 strQuery = strQuery + " ORDER BY Data DESC";
 
-                new ServiceStampaReport().Stampa(strQuery, "FattureEmesse", new ReportCore().reportFattureEmesse());
+                DataSet ds = new DataSet();
+                ds.Tables.Add(new Service<object>().GetAll(strQuery, parametri));
+                new ServiceStampaReport().StampaDaDataSet(ds, "FattureEmesse", new ReportCore().reportFattureEmesse());
             }
             catch (Exception ex)
             {

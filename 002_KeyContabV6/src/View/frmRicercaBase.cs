@@ -3,6 +3,7 @@ using KeyComponent.Component;
 using KeyContab_V6.Model.ExtensionClass;
 using KeyContab_V6.Model.Service;
 using System;
+using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Linq;
@@ -172,8 +173,11 @@ namespace KeyContab_V6.View
         /// <summary>Elimina i codici scelti</summary>
         protected virtual bool EliminaCodici(string[] codici)
         {
-            string cond = string.Join(" OR ", codici.Select(c => colonnaCodice + " = '" + c.Replace("'", "''") + "'"));
-            return serTabella.Delete(nomeTabella, cond);
+            Hashtable parametri = new Hashtable();
+            for (int i = 0; i < codici.Length; i++)
+                parametri.Add("@codice" + i, codici[i]);
+            string cond = string.Join(" OR ", codici.Select((c, i) => colonnaCodice + " = @codice" + i));
+            return serTabella.Delete(nomeTabella, cond, parametri);
         }
 
         /// <summary>Report (ReportCore) della stampa dell'elenco; null se l'elenco non si stampa</summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Reflection;
@@ -48,7 +49,7 @@ namespace KeyContab_V6.View
         {
             try
             {
-                DataRow vendita = _service.Get(queryCore.qryVenditaGET(), "NumeroVendita = '" + txbNumeroVendita.Text.Replace("'", "''") + "'");
+                DataRow vendita = _service.Get(queryCore.qryVenditaGET(), "NumeroVendita = @numeroVendita", new Hashtable { { "@numeroVendita", txbNumeroVendita.Text } });
                 if (vendita != null)
                 {
                     if (vendita["DataVendita"] != DBNull.Value)
@@ -59,7 +60,8 @@ namespace KeyContab_V6.View
                     txbTotaleVendita.Text = vendita["TotaleVendita"] == DBNull.Value ? "" : String.Format("{0:N2}", Convert.ToDecimal(vendita["TotaleVendita"]));
                 }
 
-                dtgvDettaglio.DataSource = _service.GetAll(queryCore.qryVenditaDettaglio().Replace("@param1", txbNumeroVendita.Text.Replace("'", "''")));
+                //@param1 della query passa come parametro (scritto fra apici nella query, diventa il parametro)
+                dtgvDettaglio.DataSource = _service.GetAll(queryCore.qryVenditaDettaglio().Replace("'@param1'", "@param1"), new Hashtable { { "@param1", txbNumeroVendita.Text } });
             }
             catch (Exception ex)
             {

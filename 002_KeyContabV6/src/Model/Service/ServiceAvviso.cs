@@ -2,6 +2,7 @@ using KeyContab_V6.Model.ViewModel;
 using VelvaNor;
 using VelvaNor.Infrastracture;
 using VelvaNor.Service;
+using System.Collections;
 using System.Data;
 using System.Reflection;
 
@@ -22,11 +23,6 @@ namespace KeyContab_V6.Model.Service
                 Db = new AccessoDbAccess("");
         }
 
-        private static string Apici(string valore)
-        {
-            return valore?.Replace("'", "''");
-        }
-
         //Scrive l'avviso impostato nelle proprietà
         public void InserisciModificaAvviso()
         {
@@ -39,27 +35,43 @@ namespace KeyContab_V6.Model.Service
         {
             DataTable dtAvvisi = new DataTable();
             string query = "SELECT Contatore, CreatoDa, UtenteDestinazione, PcDestinazione, LivelloDestinazione, NomeForm, DataCreazione, DataScadenza, Messaggio, Letto, Contestazione FROM Avviso WHERE Contatore > 0";
+            Hashtable parametri = new Hashtable();
 
             if (!string.IsNullOrEmpty(utenteDestinazione))
-                query += $" AND (UtenteDestinazione IS NULL OR UtenteDestinazione = '' OR UtenteDestinazione = '{Apici(utenteDestinazione)}')";
+            {
+                query += " AND (UtenteDestinazione IS NULL OR UtenteDestinazione = '' OR UtenteDestinazione = @utenteDestinazione)";
+                parametri.Add("@utenteDestinazione", utenteDestinazione);
+            }
             if (!string.IsNullOrEmpty(pcDestinazione))
-                query += $" AND (PcDestinazione IS NULL OR PcDestinazione = '' OR PcDestinazione = '{Apici(pcDestinazione)}')";
+            {
+                query += " AND (PcDestinazione IS NULL OR PcDestinazione = '' OR PcDestinazione = @pcDestinazione)";
+                parametri.Add("@pcDestinazione", pcDestinazione);
+            }
             if (livelloDestinazione != 0)
-                query += $" AND (LivelloDestinazione IS NULL OR LivelloDestinazione = 0 OR LivelloDestinazione = {livelloDestinazione})";
+            {
+                query += " AND (LivelloDestinazione IS NULL OR LivelloDestinazione = 0 OR LivelloDestinazione = @livelloDestinazione)";
+                parametri.Add("@livelloDestinazione", livelloDestinazione);
+            }
             if (!letti)
                 query += " AND (Letto IS NULL OR Letto = 0)";
             if (soloNonScaduti)
                 query += " AND (DataScadenza IS NULL OR DataScadenza >= " + (GlobalObject.Database == "SQL" ? "GETDATE()" : "Now()") + ")";
             if (!string.IsNullOrEmpty(creatoDa))
-                query += $" AND CreatoDa = '{Apici(creatoDa)}'";
+            {
+                query += " AND CreatoDa = @creatoDa";
+                parametri.Add("@creatoDa", creatoDa);
+            }
             if (!string.IsNullOrEmpty(nomeForm))
-                query += $" AND NomeForm = '{Apici(nomeForm)}'";
+            {
+                query += " AND NomeForm = @nomeForm";
+                parametri.Add("@nomeForm", nomeForm);
+            }
             if (soloContestati)
                 query += " AND Contestazione <> ''";
 
             try
             {
-                dtAvvisi = Db.queryToDT(query + " ORDER BY DataCreazione DESC");
+                dtAvvisi = Db.queryToDT(query + " ORDER BY DataCreazione DESC", parametri);
             }
             catch (Exception ex)
             {
@@ -76,12 +88,12 @@ namespace KeyContab_V6.Model.Service
 
         public void LetturaAvviso(int contatore, bool letto)
         {
-            Db.updateField(letto, "Avviso", "Letto", "Contatore = " + contatore);
+            Db.updateField(letto, "Avviso", "Letto", "Contatore = @contatore", new Hashtable { { "@contatore", contatore } });
         }
 
         public int CancellaAvviso(string contatore)
         {
-            return Db.deleteRecord("Avviso", "Contatore = " + Convert.ToInt32(contatore));
+            return Db.deleteRecord("Avviso", "Contatore = @contatore", new Hashtable { { "@contatore", Convert.ToInt32(contatore) } });
         }
     }
 }

@@ -1,6 +1,7 @@
 using VelvaNor;
 using VelvaNor.Infrastracture;
 using VelvaNor.Service;
+using System.Collections;
 using System.Data;
 using System.Reflection;
 
@@ -39,13 +40,13 @@ namespace KeyContab_V6.Model.Service
 
         public void EliminaUtente(string nomeUtente)
         {
-            Db.deleteRecord("Utente", "NomeUtente = '" + nomeUtente?.Replace("'", "''") + "'");
+            Db.deleteRecord("Utente", "NomeUtente = @nomeUtente", new Hashtable { { "@nomeUtente", nomeUtente } });
         }
 
         //Aggiorna il campo indicato dell'utente
         public void UpdateUtente(string valore, string nomeCampo, string nomeUtente)
         {
-            Db.updateField(valore, "Utente", nomeCampo, "NomeUtente = '" + nomeUtente?.Replace("'", "''") + "'");
+            Db.updateField(valore, "Utente", nomeCampo, "NomeUtente = @nomeUtente", new Hashtable { { "@nomeUtente", nomeUtente } });
         }
     }
 }

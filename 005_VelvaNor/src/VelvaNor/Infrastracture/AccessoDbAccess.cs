@@ -447,4 +447,40 @@ public class AccessoDbAccess : IAccessoDB
     {
         throw new NotSupportedException();
     }
+
+    private TRisultato EseguiConParametri<TRisultato>(string query, Hashtable parametri, Func<System.Data.Common.DbCommand, TRisultato> esegui, TRisultato predefinito, string metodo)
+    {
+        return ComandoConParametri.Esegui(new OleDbConnection(connectionString.connectionString), query, parametri, esegui, predefinito, serviceGestisciEccezione, "AccessoDbAccess", metodo);
+    }
+
+    public DataTable queryToDT(string sqlQuery, Hashtable parametri)
+    {
+        return EseguiConParametri(sqlQuery, parametri, cmd =>
+        {
+            DataTable dt = new DataTable();
+            new OleDbDataAdapter((OleDbCommand)cmd).Fill(dt);
+            return dt;
+        }, new DataTable(), "DtQuery");
+    }
+
+    public string recuperaCampo(string NomeTabella, string NomeCampoDiRitorno, string WhereCondition, Hashtable parametri)
+    {
+        return EseguiConParametri($"SELECT {NomeCampoDiRitorno} FROM {NomeTabella} WHERE {WhereCondition}", parametri, cmd => Convert.ToString(cmd.ExecuteScalar()), "", "RecuperaCampo");
+    }
+
+    public int updateField(object value, string nomeTabella, string nomeCampo, string whereCondition, Hashtable parametri)
+    {
+        Hashtable tutti = new Hashtable(parametri ?? new Hashtable()) { { "@valoreNuovo", value } };
+        return EseguiConParametri("UPDATE " + nomeTabella + " SET " + nomeCampo + " = @valoreNuovo WHERE " + whereCondition, tutti, cmd => cmd.ExecuteNonQuery(), 0, "updateField");
+    }
+
+    public DataRow GetSingleRecord(string Query, string WhereCondition, string WhereOrHaving, Hashtable parametri)
+    {
+        throw new NotSupportedException();
+    }
+
+    public int deleteRecord(string Tabella, string WhereCondition, Hashtable parametri)
+    {
+        throw new NotSupportedException();
+    }
 }

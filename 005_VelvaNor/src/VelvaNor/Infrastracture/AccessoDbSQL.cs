@@ -576,5 +576,36 @@ RegexOptions.Multiline | RegexOptions.IgnoreCase);
             }
 
         }
+        private TRisultato EseguiConParametri<TRisultato>(string query, Hashtable parametri, Func<System.Data.Common.DbCommand, TRisultato> esegui, TRisultato predefinito, string metodo)
+        {
+            return ComandoConParametri.Esegui(new SqlConnection(connectionStringSqlServer.connectionString()), query, parametri, esegui, predefinito, serviceGestisciEccezione, "AccessoDbSql", metodo);
+        }
+        public DataTable queryToDT(string sqlQuery, Hashtable parametri)
+        {
+            return EseguiConParametri(sqlQuery, parametri, cmd =>
+            {
+                DataTable dt = new DataTable();
+                new SqlDataAdapter((SqlCommand)cmd).Fill(dt);
+                return dt;
+            }, new DataTable(), "queryToDT");
+        }
+        public DataRow GetSingleRecord(string Query, string WhereCondition, string WhereOrHaving, Hashtable parametri)
+        {
+            DataTable dt = queryToDT(Query + " " + WhereOrHaving + " " + WhereCondition, parametri);
+            return dt.Rows.Count > 0 ? dt.Rows[0] : null;
+        }
+        public string recuperaCampo(string NomeTabella, string NomeCampoDiRitorno, string WhereCondition, Hashtable parametri)
+        {
+            return EseguiConParametri($"SELECT {NomeCampoDiRitorno} FROM {NomeTabella} WHERE {WhereCondition}", parametri, cmd => Convert.ToString(cmd.ExecuteScalar()), "", "recuperaCampo");
+        }
+        public int deleteRecord(string Tabella, string WhereCondition, Hashtable parametri)
+        {
+            return EseguiConParametri("Delete FROM " + Tabella + " WHERE " + WhereCondition, parametri, cmd => cmd.ExecuteNonQuery(), 0, "deleteRecord");
+        }
+        public int updateField(object value, string nomeTabella, string nomeCampo, string whereCondition, Hashtable parametri)
+        {
+            Hashtable tutti = new Hashtable(parametri ?? new Hashtable()) { { "@valoreNuovo", value } };
+            return EseguiConParametri("UPDATE " + nomeTabella + " SET " + nomeCampo + " = @valoreNuovo WHERE " + whereCondition, tutti, cmd => cmd.ExecuteNonQuery(), 0, "updateField");
+        }
     }
 }

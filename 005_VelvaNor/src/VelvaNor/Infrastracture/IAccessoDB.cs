@@ -1,6 +1,8 @@
 using System.Collections;
 using System.Data;
+using System.Data.Common;
 using System.Linq;
+using VelvaNor.Service;
 
 namespace VelvaNor.Infrastracture
 {
@@ -27,6 +29,12 @@ namespace VelvaNor.Infrastracture
         void EseguiScript(string Script, string catalog);
         bool ControlloConnessione();
         object queryScalar(string query);
+        //Con i valori della where come parametri (nome -> valore, es. "@codice"; null -> DBNull)
+        DataTable queryToDT(string sqlQuery, Hashtable parametri);
+        DataRow GetSingleRecord(string Query, string WhereCondition, string WhereOrHaving, Hashtable parametri);
+        string recuperaCampo(string NomeTabella, string NomeCampoDiRitorno, string WhereCondition, Hashtable parametri);
+        int deleteRecord(string Tabella, string WhereCondition, Hashtable parametri);
+        int updateField(object value, string nomeTabella, string nomeCampo, string whereCondition, Hashtable parametri);
     }
 
     //Inserimento e modifica senza tipo esplicito: il tipo è quello dell'oggetto passato
@@ -45,6 +53,39 @@ namespace VelvaNor.Infrastracture
         private static System.Reflection.MethodInfo Generico(IAccessoDB db, string nome, object dto)
         {
             return typeof(IAccessoDB).GetMethods().First(m => m.Name == nome && m.IsGenericMethodDefinition).MakeGenericMethod(dto.GetType());
+        }
+    }
+
+    //Esegue un comando con i parametri della where, comune a SQL Server e Access; in errore scrive il log e restituisce il valore predefinito
+    internal static class ComandoConParametri
+    {
+        public static TRisultato Esegui<TRisultato>(DbConnection cn, string query, Hashtable parametri, Func<DbCommand, TRisultato> esegui, TRisultato predefinito,
+            ServiceGestisciEccezione serviceGestisciEccezione, string classe, string metodo)
+        {
+            DbCommand cmd = cn.CreateCommand();
+            cmd.CommandText = query;
+            try
+            {
+                //OleDb lega i parametri per posizione: si aggiungono nell'ordine in cui compaiono nella query
+                foreach (DictionaryEntry parametro in (parametri ?? new Hashtable()).Cast<DictionaryEntry>().OrderBy(p => query.IndexOf(p.Key.ToString(), StringComparison.Ordinal)))
+                {
+                    DbParameter p = cmd.CreateParameter();
+                    p.ParameterName = parametro.Key.ToString();
+                    p.Value = parametro.Value ?? DBNull.Value;
+                    cmd.Parameters.Add(p);
+                }
+                cn.Open();
+                return esegui(cmd);
+            }
+            catch (Exception ex)
+            {
+                serviceGestisciEccezione.FileScriviLog("sqlQuery: " + query + " - StackTrace: " + ex.StackTrace, "log", ".txt", ex.Message, classe, metodo, true);
+                return predefinito;
+            }
+            finally
+            {
+                cn.Close();
+            }
         }
     }
 }

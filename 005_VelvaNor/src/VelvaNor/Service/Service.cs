@@ -28,9 +28,19 @@ namespace VelvaNor.Service
             return Db.queryToDT(query);
         }
 
+        public DataTable GetAll(string query, Hashtable parametri)
+        {
+            return Db.queryToDT(query, parametri);
+        }
+
         public DataRow Get(string query, string whereCondition, bool where = true)
         {
             return Db.GetSingleRecord(query, whereCondition, where ? "WHERE" : "HAVING");
+        }
+
+        public DataRow Get(string query, string whereCondition, Hashtable parametri, bool where = true)
+        {
+            return Db.GetSingleRecord(query, whereCondition, where ? "WHERE" : "HAVING", parametri);
         }
 
         public bool Create(T dto, string nomeTabella)
@@ -46,6 +56,11 @@ namespace VelvaNor.Service
         public bool Delete(string nomeTabella, string whereCondition)
         {
             return Db.deleteRecord(nomeTabella, whereCondition) > 0;
+        }
+
+        public bool Delete(string nomeTabella, string whereCondition, Hashtable parametri)
+        {
+            return Db.deleteRecord(nomeTabella, whereCondition, parametri) > 0;
         }
 
         //Restituisce il codice successivo al più alto presente (es. 0001 -> 0002), con il prefisso e la lunghezza indicati
@@ -74,9 +89,19 @@ namespace VelvaNor.Service
             return Db.updateField(valore, nomeTabella, nomeCampo, whereCondition);
         }
 
+        public int UpdateField(string nomeTabella, string whereCondition, object valore, string nomeCampo, Hashtable parametri)
+        {
+            return Db.updateField(valore, nomeTabella, nomeCampo, whereCondition, parametri);
+        }
+
         public object GetField(string nomeTabella, string nomeCampo, string whereCondition)
         {
             return Db.recuperaCampo(nomeTabella, nomeCampo, whereCondition);
+        }
+
+        public object GetField(string nomeTabella, string nomeCampo, string whereCondition, Hashtable parametri)
+        {
+            return Db.recuperaCampo(nomeTabella, nomeCampo, whereCondition, parametri);
         }
     }
 }

@@ -540,6 +540,13 @@ namespace VelvaNor.Service
              return accesso.recuperaCampo(NomeTabella, NomeCampoDiRitorno, WhereCondition);
         }
         /// <summary>
+        /// Come RecuperaCampo, con i valori della WhereCondition come parametri (nome -> valore)
+        /// </summary>
+        public string RecuperaCampo(string NomeTabella, string NomeCampoDiRitorno, string WhereCondition, Hashtable parametri)
+        {
+            return new VelvaNor.Infrastracture.AccessoDbSQL("").recuperaCampo(NomeTabella, NomeCampoDiRitorno, WhereCondition, parametri);
+        }
+        /// <summary>
         /// Metodo che in base al nome del controllo genera la stringa di ricerca
         /// </summary>
         /// <param name="controllo"></param>

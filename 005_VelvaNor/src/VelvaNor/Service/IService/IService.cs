@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Data;
 
 namespace VelvaNor.Service.IService
@@ -7,6 +8,9 @@ namespace VelvaNor.Service.IService
     {
         DataTable GetAll(string query);
         DataRow Get(string query, string whereCondition, bool where = true);
+        //Con i valori della where come parametri (nome -> valore)
+        DataTable GetAll(string query, Hashtable parametri);
+        DataRow Get(string query, string whereCondition, Hashtable parametri, bool where = true);
         bool Create(T dto, string nomeTabella);
         bool Update(T dto, string nomeTabella);
         bool Delete(string nomeTabella, string whereCondition);
