@@ -199,6 +199,8 @@ sealed class Session
             case "EXEC" or "EXECUTE":
                 if (st.Any(t => t.T.Contains("sp_tablecollations", StringComparison.OrdinalIgnoreCase)) && st[^1].K == K.Str)
                     return Collations(st[^1].T, inProc);
+                if (st.Any(t => t.T.Equals("sp_columns_managed", StringComparison.OrdinalIgnoreCase)))
+                    return ColumnsManaged(st, prms, inProc);
                 return Fail(2812, $"Could not find stored procedure '{(st.Count > 1 ? st[1].T : "")}'.", inProc);
             case "CREATE" when k2 == "DATABASE":
                 {
@@ -311,6 +313,16 @@ sealed class Session
         }
         Done(inProc, 0xC1, info.Count);
         return true;
+    }
+    // SqlConnection.GetSchema("Columns"): sys.sp_columns_managed @Catalog, @Owner, @Table, @Column, ... (null = any)
+    bool ColumnsManaged(List<Tok> st, Dictionary<string, object> prms, bool inProc)
+    {
+        var a = st.Skip(st.FindIndex(t => t.T.Equals("sp_columns_managed", StringComparison.OrdinalIgnoreCase)) + 1)
+            .Where(t => !t.Is(",")).Select(t => TSql.Emit(new[] { t })).Concat(Enumerable.Repeat("NULL", 4)).ToList();
+        static string Filtro(string col, string v) => $"({col} = {v} OR {v} IS NULL)";
+        return Sqlite(TSql.Tokenize("SELECT TABLE_CATALOG, TABLE_SCHEMA, TABLE_NAME, COLUMN_NAME, ORDINAL_POSITION, IS_NULLABLE, DATA_TYPE FROM INFORMATION_SCHEMA.COLUMNS WHERE "
+            + $"{Filtro("TABLE_CATALOG", a[0])} AND {Filtro("TABLE_SCHEMA", a[1])} AND {Filtro("TABLE_NAME", a[2])} AND {Filtro("COLUMN_NAME", a[3])} ORDER BY TABLE_NAME, ORDINAL_POSITION"),
+            prms, inProc, "SELECT");
     }
     static ColType Named(ColType c, string n) { c.Name = n; return c; }
 

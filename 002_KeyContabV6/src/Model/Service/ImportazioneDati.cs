@@ -23,7 +23,7 @@ namespace KeyContab_V6.Model.Service
                 AccessoDbAccess Db = new AccessoDbAccess(StringaConnessinoeDbAccess);
                 DataTable t = new DataTable();
                 t = Db.queryToDT("select * FROM " + Tabella[i], false);
-                AccessoDbSQL dbsql = new AccessoDbSQL(GlobalObject.sqlNomeServer + "\\" + GlobalObject.sqlNomeIstanza + "*sa*PASSWORD_PLACEHOLDER*" + DatabaseDest);
+                AccessoDbSQL dbsql = new AccessoDbSQL(GlobalObject.sqlNomeServer + "\\" + GlobalObject.sqlNomeIstanza + $"*{GlobalObject.nomeUtenteDB}*{GlobalObject.passwordDB}*" + DatabaseDest);
                 dbsql.DataTableTOdb(t, Tabella[i]);
             }
         }
@@ -32,10 +32,10 @@ namespace KeyContab_V6.Model.Service
         {
             for (int i = 0; i < Tabella.Length; i++)
             {
-                AccessoDbSQL Db = new AccessoDbSQL(GlobalObject.sqlNomeServer + "\\" + GlobalObject.sqlNomeIstanza + "*sa*PASSWORD_PLACEHOLDER*" + DatabaseOrigine);
+                AccessoDbSQL Db = new AccessoDbSQL(GlobalObject.sqlNomeServer + "\\" + GlobalObject.sqlNomeIstanza + $"*{GlobalObject.nomeUtenteDB}*{GlobalObject.passwordDB}*" + DatabaseOrigine);
                 DataTable t = new DataTable();
                 t = Db.queryToDT("select * FROM " + Tabella[i], false);
-                AccessoDbSQL dbsql = new AccessoDbSQL(GlobalObject.sqlNomeServer + "\\" + GlobalObject.sqlNomeIstanza + "*sa*PASSWORD_PLACEHOLDER*" + DatabaseDestinazione);
+                AccessoDbSQL dbsql = new AccessoDbSQL(GlobalObject.sqlNomeServer + "\\" + GlobalObject.sqlNomeIstanza + $"*{GlobalObject.nomeUtenteDB}*{GlobalObject.passwordDB}*" + DatabaseDestinazione);
                 dbsql.DataTableTOdb(t, Tabella[i]);
             }
         }
@@ -45,8 +45,8 @@ namespace KeyContab_V6.Model.Service
         {
             //Verifico Se Il Database È Coinforme
             bool DbNonCoinforme = false;
-            AccessoDbSQL db = new AccessoDbSQL(GlobalObject.sqlNomeServer + "\\" + GlobalObject.sqlNomeIstanza + "*sa*PASSWORD_PLACEHOLDER*" + DatabaseOrigine);
-            AccessoDbSQL dbn = new AccessoDbSQL(GlobalObject.sqlNomeServer + "\\" + GlobalObject.sqlNomeIstanza + "*sa*PASSWORD_PLACEHOLDER*" + DatabaseDestinazione);
+            AccessoDbSQL db = new AccessoDbSQL(GlobalObject.sqlNomeServer + "\\" + GlobalObject.sqlNomeIstanza + $"*{GlobalObject.nomeUtenteDB}*{GlobalObject.passwordDB}*" + DatabaseOrigine);
+            AccessoDbSQL dbn = new AccessoDbSQL(GlobalObject.sqlNomeServer + "\\" + GlobalObject.sqlNomeIstanza + $"*{GlobalObject.nomeUtenteDB}*{GlobalObject.passwordDB}*" + DatabaseDestinazione);
             DataTable dbdest = db.queryToDT("Select TABLE_NAME from INFORMATION_SCHEMA.TABLES WHERE TABLE_TYPE = 'BASE TABLE'", false);
             for (int i = 0; i < dbdest.Rows.Count; i++)
             {
@@ -169,7 +169,7 @@ namespace KeyContab_V6.Model.Service
 
         public void AggiornaDati(string Catalog)
         {
-            AccessoDbSQL dbdest = new AccessoDbSQL(GlobalObject.sqlNomeServer + "\\" + GlobalObject.sqlNomeIstanza + "*sa*PASSWORD_PLACEHOLDER*" + Catalog);
+            AccessoDbSQL dbdest = new AccessoDbSQL(GlobalObject.sqlNomeServer + "\\" + GlobalObject.sqlNomeIstanza + $"*{GlobalObject.nomeUtenteDB}*{GlobalObject.passwordDB}*" + Catalog);
             DataTable dt = new DataTable();
             dt = dbdest.queryToDT("SELECT Contatore, PathFile FROM VeicoloDocumento", false);
             foreach (DataRow rw in dt.Rows)
@@ -192,7 +192,7 @@ namespace KeyContab_V6.Model.Service
             dt = dbOrigine.queryToDT(query, false);
 
 
-            AccessoDbSQL dbdest = new AccessoDbSQL(GlobalObject.sqlNomeServer + "\\" + GlobalObject.sqlNomeIstanza + "*sa*PASSWORD_PLACEHOLDER*" + DatabaseDestinazione);
+            AccessoDbSQL dbdest = new AccessoDbSQL(GlobalObject.sqlNomeServer + "\\" + GlobalObject.sqlNomeIstanza + $"*{GlobalObject.nomeUtenteDB}*{GlobalObject.passwordDB}*" + DatabaseDestinazione);
             foreach (DataRow rw in dt.Rows)
             {
                 dbdest.updateField(rw.ItemArray[1].ToString(), "Veicolo", "Annotazioni", "TargaVeicolo = '" + rw.ItemArray[0].ToString().Replace("'", "''") + "'");
