@@ -1,8 +1,8 @@
 #!/usr/bin/env bash
 # Start command of KeyContab on this machine: builds the login and the SQL Server stand-in when needed,
 # starts the stand-in on 127.0.0.1:1433 with its catalogs in run/data (KC00012026 made from the schema
-# when missing), copies the login program into run/ (keeping an existing run/Risorse/Options.xml) and runs
-# it from there under Mono. The stand-in is stopped when the program exits.
+# when missing) and the VIES stand-in on 127.0.0.1:8099, copies the login program into run/ (keeping an
+# existing run/Risorse/Options.xml) and runs it from there under Mono. The stand-ins stop when the program exits.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 
@@ -21,7 +21,10 @@ mkdir -p run/data run/Risorse
 dotnet "$server" --port 1433 --data run/data --user sa --password KeyContab.2026 \
   --create KC00012026 --script 002_KeyContabV6/Database/KeyContab.sql > run/sqlserver.log 2>&1 &
 pid=$!
-trap 'kill $pid 2>/dev/null; wait $pid 2>/dev/null || true' EXIT
+# the EU VAT-number lookup (customers added from their VAT number) asks the VIES stand-in on 127.0.0.1:8099
+/usr/bin/python3 stubs/vies/vies.py --port 8099 --data stubs/vies/registrati.json > run/vies.log 2>&1 &
+vies=$!
+trap 'kill $pid $vies 2>/dev/null; wait $pid $vies 2>/dev/null || true' EXIT
 until grep -q "listening on" run/sqlserver.log; do
   kill -0 $pid 2>/dev/null || { cat run/sqlserver.log; exit 1; }
   sleep 0.2

@@ -83,7 +83,7 @@ namespace KeyContab_V6.View
             if (AggiungiKit(txbCodiceKit.Text.Trim(), quantita, string.IsNullOrEmpty(txbLotto.Text) ? null : txbLotto.Text))
             {
                 new Form_Alert().showAlert("Kit Aggiunto!", Form_Alert.enmType.Success);
-                Dispose();
+                Close();
             }
         }
 
@@ -104,7 +104,7 @@ namespace KeyContab_V6.View
         {
             if (e.KeyCode.Equals(Keys.Escape))
             {
-                Dispose();
+                Close();
             }
         }
 

@@ -26,7 +26,7 @@ namespace KeyContab_V6.View
             if (new ServiceCaricoFatturaOld().ContabilizzaCaricoFattura(txbDal.Text, txbAl.Text))
             {
                 RJMessageBox.Show("Fatture Contabilizzate", "Contabilizza", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                Dispose();
+                Close();
             }
             else
             {
@@ -38,7 +38,7 @@ namespace KeyContab_V6.View
         {
             if (e.KeyCode.Equals(Keys.Escape))
             {
-                Dispose();
+                Close();
             }
         }
 

@@ -306,7 +306,10 @@ namespace KeyContab_V6.View
             {
                 utility.aperturaFormInPanel(formRicerca?.Invoke() ?? new frmPaginaPrincipale(), GlobalObject.pnlContenitoreForm);
             }
-            Dispose();
+            if (Modal)
+                Close();
+            else
+                Dispose();
         }
 
         private void frmDettaglioBase_KeyUp(object sender, KeyEventArgs e)

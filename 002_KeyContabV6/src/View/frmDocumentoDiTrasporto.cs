@@ -352,7 +352,7 @@ namespace KeyContab_V6.View
 
         private void InserisciDettaglioArticolo()
         {
-            if (dtgvCorpoDDT.CurrentRow != null && dtgvCorpoDDT.CurrentRow.Cells[0].Value.ToString() == "")
+            if (dtgvCorpoDDT.CurrentRow != null && Convert.ToString(dtgvCorpoDDT.CurrentRow.Cells[0].Value) == "")
             {
                 try
                 {

@@ -67,7 +67,7 @@ namespace KeyContab_V6.View
         {
             if (Esporta() != "")
             {
-                Dispose();
+                Close();
             }
         }
 
@@ -89,7 +89,7 @@ namespace KeyContab_V6.View
         {
             if (e.KeyCode.Equals(Keys.Escape))
             {
-                Dispose();
+                Close();
             }
         }
 

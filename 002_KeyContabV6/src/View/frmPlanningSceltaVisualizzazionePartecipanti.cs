@@ -30,7 +30,7 @@ namespace KeyContab_V6.View
 
         private void Chiudi()
         {
-            Dispose();
+            Close();
         }
 
         private void pctClose_Click(object sender, EventArgs e)

@@ -53,7 +53,7 @@ namespace KeyContab_V6.View
             this.lblDatabaseDestinazione.Name = "lblDatabaseDestinazione";
             this.lblDatabaseDestinazione.Size = new System.Drawing.Size(130, 20);
             this.lblDatabaseDestinazione.TabIndex = 2;
-            this.lblDatabaseDestinazione.Text = "Destinazione";
+            this.lblDatabaseDestinazione.Text = "Database destinazione";
             // 
             // txbDatabaseDestinazione
             // 

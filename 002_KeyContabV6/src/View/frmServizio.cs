@@ -127,13 +127,13 @@ namespace KeyContab_V6.View
 
         private void btnChiudi_Click(object sender, EventArgs e)
         {
-            Dispose();
+            Close();
         }
 
         private void frmServizio_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode.Equals(Keys.Escape))
-                Dispose();
+                Close();
         }
 
         #endregion
