@@ -123,6 +123,52 @@ namespace Contabilita.Tests
             Assert.Equal("VENDITA", testa["CausaleTrasporto"]);
         }
 
+        // Righe scritte nella griglia come fa l'utente: clic sulla riga nuova, codice articolo e quantità, Tab per passare alla cella dopo
+        [Fact]
+        public void RigheScritteNellaGrigliaArrivanoNelDatabase()
+        {
+            string numero = new ServiceFatturaDifferita().InserisciNuovaFattura("FPR");
+            var utility = new VelvaNor.Service.Utility();
+            var finestra = new Form { Width = 1400, Height = 900 };
+            finestra.Controls.Add(contenitore);
+            contenitore.Dock = DockStyle.Fill;
+            string[] messaggi = ServerSqlDiProva.ConMessaggi(() =>
+            {
+                utility.aperturaFormInPanel(new frmFatturaDifferita(numero, false, true), contenitore);
+                finestra.Show();
+                var form = Aperta();
+                Controllo<TextBox>(form, "txbTipoDocumento").Text = "TD01";
+                Controllo<TextBox>(form, "txbCodiceCliente").Text = "0001";
+                var griglia = Controllo<DataGridView>(form, "dtgvCorpoFattura");
+                Attendi(200);
+                foreach (var (articolo, quantita) in new[] { ("VITE", "4"), ("DADO", "6") })
+                {
+                    var cella = griglia.GetCellDisplayRectangle(griglia.Columns["CodiceArticolo"].Index, griglia.NewRowIndex, false);
+                    var clic = new MouseEventArgs(MouseButtons.Left, 1, cella.X + 5, cella.Y + 5, 0);
+                    foreach (string evento in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                        typeof(DataGridView).GetMethod(evento, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(griglia, new object[] { clic });
+                    Attendi(200);
+                    int riga = griglia.CurrentCell.RowIndex;
+                    foreach (var (colonna, valore) in new[] { ("CodiceArticolo", articolo), ("QTArticolo", quantita) })
+                    {
+                        griglia.CurrentCell = griglia.Rows[riga].Cells[colonna];
+                        griglia.BeginEdit(true);
+                        griglia.EditingControl.Text = valore;
+                        griglia.NotifyCurrentCellDirty(true);
+                        typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(griglia, new object[] { Keys.Tab });
+                        Attendi(200);
+                    }
+                }
+                Pulsante(form, "btnSave").PerformClick();
+            });
+            finestra.Controls.Remove(contenitore);
+            finestra.Dispose();
+            Assert.Empty(messaggi);
+            var righe = db.queryToDT("SELECT CodiceArticolo, Descrizione, QTArticolo, TotaleArticolo FROM CliFatMovim WHERE NumeroFattura = '" + numero + "' ORDER BY Contatore", false).Rows.Cast<DataRow>()
+                .Select(r => $"{r[0]} {r[1]} {r[2]} {r[3]}").ToArray();
+            Assert.Equal(new[] { "VITE Vite M6 4 10", "DADO Dado M6 6 9" }, righe);
+        }
+
         [Fact]
         public void RegistrazioneDallaFormScriveLaRataEAnnullamentoLaToglie()
         {

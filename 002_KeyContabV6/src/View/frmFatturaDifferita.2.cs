@@ -226,10 +226,19 @@ public partial class frmFatturaDifferita : Form
 
     private void caricaCorpoFattura(bool Elimina = false)
     {
+        // dentro il cambio di valore la griglia sta ancora cambiando cella: si ricarica alla fine dell'evento (dtgvCorpoFattura_CellValueChanged)
+        if (aggiornamentoCorpoFattura)
+        {
+            ricaricaCorpoFattura = true;
+            return;
+        }
         try
         {
             // Mono toglie le colonne prima di lasciare la cella corrente: la si lascia prima, come fa .NET
             dtgvCorpoFattura.CurrentCell = null;
+            // Mono lascia aperta la riga nuova che la griglia ha aggiunto da sé anche cambiando DataSource (.NET la chiude):
+            // la griglia ricaricata resterebbe senza riga nuova e prenderebbe l'ultima riga della fattura per quella
+            typeof(DataGridView).GetField("new_row_editing", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.SetValue(dtgvCorpoFattura, false);
             dtgvCorpoFattura.DataSource = serFattDiff.caricaCorpoFattura(txbNumDocumento.Text);
             dtgvCorpoFattura.formattazioneGriglia();
             CalcolaImponibileIva();

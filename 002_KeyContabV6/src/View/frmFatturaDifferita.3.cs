@@ -116,6 +116,8 @@ namespace KeyContab_V6.View
             if (Contatore == "")
             {
                 ImpostaRigaECellaCorrenteCorpoFattura();
+                // la riga nuova della fattura sarà dopo quelle lette (Mono apre da sé due righe vuote, e ne lascia una prima della riga nuova)
+                rigaCorrente = dtgvCorpoFattura.Rows.Cast<DataGridViewRow>().Count(r => Convert.ToString(r.Cells[0].Value) != "");
                 serFattDiff.InserisciNuovoCorpoFattura(txbNumDocumento.Text);
                 caricaCorpoFattura(false);
 
@@ -471,14 +473,25 @@ namespace KeyContab_V6.View
         }
 
         private bool aggiornamentoCorpoFattura;
+        private bool ricaricaCorpoFattura;
 
         private void dtgvCorpoFattura_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             // Mono segnala di nuovo CellValueChanged quando l'aggiornamento sposta la cella corrente: non si rientra
             if (aggiornamentoCorpoFattura) return;
+            // Mono lo segnala anche lasciando una cella non modificata e sulle righe che la griglia apre da sé: si salva solo un valore cambiato di una riga letta
+            DataRow riga = (dtgvCorpoFattura.Rows[e.RowIndex].DataBoundItem as DataRowView)?.Row;
+            if (riga == null || !riga.HasVersion(DataRowVersion.Original) || Convert.ToString(riga[e.ColumnIndex, DataRowVersion.Original]) == Convert.ToString(riga[e.ColumnIndex])) return;
             aggiornamentoCorpoFattura = true;
             try { aggiornaCellaCorpoFattura(sender, e); }
             finally { aggiornamentoCorpoFattura = false; }
+            // ricaricata dentro il cambio di cella, Mono finirebbe su una cella delle righe vecchie (.NET rifiuta il cambio rientrante):
+            // si ricarica alla fine dell'evento, come InserimentoRiga in CellLeave, restando sulla cella dove l'utente è andato
+            if (ricaricaCorpoFattura)
+            {
+                ricaricaCorpoFattura = false;
+                BeginInvoke(new del(() => { rigaCorrente = dtgvCorpoFattura.CurrentCellAddress.Y; colonnaCorrente = dtgvCorpoFattura.CurrentCellAddress.X; caricaCorpoFattura(); }));
+            }
         }
 
         private void aggiornaCellaCorpoFattura(object sender, DataGridViewCellEventArgs e)
