@@ -490,7 +490,8 @@ namespace KeyContab_V6.View
             if (ricaricaCorpoFattura)
             {
                 ricaricaCorpoFattura = false;
-                BeginInvoke(new del(() => { rigaCorrente = dtgvCorpoFattura.CurrentCellAddress.Y; colonnaCorrente = dtgvCorpoFattura.CurrentCellAddress.X; caricaCorpoFattura(); }));
+                // la cella appena raggiunta è in modifica senza che l'utente abbia scritto: la si chiude senza salvarla, altrimenti ricaricando si risalverebbe
+                BeginInvoke(new del(() => { dtgvCorpoFattura.CancelEdit(); rigaCorrente = dtgvCorpoFattura.CurrentCellAddress.Y; colonnaCorrente = dtgvCorpoFattura.CurrentCellAddress.X; caricaCorpoFattura(); }));
             }
         }
 
