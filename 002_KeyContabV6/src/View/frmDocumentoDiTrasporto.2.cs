@@ -17,7 +17,7 @@ namespace KeyContab_V6.View
     public partial class frmDocumentoDiTrasporto : Form
     {
         #region Cella del datagridview
-        private void dtgvCorpoDDT_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        private void aggiornaCellaCorpoDDT(object sender, DataGridViewCellEventArgs e)
         {
             int controlloColonna = e.ColumnIndex;
 

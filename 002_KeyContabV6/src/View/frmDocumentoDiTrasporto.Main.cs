@@ -121,8 +121,17 @@ namespace KeyContab_V6.View
 
         private void caricaGrigliaDDTMovim()
         {
+            // dentro il cambio di valore la griglia sta ancora cambiando cella: si ricarica alla fine dell'evento (dtgvCorpoDDT_CellValueChanged)
+            if (aggiornamentoCorpoDDT)
+            {
+                ricaricaCorpoDDT = true;
+                return;
+            }
             try
             {
+                // come nella fattura: si lascia la cella corrente e si chiude la riga nuova che Mono tiene aperta cambiando DataSource (.NET la chiude)
+                dtgvCorpoDDT.CurrentCell = null;
+                typeof(DataGridView).GetField("new_row_editing", BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(dtgvCorpoDDT, false);
                 dtgvCorpoDDT.DataSource = serDDT.caricaGrigliaDDTMovim(txbCodiceDDT.Text);
                 dtgvCorpoDDT.formattazioneGriglia();
                 dtgvCorpoDDT.Columns[0].Visible = false;
@@ -479,6 +488,34 @@ namespace KeyContab_V6.View
         private void dtgvCorpoDDT_DataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             e.Cancel = true;
+        }
+
+        private bool aggiornamentoCorpoDDT;
+        private bool ricaricaCorpoDDT;
+
+        // Mono segnala CellValueChanged anche rientrando, lasciando una cella non modificata e sulle righe che la griglia apre da sé:
+        // si aggiorna solo un valore cambiato di una riga letta, e la ricarica si fa alla fine dell'evento (come nella fattura)
+        private void dtgvCorpoDDT_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (aggiornamentoCorpoDDT) return;
+            DataRow riga = (dtgvCorpoDDT.Rows[e.RowIndex].DataBoundItem as DataRowView)?.Row;
+            if (riga == null || !riga.HasVersion(DataRowVersion.Original) || Convert.ToString(riga[e.ColumnIndex, DataRowVersion.Original]) == Convert.ToString(riga[e.ColumnIndex])) return;
+            aggiornamentoCorpoDDT = true;
+            try { aggiornaCellaCorpoDDT(sender, e); }
+            finally { aggiornamentoCorpoDDT = false; }
+            if (ricaricaCorpoDDT)
+            {
+                ricaricaCorpoDDT = false;
+                BeginInvoke(new del(() =>
+                {
+                    dtgvCorpoDDT.CancelEdit();
+                    RigaCorrente = dtgvCorpoDDT.CurrentCellAddress.Y;
+                    ColonnaCorrente = dtgvCorpoDDT.CurrentCellAddress.X;
+                    caricaGrigliaDDTMovim();
+                    if (RigaCorrente >= 0 && RigaCorrente < dtgvCorpoDDT.Rows.Count && ColonnaCorrente > 1)
+                        dtgvCorpoDDT.CurrentCell = dtgvCorpoDDT.Rows[RigaCorrente].Cells[ColonnaCorrente];
+                }));
+            }
         }
 
         private void dtgvCorpoDDT_RowHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)

@@ -357,6 +357,9 @@ namespace KeyContab_V6.View
                 try
                 {
                     ImpostaRigaColonnaCorrente();
+                    // la riga nuova sarà dopo quelle lette (Mono apre da sé righe vuote e sposta la cella sulla colonna nascosta Contatore)
+                    this.RigaCorrente = dtgvCorpoDDT.Rows.Cast<DataGridViewRow>().Count(r => Convert.ToString(r.Cells[0].Value) != "");
+                    this.ColonnaCorrente = Math.Max(this.ColonnaCorrente, 2);
                     this.serDDT.InserisciNuovoDettaglioArticolo(this.txbCodiceDDT.Text);
                     caricaGrigliaDDTMovim();
                     dtgvCorpoDDT.CurrentCell = dtgvCorpoDDT.Rows[this.RigaCorrente].Cells[this.ColonnaCorrente];

@@ -43,7 +43,12 @@ namespace KeyContab_V6.View
                 try { tipi = assembly.GetTypes(); }
                 catch (ReflectionTypeLoadException ex) { tipi = ex.Types.Where(t => t != null).ToArray(); }
                 foreach (Type tipo in tipi.Where(t => typeof(Form).IsAssignableFrom(t) && !t.IsAbstract && t.Name.StartsWith("frm", StringComparison.OrdinalIgnoreCase)))
+                {
                     nomi.Add(tipo.Name);
+                    // le form di dettaglio generiche (frmMagazzino, frmCodiceIva...) hanno il nome della loro ricerca senza "Ric"
+                    if (tipo.Name.EndsWith("Ric"))
+                        nomi.Add(tipo.Name.Substring(0, tipo.Name.Length - 3));
+                }
             }
             if (GlobalObject.hsPermessi != null)
                 foreach (object chiave in GlobalObject.hsPermessi.Keys)
