@@ -110,34 +110,12 @@ namespace Contabilita.Tests
                     Campo<TextBox>(form, "txbCodice").Text = "D001";
                     var griglia = Campo<DataGridView>(form, "dtgvCorpoDDT");
                     foreach (var (articolo, quantita, prezzo) in new[] { ("VITE", "4", "2"), ("DADO", "6", "3") })
-                    {
-                        var cella = griglia.GetCellDisplayRectangle(griglia.Columns["CodiceArticolo"].Index, griglia.NewRowIndex, false);
-                        var clic = new MouseEventArgs(MouseButtons.Left, 1, cella.X + 5, cella.Y + 5, 0);
-                        foreach (string evento in new[] { "OnMouseDown", "OnMouseUp", "OnClick" })
-                            typeof(DataGridView).GetMethod(evento, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(griglia, new object[] { clic });
-                        Attendi(200);
-                        int riga = griglia.CurrentCell.RowIndex;
-                        foreach (var (colonna, valore) in new[] { ("CodiceArticolo", articolo), ("QTArticolo", quantita), ("PrezzoArticolo", prezzo) })
-                        {
-                            griglia.CurrentCell = griglia.Rows[riga].Cells[colonna];
-                            griglia.BeginEdit(true);
-                            griglia.EditingControl.Text = valore;
-                            griglia.NotifyCurrentCellDirty(true);
-                            typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(griglia, new object[] { Keys.Tab });
-                            Attendi(200);
-                        }
-                    }
+                        GrigliaUtente.ScriviRigaNuova(griglia, new[] { "OnMouseDown", "OnMouseUp", "OnClick" }, ("CodiceArticolo", articolo), ("QTArticolo", quantita), ("PrezzoArticolo", prezzo));
                 }, DialogResult.Yes);
                 Assert.All(messaggi, m => Assert.Equal("Articolo Non Esistente, Scrivere Comunque?", m));
             }
             var righe = serDDT.caricaGrigliaDDTMovim(numeroDDT).Rows.Cast<DataRow>().Select(r => $"{r["CodiceArticolo"]} {r["QtArticolo"]} {r["PrezzoArticolo"]} {r["TotaleArticolo"]}").ToArray();
             Assert.Equal(new[] { "VITE 4 2 8", "DADO 6 3 18" }, righe);
-        }
-
-        private static void Attendi(int millisecondi)
-        {
-            DateTime limite = DateTime.Now.AddMilliseconds(millisecondi);
-            while (DateTime.Now < limite) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
         }
 
         [Fact]

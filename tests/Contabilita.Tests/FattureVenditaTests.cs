@@ -142,23 +142,7 @@ namespace Contabilita.Tests
                 var griglia = Controllo<DataGridView>(form, "dtgvCorpoFattura");
                 Attendi(200);
                 foreach (var (articolo, quantita) in new[] { ("VITE", "4"), ("DADO", "6") })
-                {
-                    var cella = griglia.GetCellDisplayRectangle(griglia.Columns["CodiceArticolo"].Index, griglia.NewRowIndex, false);
-                    var clic = new MouseEventArgs(MouseButtons.Left, 1, cella.X + 5, cella.Y + 5, 0);
-                    foreach (string evento in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
-                        typeof(DataGridView).GetMethod(evento, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(griglia, new object[] { clic });
-                    Attendi(200);
-                    int riga = griglia.CurrentCell.RowIndex;
-                    foreach (var (colonna, valore) in new[] { ("CodiceArticolo", articolo), ("QTArticolo", quantita) })
-                    {
-                        griglia.CurrentCell = griglia.Rows[riga].Cells[colonna];
-                        griglia.BeginEdit(true);
-                        griglia.EditingControl.Text = valore;
-                        griglia.NotifyCurrentCellDirty(true);
-                        typeof(DataGridView).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(griglia, new object[] { Keys.Tab });
-                        Attendi(200);
-                    }
-                }
+                    GrigliaUtente.ScriviRigaNuova(griglia, new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" }, ("CodiceArticolo", articolo), ("QTArticolo", quantita));
                 Pulsante(form, "btnSave").PerformClick();
             });
             finestra.Controls.Remove(contenitore);
