@@ -9,6 +9,8 @@ cd "$(dirname "$0")/.."
 login=003_KeyContabV6Login/bin/Release/net48
 server=stubs/SqlServer/bin/Release/net10.0/SqlServer.dll
 
+# the Windows API stand-in that every net48 build copies beside its assemblies
+make -s -C stubs/win32
 if [ ! -f "$login/KeyContab_V6_Login.exe" ] || [ -n "$(find 001_KeyComponentComponent 002_KeyContabV6 003_KeyContabV6Login 004_KeyContabV6Oblevel 005_VelvaNor stubs/FatturaElettronica stubs/FastReport \
      \( -name bin -o -name obj \) -prune -o -type f -newer "$login/KeyContab_V6_Login.exe" -print -quit)" ]; then
   dotnet build 003_KeyContabV6Login/KeyContab_V6_Login.csproj -c Release -nologo -v q

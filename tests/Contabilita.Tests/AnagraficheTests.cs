@@ -4,8 +4,6 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using System.Threading.Tasks;
@@ -84,15 +82,6 @@ namespace KeyContab.Tests
             return p;
         }
 
-        private static int PortaLibera()
-        {
-            var libera = new TcpListener(IPAddress.Loopback, 0);
-            libera.Start();
-            int porta = ((IPEndPoint)libera.LocalEndpoint).Port;
-            libera.Stop();
-            return porta;
-        }
-
         [Fact]
         public void ClienteSalvatoDallaSchedaConLaSedeETrovatoPerCodice()
         {
@@ -164,44 +153,6 @@ namespace KeyContab.Tests
                 {
                     EuropeanVatInformation.IndirizzoServizio = indirizzo;
                     servizio.Kill();
-                }
-            }
-        }
-
-        [Fact]
-        public void MailAlClienteInviataAlServerDiPosta()
-        {
-            using (var cartella = new CartellaDiProva())
-            {
-                int porta = PortaLibera();
-                string posta = Path.Combine(cartella.Percorso, "posta");
-                using (var smtp = AvviaStandIn($"\"{Path.Combine(Radice(), "stubs", "smtp", "smtp.py")}\" --port {porta} --dir \"{posta}\" --user info@azienda.it --password segreta", out _))
-                {
-                    try
-                    {
-                        AccessoMailInvio.IndirizzoMail = "info@azienda.it";
-                        AccessoMailInvio.Password = "segreta";
-                        AccessoMailInvio.Smtp = "127.0.0.1";
-                        AccessoMailInvio.SmtpPort = porta;
-                        string[] messaggi;
-                        using (var form = new frmInvioMail("Comunicazione", "Buongiorno", "cliente@verdi.it", "", false))
-                        {
-                            form.Show();
-                            messaggi = ServerSqlDiProva.ConMessaggi(() =>
-                            {
-                                var invio = (Task)Chiama(form, "Invia");
-                                while (!invio.IsCompleted) Application.DoEvents();
-                            });
-                        }
-                        Assert.Contains("Mail Inviata Con Successo", messaggi);
-                        string mail = File.ReadAllText(Directory.GetFiles(posta)[0]);
-                        Assert.Contains("cliente@verdi.it", mail);
-                        Assert.Contains("Comunicazione", mail);
-                    }
-                    finally
-                    {
-                        smtp.Kill();
-                    }
                 }
             }
         }

@@ -38,6 +38,8 @@ namespace Contabilita.Tests
 
         public void Dispose()
         {
+            // il gestore delle eccezioni che l'avvio mette resta a questi test: una finestra modale fermerebbe gli altri
+            typeof(Application).GetField("ThreadException", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             Environment.CurrentDirectory = cartellaCorrente;
             cartella.Dispose();
         }
@@ -60,6 +62,11 @@ namespace Contabilita.Tests
         private static string[] Clic(Form form, params string[] pulsanti) =>
             ServerSqlDiProva.ConMessaggi(() => { foreach (string p in pulsanti) Controllo<Button>(form, p).PerformClick(); });
 
+        private static IEnumerable<Control> Tutti(Control c) => c.Controls.Cast<Control>().SelectMany(f => new[] { f }.Concat(Tutti(f)));
+
+        private static ToolStripItem Bottone(Control form, string nome) =>
+            Tutti(form).OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).First(i => i.Name == nome);
+
         private static Control Contenuto(frmMain main) => Assert.Single(Controllo<Panel>(main, "pnlContenitore").Controls.Cast<Control>());
 
         private static void Attendi(Func<bool> fatto, int secondi)
@@ -70,6 +77,27 @@ namespace Contabilita.Tests
                 Application.DoEvents();
                 Thread.Sleep(20);
             }
+        }
+
+        // Avvia il programma dal suo Main (impostazioni e comportamenti di avvio), chiudendo la finestra di login che apre
+        private static void Avvia()
+        {
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) => Application.OpenForms.OfType<frmLogin>().FirstOrDefault()?.Close();
+                timer.Start();
+                typeof(frmLogin).Assembly.GetType("KeyContab_V6_Login.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, null);
+            }
+        }
+
+        // Un clic del mouse che passa dalla coda dei messaggi, come quello dell'utente
+        private static void ClicDelMouse(Control controllo)
+        {
+            Type xplatUI = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI");
+            MethodInfo invia = xplatUI.GetMethods(BindingFlags.NonPublic | BindingFlags.Static).First(m => m.Name == "PostMessage" && m.GetParameters().Length == 4 && m.GetParameters()[0].ParameterType == typeof(IntPtr));
+            Type msg = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+            foreach (int messaggio in new[] { 0x201, 0x202 })
+                invia.Invoke(null, new object[] { controllo.Handle, Enum.ToObject(msg, messaggio), (IntPtr)(messaggio == 0x201 ? 1 : 0), (IntPtr)(5 << 16 | 5) });
         }
 
         private static string FileSessione(string utente) => Path.Combine(GlobalObject.ServerPath, "Risorse", "UserConnected", utente + ".user");
@@ -174,6 +202,112 @@ namespace Contabilita.Tests
                 File.Delete(FileSessione("pia"));
                 Attendi(() => uscita.Chiesta, 10);
                 Assert.True(uscita.Chiesta);
+            }
+        }
+
+        [Fact]
+        public void SceltaDelClienteChiusaConDisposeLasciaAttivaLaFinestraPrincipale()
+        {
+            Avvia();
+            using (frmMain main = Accedi("lino"))
+            {
+                GlobalObject.hsPermessi["frmDocumentoDiTrasportoRic"] = "1-1-1-1";
+                Clic(main, "btnDocumentiFiscali", "btnDocumentoDiTrasporto");
+                ServerSqlDiProva.ConMessaggi(() => Bottone(Contenuto(main), "btnNuovo").PerformClick());
+                Form ddt = Assert.IsType<frmDocumentoDiTrasporto>(Contenuto(main));
+                // F1 sul codice apre la scelta del cliente (ShowDialog), che l'utente chiude: frmClienteRic finisce con Dispose
+                frmClienteRic scelta = null;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        scelta = Application.OpenForms.OfType<frmClienteRic>().FirstOrDefault(f => f.Visible && !main.Enabled);
+                        if (scelta != null) Bottone(scelta, "btnChiudiForm").PerformClick();
+                    };
+                    timer.Start();
+                    typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Controllo<TextBox>(ddt, "txbCodice"), new object[] { new KeyEventArgs(Keys.F1) });
+                }
+                Assert.True(scelta.IsDisposed);
+                // il programma torna inattivo (Application.DoEvents non lo segnala)
+                Application.RaiseIdle(EventArgs.Empty);
+                Assert.True(main.Enabled);
+            }
+        }
+
+        [Fact]
+        public void ListaPreventiviInErroreMostraLEccezioneELasciaIlProgrammaAperto()
+        {
+            Avvia();
+            using (frmMain main = Accedi("nico"))
+            using (var uscita = new UscitaTrattenuta())
+            {
+                Clic(main, "btnPreventiviOrdini");
+                var eccezioni = new List<string>();
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (ThreadExceptionDialog dialogo in Application.OpenForms.OfType<ThreadExceptionDialog>().ToList())
+                        {
+                            eccezioni.Add(dialogo.Text);
+                            dialogo.DialogResult = DialogResult.Ignore;
+                        }
+                    };
+                    timer.Start();
+                    ClicDelMouse(Controllo<Button>(main, "btnPreventivoCliente"));
+                    Attendi(() => eccezioni.Count > 0, 5);
+                }
+                Assert.Single(eccezioni);
+                Assert.False(uscita.Chiesta);
+                Assert.True(main.Visible);
+            }
+        }
+
+        [Fact]
+        public void MailDelClienteInviataConLaCasellaCaricataAllAvvio()
+        {
+            var libera = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            libera.Start();
+            int porta = ((System.Net.IPEndPoint)libera.LocalEndpoint).Port;
+            libera.Stop();
+            string posta = Path.Combine(cartella.Percorso, "posta");
+            string smtpPy = Path.Combine(Path.GetDirectoryName(typeof(FinestraPrincipaleTests).Assembly.Location), "..", "..", "..", "..", "..", "stubs", "smtp", "smtp.py");
+            using (var smtp = Process.Start(new ProcessStartInfo("/usr/bin/python3", $"\"{smtpPy}\" --port {porta} --dir \"{posta}\" --user info@azienda.it --password segreta") { UseShellExecute = false, RedirectStandardOutput = true }))
+            {
+                try
+                {
+                    smtp.StandardOutput.ReadLine();
+                    // la casella salvata dalle impostazioni mail del programma di produzione
+                    new VelvaNor.Service.UtilityFile().FileXMLfromDTO(new VelvaNor.Infrastracture.AccessoMailViewModel("info@azienda.it", "segreta", "127.0.0.1", porta), Path.Combine(cartella.Percorso, "Risorse"), "OpzioniMailInvio");
+                    Avvia();
+                    using (frmMain main = Accedi("dora"))
+                    {
+                        GlobalObject.hsPermessi["frmClienteRic"] = "1-1-1-1";
+                        Campo<ToolStripMenuItem>(main, "clienteToolStripMenuItem").PerformClick();
+                        ServerSqlDiProva.ConMessaggi(() => Bottone(Contenuto(main), "btnNuovo").PerformClick());
+                        Form cliente = Assert.IsType<frmCliente>(Contenuto(main));
+                        Controllo<TextBox>(cliente, "txbE-Mail").Text = "uno@esempio.it,due@esempio.it";
+                        string[] messaggi = { };
+                        using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                        {
+                            timer.Tick += (s, e) =>
+                            {
+                                Form invio = Application.OpenForms.OfType<frmInvioMail>().FirstOrDefault(f => f.Visible);
+                                if (invio == null) return;
+                                timer.Stop();
+                                messaggi = ServerSqlDiProva.ConMessaggi(() => { Controllo<Button>(invio, "btnInvia").PerformClick(); Attendi(() => invio.IsDisposed, 10); });
+                                invio.Close();
+                            };
+                            timer.Start();
+                            Bottone(cliente, "btnMail").PerformClick();
+                        }
+                        Assert.Equal(new[] { "Mail Inviata Con Successo" }, messaggi);
+                        string mail = File.ReadAllText(Assert.Single(Directory.GetFiles(posta)));
+                        Assert.Contains("uno@esempio.it", mail);
+                        Assert.Contains("due@esempio.it", mail);
+                    }
+                }
+                finally { smtp.Kill(); }
             }
         }
 

@@ -2,13 +2,16 @@
  * Prepares the global settings and then runs the login window. It fills GlobalObject with defaults
  * and makes sure the Risorse, Risorse\UserConnected and Image folders exist under the working
  * directory. If Risorse\Options.xml is present, it overwrites the database, error-mail,
- * company-list and software settings from that file. Any failure in this phase is shown in a
+ * company-list and software settings from that file; Risorse\OpzioniMailInvio.xml under ServerPath
+ * gives the sending mailbox. Any failure in this phase is shown in a
  * message box, and start-up still goes on to the login form with whatever values were already set.
+ * Before the login runs, ComportamentiWindows gives Mono the Windows behaviours the forms rely on.
  */
 using CustomMessageBox;
 using KeyContab_V6_Login.Model.ViewModel;
 using KeyContab_V6_Login.View;
 using VelvaNor;
+using VelvaNor.Infrastracture;
 using VelvaNor.Service;
 
 namespace KeyContab_V6_Login
@@ -86,6 +89,13 @@ namespace KeyContab_V6_Login
                     GlobalObject.PasswordFTP = ConfigurationModel.PasswordFTP;
                     GlobalObject.Server = ConfigurationModel.Server;
                 }
+
+                // The sending mailbox (MailInvio), saved by the production-order program's mail settings form.
+                AccessoMailViewModel opzioniMail = _utilityFile.DeserializeXMLFileToObject<AccessoMailViewModel>(GlobalObject.ServerPath + "\\Risorse", "OpzioniMailInvio");
+                if (opzioniMail != null)
+                {
+                    AccessoMailInvio.Imposta(opzioniMail);
+                }
             }
             catch (Exception ex)
             {
@@ -98,6 +108,7 @@ namespace KeyContab_V6_Login
                 // To customize application configuration such as set high DPI settings or default font,
                 // see https://aka.ms/applicationconfiguration.
                 ApplicationConfiguration.Initialize();
+                ComportamentiWindows.Attiva();
                 // Run blocks on the message loop until the login form is closed.
                 Application.Run(new frmLogin());
                 Application.SetHighDpiMode(HighDpiMode.SystemAware);

@@ -29,16 +29,8 @@ namespace KeyContab_V6_Oblevel.View
                 txbPassword.Text = opzioni.Password;
                 txbSmtp.Text = opzioni.Smtp;
                 nudSmtpPort.Value = opzioni.SmtpPort;
-                ImpostaAccessoMail(opzioni);
+                AccessoMailInvio.Imposta(opzioni);
             }
-        }
-
-        private static void ImpostaAccessoMail(AccessoMailViewModel opzioni)
-        {
-            AccessoMailInvio.IndirizzoMail = opzioni.IndirizzoMail;
-            AccessoMailInvio.Password = opzioni.Password;
-            AccessoMailInvio.Smtp = opzioni.Smtp;
-            AccessoMailInvio.SmtpPort = opzioni.SmtpPort;
         }
 
         private void btnSalva_Click(object sender, EventArgs e)
@@ -47,7 +39,7 @@ namespace KeyContab_V6_Oblevel.View
             if (utility.validazioneDati(opzioni))
             {
                 utilityFile.FileXMLfromDTO<AccessoMailViewModel>(opzioni, GlobalObject.ServerPath + "\\Risorse", "OpzioniMailInvio");
-                ImpostaAccessoMail(opzioni);
+                AccessoMailInvio.Imposta(opzioni);
                 RJMessageBox.Show("Configurazione salvata con successo", "SUCCESSO", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.Close();
             }

@@ -13,6 +13,15 @@ namespace VelvaNor.Infrastracture
         public static string Smtp { get; set; }
         public static int SmtpPort { get; set; }
 
+        // I valori salvati in Risorse\OpzioniMailInvio.xml (letti all'avvio e dalle impostazioni mail)
+        public static void Imposta(AccessoMailViewModel opzioni)
+        {
+            IndirizzoMail = opzioni.IndirizzoMail;
+            Password = opzioni.Password;
+            Smtp = opzioni.Smtp;
+            SmtpPort = opzioni.SmtpPort;
+        }
+
 
     }
 }
