@@ -1,8 +1,15 @@
 using System;
+using System.Collections;
 using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using KeyContab_V6.Model.Service;
+using KeyContab_V6.View;
 using KeyContab.Tests;
+using VelvaNor;
 using VelvaNor.Infrastracture;
+using VelvaNor.Service;
 using Xunit;
 
 namespace Contabilita.Tests
@@ -67,6 +74,40 @@ namespace Contabilita.Tests
             Assert.Equal(9, Convert.ToInt32(utenti.Select("NomeUtente = 'd''angelo'")[0]["LivelloUtente"]));
             service.EliminaUtente("d'angelo");
             Assert.Empty(service.caricaUtenti(false).Select("NomeUtente = 'd''angelo'"));
+        }
+
+        [Fact]
+        public void LElencoApertoNonLeggeNienteESpuntareLettoLeggeUnAvviso()
+        {
+            Invia("admin", "sara", "", "Inventario");
+            Invia("admin", "sara", "", "Riunione");
+            GlobalObject.nomeUtente = "sara";
+            GlobalObject.livelloUtente = 5;
+            GlobalObject.hsPermessi = new Hashtable();
+            var service = new ServiceAvviso();
+            using (var principale = new Form { Width = 1200, Height = 800 })
+            {
+                var contenitore = new Panel { Dock = DockStyle.Fill };
+                principale.Controls.Add(contenitore);
+                principale.Show();
+
+                // il pulsante degli avvisi della finestra principale apre l'elenco nel contenitore
+                new Utility().aperturaFormInPanel(new frmAvvisoRic(), contenitore);
+                var griglia = (DataGridView)contenitore.Controls[0].Controls.Find("dtgvAvvisi", true)[0];
+                Assert.Equal(2, griglia.Rows.Count);
+                Assert.Equal(2, service.MostraAvviso("frmMain", Environment.MachineName, "sara", 5));
+
+                // clic sulla casella Letto della prima riga
+                object cliccato = griglia.Rows[0].Cells["Messaggio"].Value;
+                var cella = griglia.GetCellDisplayRectangle(griglia.Columns["Letto"].Index, 0, false);
+                var clic = new MouseEventArgs(MouseButtons.Left, 1, cella.X + cella.Width / 2, cella.Y + cella.Height / 2, 0);
+                foreach (string evento in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                    typeof(DataGridView).GetMethod(evento, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(griglia, new object[] { clic });
+                GrigliaUtente.Attendi(200);
+
+                Assert.Equal(1, service.MostraAvviso("frmMain", Environment.MachineName, "sara", 5));
+                Assert.NotEqual(cliccato, Assert.Single(griglia.Rows.Cast<DataGridViewRow>()).Cells["Messaggio"].Value);
+            }
         }
     }
 }

@@ -10,6 +10,8 @@ namespace KeyContab_V6.View
     public partial class frmAvvisoRic : Form
     {
         private bool cambioCheck;
+        //true mentre la griglia viene ricaricata: Mono solleva CellValueChanged anche allora
+        private bool caricamento;
 
         private Utility utility = new Utility();
         private DataTable dt = new DataTable();
@@ -44,7 +46,9 @@ namespace KeyContab_V6.View
                 dt = _serviceAvvisio.LeggiDatiAvvisi(txbFiltriUtenteDestinazione.Text, txbFiltriPcDestinazione.Text, livello,
                 cbAvvisiLetti.Checked, !cbAvvisiScaduti.Checked, "", "", false);
 
+            caricamento = true;
             dtgvAvvisi.DataSource = dt;
+            caricamento = false;
             dtgvAvvisi.Columns["Contatore"].Visible = false;
 
             for (int i = 0; i < dtgvAvvisi.Columns.Count; i++)
@@ -109,7 +113,9 @@ namespace KeyContab_V6.View
 
         private void dtgvAvvisi_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
-            //LETTURA AVVISO
+            //LETTURA AVVISO: solo per il flag Letto cambiato dall'utente, non per le celle confermate da Mono ricaricando o spostandosi
+            if (caricamento || dtgvAvvisi.Columns[e.ColumnIndex].Name != "Letto")
+                return;
             Model.Service.ServiceAvviso _serviceAvvisio = new Model.Service.ServiceAvviso();
             _serviceAvvisio.LetturaAvviso(Convert.ToInt32(dtgvAvvisi.CurrentRow.Cells["Contatore"].Value), true);
 
@@ -120,6 +126,8 @@ namespace KeyContab_V6.View
         {
             CaricaAvvisi();
 
+            //sotto Mono una cella corrente tolta dal filtro farebbe fallire il ricaricamento successivo: la tolgo prima
+            dtgvAvvisi.CurrentCell = null;
             //effettuo il filtro sui dati presenti nel datatable
             dt.DefaultView.RowFilter = generaFiltro();
         }
