@@ -6,6 +6,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using KeyContab.Tests;
@@ -114,9 +115,13 @@ namespace Login.Tests
             aggiornamenti.Servi("www/kc/DbUpdate/VersionDB.txt", database);
         }
 
-        // Dal login "Aggiornamento Software"; lascia girare i due timer finché il login torna visibile
-        private static string[] Aggiorna()
+        // Dal login "Aggiornamento Software"; lascia girare i due timer finché il login torna visibile o il programma si
+        // riavvia. Application.Restart, nel dominio applicativo del test (senza assembly d'ingresso), si ferma con
+        // NotSupportedException prima di chiudere le form e avviare un nuovo processo.
+        private static string[] Aggiorna(bool riavvio = false)
         {
+            Assert.Null(Assembly.GetEntryAssembly());
+            bool riavviato = false;
             using (var login = new frmLogin())
             {
                 login.Show();
@@ -126,14 +131,17 @@ namespace Login.Tests
                     Assert.False(login.Visible);
                     Assert.Single(Application.OpenForms.OfType<frmAggiornamentoSoftware>());
                     DateTime limite = DateTime.Now.AddSeconds(90);
-                    while (!login.Visible && DateTime.Now < limite)
+                    while (!login.Visible && !riavviato && DateTime.Now < limite)
                     {
-                        Application.DoEvents();
+                        try { Application.DoEvents(); }
+                        catch (NotSupportedException e) when (e.TargetSite.Name == "Restart") { riavviato = true; }
                         Thread.Sleep(20);
                     }
                 });
-                Assert.True(login.Visible);
-                Assert.Empty(Application.OpenForms.OfType<frmAggiornamentoSoftware>());
+                Assert.Equal(riavvio, riavviato);
+                Assert.Equal(!riavvio, login.Visible);
+                foreach (var aggiornamento in Application.OpenForms.OfType<frmAggiornamentoSoftware>().ToList())
+                    aggiornamento.Dispose();
                 return messaggi;
             }
         }
@@ -184,7 +192,7 @@ namespace Login.Tests
         }
 
         [Fact]
-        public void SoftwareScaricatoEScompattatoNelServerPath()
+        public void SoftwareScaricatoEScompattatoNelServerPathERiavviato()
         {
             Versioni("6.0.2", "1");
             string pacchetto = Path.Combine(aggiornamenti.Cartella, "pacchetto");
@@ -199,7 +207,7 @@ namespace Login.Tests
             {
                 Impostazioni(cartella);
 
-                Assert.Contains("Nessun aggiornamento da eseguire", Aggiorna());
+                Assert.Contains("Aggiornamento Completato Il Software Verrà Riavviato!", Aggiorna(true));
 
                 Assert.Equal("versione 6.0.2", File.ReadAllText(Path.Combine(cartella.Percorso, "KeyContab_V6.exe")));
                 Assert.Equal("6.0.2", File.ReadAllText(Path.Combine(cartella.Percorso, "Risorse", "VersionSoftware.dll")));

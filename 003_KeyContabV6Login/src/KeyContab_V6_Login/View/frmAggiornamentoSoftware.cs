@@ -63,9 +63,11 @@ namespace KeyContab_V6_Login.View
                 if (serviceUpdateSoftware.ControlloAggiornamentoSoftware())
                 {
                     // The install result picks the icon and text: true shows the downloaded
-                    // message, false the already-up-to-date one.
+                    // message and sets updateSoftware, so the database step restarts the program;
+                    // false shows the already-up-to-date one.
                     if (serviceUpdateSoftware.AggiornaSofwareKeyContabServer())
                     {
+                        updateSoftware = true;
                         pctCaricamento.Image = Properties.Resources.Done_30px;
                         lblCaricamentoRisorse.Text = "Pacchetti Esterni Scaricati";
                     }
