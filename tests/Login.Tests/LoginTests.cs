@@ -46,11 +46,13 @@ namespace Login.Tests
             return login;
         }
 
-        private static void Registra(Form login, string utente, string password)
+        private static void Registra(Form login, string utente, string password, string mail = "")
         {
             Clic(login, "btnRegistrati");
             Controllo<TextBox>(login, "txtNomeUtente").Text = utente;
             Controllo<TextBox>(login, "txtNuovaPassword").Text = password;
+            Controllo<TextBox>(login, "txtMail").Text = mail;
+            Controllo<CheckBox>(login, "chkAvvisoMail").Checked = mail != "";
             Assert.Contains(Clic(login, "btnConferma"), m => m.Contains("Registrato"));
         }
 
@@ -119,18 +121,21 @@ namespace Login.Tests
         }
 
         [Fact]
-        public void PasswordCambiataValeAlProssimoAccesso()
+        public void PasswordCambiataValeAlProssimoAccessoEMailEAvvisoRestano()
         {
             using (new CartellaDiProva())
             using (var login = ApriLogin())
             {
-                Registra(login, "carla", "vecchia");
+                Registra(login, "carla", "vecchia", "carla@azienda.it");
                 Clic(login, "btnCambiaPassword");
                 Controllo<TextBox>(login, "txtNuovaPassword").Text = "nuova";
 
                 Assert.Contains(Clic(login, "btnConferma"), m => m.Contains("Password Cambiata"));
                 Assert.Equal(0, new ServiceLogin().ControllaAccessoUtente("carla", "vecchia"));
                 Assert.Equal(1, new ServiceLogin().ControllaAccessoUtente("carla", "nuova"));
+                var db = new AccessoDbSQL("");
+                Assert.Equal("carla@azienda.it", db.recuperaCampo("Utente", "PersonalMail", "NomeUtente = 'carla'"));
+                Assert.Equal("True", db.recuperaCampo("Utente", "AvvisoMail", "NomeUtente = 'carla'"));
             }
         }
 

@@ -9,6 +9,7 @@
 using CustomMessageBox;
 using KeyContab_V6_Login.Model.Service;
 using KeyContab_V6_Login.Model.ViewModel;
+using System.Collections;
 using System.Data;
 using System.Reflection;
 using VelvaNor;
@@ -193,8 +194,10 @@ namespace KeyContab_V6_Login.View
             txtNomeUtente.ReadOnly = true;
             txtNomeUtente.Text = cmbUtente.Text;
             txtNuovaPassword.Text = "";
-            txtMail.Text = "";
-            chkAvvisoMail.Checked = false;
+            //mail e avviso per mail salvati, che la conferma riscrive con la nuova password
+            Hashtable parametri = new Hashtable { { "@nomeUtente", cmbUtente.Text } };
+            txtMail.Text = utility.RecuperaCampo("Utente", "PersonalMail", "NomeUtente = @nomeUtente", parametri);
+            chkAvvisoMail.Checked = utility.RecuperaCampo("Utente", "AvvisoMail", "NomeUtente = @nomeUtente", parametri) == bool.TrueString;
             MostraPannello(pnlUtente);
         }
 
