@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using KeyContab.Tests;
 using KeyContab_V6.View;
@@ -66,6 +67,17 @@ namespace Oblevel.Tests
             return main;
         }
 
+        // Application.Exit chiude ogni form aperta: questa annulla la chiusura e ricorda che è stata chiesta
+        private sealed class UscitaTrattenuta : Form
+        {
+            public bool Chiesta;
+            public UscitaTrattenuta()
+            {
+                FormClosing += (s, e) => { if (e.CloseReason == CloseReason.ApplicationExitCall) { Chiesta = true; e.Cancel = true; } };
+                Show();
+            }
+        }
+
         private string Cartella(string nome) => Directory.CreateDirectory(Path.Combine(cartella.Percorso, nome)).FullName;
 
         [Fact]
@@ -75,6 +87,24 @@ namespace Oblevel.Tests
             {
                 Assert.True(main.Visible);
                 Assert.IsType<frmPaginaPrincipale>(Assert.Single(Controllo<Panel>(main, "pnlContenitore").Controls.Cast<Control>()));
+            }
+        }
+
+        [Fact]
+        public void SessioneSparitaChiudeIlProgramma()
+        {
+            using (frmMain main = Accedi("ugo"))
+            using (var uscita = new UscitaTrattenuta())
+            {
+                // un altro accesso con lo stesso utente ha tolto il file della sessione
+                File.Delete(Path.Combine(GlobalObject.ServerPath, "Risorse", "UserConnected", "ugo.user"));
+                DateTime limite = DateTime.Now.AddSeconds(10);
+                while (!uscita.Chiesta && DateTime.Now < limite)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(20);
+                }
+                Assert.True(uscita.Chiesta);
             }
         }
 

@@ -166,6 +166,17 @@ public partial class frmMain : Form
             RJMessageBox.Show("Attenzione il Software sarà Chiuso Fra 3 minuti per Manutenzione, Si Prega di salvare ciò che si stava facendo per non perdere Dati."
             , "MANUTENZIONE", MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
+
+        //File dell'utente tolto (accesso forzato da un'altra postazione): disconnessione dopo l'avviso
+        if (!File.Exists(GlobalObject.ServerPath + @"\Risorse\UserConnected\" + GlobalObject.nomeUtente + ".user") && Uscita == 0)
+        {
+            Uscita = 1;
+            KeyContab.Text = "Chiusura Software";
+            KeyContab.BalloonTipText = "Un' Altro Utente ha loggato con il Tuo Account a breve verrai Disconnesso!";
+            KeyContab.BalloonTipTitle = "Disconnessione In Corso";
+            KeyContab.ShowBalloonTip(1500);
+            TimerDisconnessioneForzata.Enabled = true;
+        }
     }
 
 
