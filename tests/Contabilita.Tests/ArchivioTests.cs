@@ -220,6 +220,35 @@ namespace Contabilita.Tests
         }
 
         [Fact]
+        public void LaLarghezzaDataAUnaColonnaTornaRiaprendoLElenco()
+        {
+            db.sqlCommand("INSERT INTO Macchina (CodiceMacchina, Descrizione) VALUES ('0003', 'Fresa')");
+            using (var chiamante = new Form())
+            {
+                chiamante.Show();
+                var macchine = new frmMacchinaRic(chiamante);
+                macchine.Show();
+                var griglia = macchine.Controls.OfType<DataGridView>().First();
+                int larghezza = griglia.Columns["Descrizione"].Width;
+
+                // l'utente trascina di 80 punti il bordo destro dell'intestazione della colonna e chiude l'elenco
+                int bordo = griglia.GetColumnDisplayRectangle(griglia.Columns["Descrizione"].Index, false).Right;
+                foreach (var (evento, x) in new[] { ("OnMouseDown", bordo - 1), ("OnMouseMove", bordo + 79), ("OnMouseUp", bordo + 79) })
+                    typeof(DataGridView).GetMethod(evento, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                        .Invoke(griglia, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, griglia.ColumnHeadersHeight / 2, 0) });
+                Assert.Equal(larghezza + 80, griglia.Columns["Descrizione"].Width);
+                Clic(macchine, "btnChiudiForm");
+                Assert.True(macchine.IsDisposed);
+
+                using (var riaperta = new frmMacchinaRic(chiamante))
+                {
+                    riaperta.Show();
+                    Assert.Equal(larghezza + 80, riaperta.Controls.OfType<DataGridView>().First().Columns["Descrizione"].Width);
+                }
+            }
+        }
+
+        [Fact]
         public void ListiniRicalcolatiDalPrezzoDAcquistoConIRicarichiDellaCategoria()
         {
             db.sqlCommand("INSERT INTO ArticoloCategoria (idCategoriaArticolo, Descrizione, Listino1, Listino2, Listino3) VALUES ('0001', 'Vini', 30, 20, 58.6)");

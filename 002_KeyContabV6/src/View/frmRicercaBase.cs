@@ -105,7 +105,6 @@ namespace KeyContab_V6.View
                 AllowUserToDeleteRows = false,
                 ReadOnly = true,
                 SelectionMode = DataGridViewSelectionMode.FullRowSelect,
-                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells,
                 BackgroundColor = Color.WhiteSmoke,
                 BorderStyle = BorderStyle.None,
                 EnableHeadersVisualStyles = false

@@ -19,6 +19,8 @@ namespace KeyContab_V6.Model.ExtensionClass
                 }
             }
             griglia.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
+            //le griglie di ricerca rimettono le colonne salvate dall'utente
+            (griglia as KeyComponent.Component.CustomDataGridViewRicerca)?.SetColumnOrder();
         }
 
         //numero intero del testo (0 se non è un numero)
