@@ -34,7 +34,7 @@ namespace KeyContab.Tests
             GlobalObject.hsPermessi = new System.Collections.Hashtable();
             // l'utente può inserire, modificare ed eliminare nelle anagrafiche su frmRicercaBase/frmDettaglioBase
             GlobalObject.livelloUtente = 5;
-            foreach (string form in new[] { "frmAgenteRic", "frmFornitore", "frmVettore", "frmClienteCategoria" })
+            foreach (string form in new[] { "frmAgenteRic", "frmFornitore", "frmVettore", "frmClienteCategoria", "frmDipendente" })
                 GlobalObject.hsPermessi[form] = "1-1-1-1";
             server.ImpostaAzienda();
             db = new AccessoDbSQL("");
@@ -107,6 +107,32 @@ namespace KeyContab.Tests
             }
             Assert.Equal("FERRAMENTA VERDI", db.recuperaCampo("Cliente", "NomeSocietà", "CodiceCliente = 'C901'"));
             Assert.Equal("Via Po 3", db.recuperaCampo("ClienteSedi", "Indirizzo_Destinazione", "CodiceCliente = 'C901'"));
+        }
+
+        [Fact]
+        public void SediDelClienteApertoCaricateNellaGrigliaSenzaErrori()
+        {
+            db.sqlCommand("INSERT INTO Cliente (CodiceCliente, NomeSocietà) VALUES ('C904', 'CON DUE SEDI')");
+            using (var form = new frmCliente("C904", false))
+            {
+                form.Show();
+                // la griglia delle sedi legata come nel caricamento della scheda (la sua query è un file non presente)
+                var sedi = new DataTable();
+                sedi.Columns.Add("Contatore", typeof(int));
+                sedi.Columns.Add("CodiceCliente");
+                sedi.Columns.Add("Indirizzo_Destinazione");
+                sedi.Rows.Add(1, "C904", "VIA PO 3");
+                sedi.Rows.Add(2, "C904", "VIA DORA 5");
+                var griglia = Campo<DataGridView>(form, "dtgvSedi");
+                griglia.DataSource = sedi;
+                griglia.Columns["Contatore"].Visible = false;
+                griglia.Columns["CodiceCliente"].Visible = false;
+                Campo<TabControl>(form, "tabCliente").SelectedTab = Campo<TabPage>(form, "tabSedi");
+                form.PerformLayout();
+                form.Refresh();
+                Application.DoEvents();
+                Assert.Equal(3, griglia.Rows.Count);
+            }
         }
 
         [Fact]
@@ -218,6 +244,21 @@ namespace KeyContab.Tests
             }
             Assert.Equal("LEGNAMI SRL", db.recuperaCampo("Fornitore", "NomeSocietà", "CodiceFornitore = 'F901'"));
             Assert.Equal("UDINE", db.recuperaCampo("Fornitore", "Città", "CodiceFornitore = 'F901'"));
+        }
+
+        [Fact]
+        public void CostoDelDipendenteScrittoColPuntoSalvatoConIDecimali()
+        {
+            using (var form = new frmDipendente("D901", true))
+            {
+                form.Show();
+                var costo = Campo<TextBox>(form, "txbCostoDipendente");
+                costo.Focus();
+                foreach (char c in "12.50")
+                    costo.SelectedText = c.ToString();
+                ServerSqlDiProva.ConMessaggi(() => Campo<ToolStripButton>(form, "btnSave").PerformClick());
+            }
+            Assert.Equal(12.5, Convert.ToDouble(db.recuperaCampo("Dipendente", "CostoDipendente", "CodiceDipendente = 'D901'")));
         }
 
         [Fact]

@@ -289,7 +289,6 @@ namespace KeyContab_V6.View
         {
             dtgv.Name = nome;
             dtgv.Dock = DockStyle.Fill;
-            dtgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.DisplayedCells;
             contenitore.Controls.Add(dtgv);
         }
 

@@ -541,6 +541,7 @@ namespace KeyContab_V6.View
             txbCostoDipendente.TabIndex = 10;
             txbCostoDipendente.TextAlign = HorizontalAlignment.Right;
             txbCostoDipendente.TextChanged += CampoModificato;
+            txbCostoDipendente.TextChanged += txbCostoDipendente_TextChanged;
             txbCostoDipendente.Enter += txbEnterNumeric;
             txbCostoDipendente.Leave += txbNomeSocietà_Leave;
             // 
