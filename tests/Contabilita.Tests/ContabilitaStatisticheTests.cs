@@ -265,6 +265,55 @@ namespace Contabilita.Tests
             }
         }
         [Fact]
+        public void GiroContoDelFornitorePortaLaChiaveDellaFatturaSceltaOppureNessuna()
+        {
+            db.sqlCommand("INSERT INTO Fornitore (CodiceFornitore, NomeSocietà) VALUES ('F134', 'Neri Srl')");
+            db.sqlCommand("INSERT INTO Banca (IdBanca, Banca) VALUES ('B134', 'Banca Neri')");
+            db.sqlCommand("INSERT INTO FornTesta (NumeroProgressivo, NumeroDocumento, CodiceFornitore, Totale) VALUES ('P134', 'A/134', 'F134', 300)");
+            new ServiceGiroConto().ContabilizzaFornitore(new ContabForViewModel { CodiceFornitore = "F134", NumeroProgressivo = "P134", NumeroDocumento = "A/134", Data = new DateTime(2026, 6, 1), Descrizione = "Fattura", Avere = 300, Flag = "FF" });
+            Panel pannello = Contenitore();
+            try
+            {
+                // pagamento dal fornitore alla banca, con o senza la scelta della fattura sospesa: la chiave scritta in Contab_For
+                string NumeroProgressivo(bool sceltaFattura)
+                {
+                    new VelvaNor.Service.Utility().aperturaFormInPanel(new frmGiroContoRic(pannello.FindForm()), pannello);
+                    Clic(pannello.Controls[0], "btnNuovo");
+                    var form = Assert.IsType<frmGiroConto>(pannello.Controls[0]);
+                    string codice = db.recuperaCampo("GiroConto", "MAX(CodiceGiroConto)", "1 = 1");
+                    Campo<ComboBox>(form, "cmbFamigliaDare").Text = "Fornitore";
+                    Campo<TextBox>(form, "txbCodiceDare").Text = "F134";
+                    Campo<ComboBox>(form, "cmbFamigliaAvere").Text = "Banca";
+                    Campo<TextBox>(form, "txbCodiceAvere").Text = "B134";
+                    if (sceltaFattura)
+                        DoppioClic(Campo<DataGridView>(form, "dtgvSospesi"), 0, 0);
+                    else
+                        Campo<TextBox>(form, "txbImporto").Text = "50";
+                    Assert.Contains(Clic(form, "btnContabilizza"), m => m.Contains("Contabilizzato Con Successo"));
+                    return db.recuperaCampo("Contab_For", "NumeroProgressivo", "CodiceGiroConto = '" + codice + "'");
+                }
+                Assert.Equal("P134", NumeroProgressivo(true));
+                Assert.Equal("", NumeroProgressivo(false));
+            }
+            finally
+            {
+                pannello.FindForm().Dispose();
+            }
+        }
+
+        [Fact]
+        public void StampaMovimentiContabiliProponeLAnnoSceltoAlLogin()
+        {
+            GlobalObject.AnnoSelezionato = "2025";
+            using (var form = new frmOpzioniStampaContabilita(false))
+            {
+                form.Show();
+                Assert.Equal("01/01/2025", Campo<TextBox>(form, "txbDataDal").Text);
+                Assert.Equal("31/12/2025", Campo<TextBox>(form, "txbDataAl").Text);
+            }
+        }
+
+        [Fact]
         public void StampaContabilitaFornitoreMostraLaRagioneSocialeDelCodice()
         {
             db.sqlCommand("INSERT INTO Fornitore (CodiceFornitore, NomeSocietà) VALUES ('F132', 'Gialli Sas')");

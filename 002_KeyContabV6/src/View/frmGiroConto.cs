@@ -342,7 +342,8 @@ namespace KeyContab_V6.View
                 case "Fornitore":
                     return serGiroConto.ContabilizzaFornitore(new ContabForViewModel
                     {
-                        NumeroProgressivo = codiceGiroConto, NumeroDocumento = riferimento, CodiceFornitore = codice, Data = giroConto.Data,
+                        NumeroProgressivo = txbRiferimento.Text == "" ? null : utility.RecuperaCampo("FornTesta", "NumeroProgressivo", "NumeroDocumento = @numero AND CodiceFornitore = @codice", new Hashtable { { "@numero", txbRiferimento.Text }, { "@codice", codice } }),
+                        NumeroDocumento = riferimento, CodiceFornitore = codice, Data = giroConto.Data,
                         Descrizione = giroConto.Descrizione, Dare = dare ? giroConto.Importo : 0, Avere = dare ? 0 : giroConto.Importo,
                         Scadenza = giroConto.Scadenza ?? giroConto.Data, Flag = giroConto.Flag, CodiceGiroConto = codiceGiroConto
                     }) > 0;

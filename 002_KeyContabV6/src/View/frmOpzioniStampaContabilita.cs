@@ -27,8 +27,10 @@ namespace KeyContab_V6.View
 
         private void frmOpzioniStampaContabilita_Load(object sender, EventArgs e)
         {
-            dtpDataDal.Value = new DateTime(DateTime.Now.Year, 1, 1);
-            dtpDataAl.Value = DateTime.Now;
+            // l'anno scelto al login, fino a oggi se è quello in corso
+            int anno = Convert.ToInt32(VelvaNor.GlobalObject.AnnoSelezionato);
+            dtpDataDal.Value = new DateTime(anno, 1, 1);
+            dtpDataAl.Value = anno == DateTime.Now.Year ? DateTime.Now : new DateTime(anno, 12, 31);
             txbDataDal.Text = utility.assegnazioneDataCampo(dtpDataDal);
             txbDataAl.Text = utility.assegnazioneDataCampo(dtpDataAl);
         }
