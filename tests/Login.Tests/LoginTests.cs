@@ -159,5 +159,23 @@ namespace Login.Tests
                 Assert.Equal("0001-Azienda Demo", Controllo<ComboBox>(login, "cmbAzienda").SelectedItem);
             }
         }
+
+        [Fact]
+        public void RadioButtonDisegnaIlPuntoSoloQuandoScelto()
+        {
+            using (var radio = new CustomControls.RJControls.RJRadioButton { Size = new System.Drawing.Size(100, 24), CheckedColor = System.Drawing.Color.Red, BackColor = System.Drawing.Color.White })
+            using (var immagine = new System.Drawing.Bitmap(100, 24))
+            {
+                int Centro(bool scelto)
+                {
+                    radio.Checked = scelto;
+                    using (var grafica = System.Drawing.Graphics.FromImage(immagine))
+                        typeof(Control).GetMethod("OnPaint", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(radio, new object[] { new PaintEventArgs(grafica, radio.ClientRectangle) });
+                    return immagine.GetPixel(9, 12).ToArgb();
+                }
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), Centro(true));
+                Assert.Equal(System.Drawing.Color.White.ToArgb(), Centro(false));
+            }
+        }
     }
 }
