@@ -18,6 +18,7 @@ namespace Contabilita.Tests
     {
         private readonly CartellaDiProva cartella = new CartellaDiProva();
         private readonly string cartellaCorrente = Environment.CurrentDirectory;
+        private readonly string scrivania = Environment.GetEnvironmentVariable("XDG_DESKTOP_DIR");
         private readonly IAccessoDB db;
         private readonly Form principale = new Form { Width = 1200, Height = 800 };
         private readonly Panel contenitore = new Panel { Dock = DockStyle.Fill };
@@ -26,6 +27,8 @@ namespace Contabilita.Tests
         {
             Environment.CurrentDirectory = cartella.Percorso;
             Directory.CreateDirectory(Path.Combine(cartella.Percorso, "Settings"));
+            // la cartella Desktop, da cui si apre la finestra di scelta dei file
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", cartella.Percorso);
             server.ImpostaAzienda();
             db = new AccessoDbSQL("");
             GlobalObject.livelloUtente = 5;
@@ -43,6 +46,7 @@ namespace Contabilita.Tests
         {
             principale.Dispose();
             Environment.CurrentDirectory = cartellaCorrente;
+            Environment.SetEnvironmentVariable("XDG_DESKTOP_DIR", scrivania);
             cartella.Dispose();
         }
 
@@ -55,6 +59,18 @@ namespace Contabilita.Tests
             c.Controls.Cast<Control>().SelectMany(f => new[] { f }.Concat(Tutti(f)));
 
         private static string[] Clic(Control form, string nome) => ServerSqlDiProva.ConMessaggi(() => Bottone(form, nome).PerformClick());
+
+        // L'elenco viene dal file di query che qui manca: la griglia mostra la riga del codice, scelta
+        private static void Elenco(Form ricerca, string colonna, string codice)
+        {
+            var griglia = Tutti(ricerca).OfType<DataGridView>().First();
+            var elenco = new System.Data.DataTable();
+            elenco.Columns.Add(colonna);
+            elenco.Rows.Add(codice);
+            griglia.DataSource = elenco;
+            griglia.CurrentCell = griglia.Rows[0].Cells[0];
+            griglia.Rows[0].Selected = true;
+        }
 
         private Form Aperta => (Form)Assert.Single(contenitore.Controls.Cast<Control>());
 
@@ -185,6 +201,89 @@ namespace Contabilita.Tests
             Assert.Equal(new[] { "30", "60" }, righe.Cast<System.Data.DataRow>().Select(r => Convert.ToString(r["Giorni"])));
             Assert.Equal("MP05", righe[1]["FE_ModalitaPagamento"]);
             Assert.Equal("TP01", db.recuperaCampo("Pagamento", "FE_CondizioniPagamento", "IDPagamento = '" + codice + "'"));
+        }
+
+        [Fact]
+        public void PagamentoEliminatoDallElencoConLeSueScadenze()
+        {
+            db.sqlCommand("INSERT INTO Pagamento (IDPagamento, Descrizione) VALUES ('0001', 'Bonifico 30/60')");
+            db.sqlCommand("INSERT INTO PagamentoDettaglio (IDPagamento, Giorni) VALUES ('0001', 30), ('0001', 60)");
+            Form ricerca = Apri(new frmPagamentoRic(principale, false));
+            Elenco(ricerca, "IDPagamento", "0001");
+            string[] messaggi = ServerSqlDiProva.ConMessaggi(() => Bottone(ricerca, "btnElimina").PerformClick(), DialogResult.Yes);
+            Assert.Contains("Record Eliminati", messaggi);
+            Assert.Equal(0, db.recordCount("Pagamento", "WHERE IDPagamento = '0001'"));
+            Assert.Equal(0, db.recordCount("PagamentoDettaglio", "WHERE IDPagamento = '0001'"));
+        }
+
+        [Fact]
+        public void ArticoloGiaEliminatoNonRisultaEliminatoDallElenco()
+        {
+            GlobalObject.hsPermessi["frmArticoloRic"] = "1-1-1-1";
+            Form ricerca = Apri(new frmArticoloRic(principale, false, false, ""));
+            // l'articolo nell'elenco non c'è più (eliminato nel frattempo): non si elimina nulla
+            Elenco(ricerca, "CodiceArticolo", "000009");
+            string[] messaggi = ServerSqlDiProva.ConMessaggi(() => Bottone(ricerca, "btnElimina").PerformClick(), DialogResult.Yes);
+            Assert.Contains("Errore nell'eliminazione!", messaggi);
+            Assert.DoesNotContain("Record Eliminati", messaggi);
+        }
+
+        [Fact]
+        public void ImmagineAggiuntaAllArticoloCopiataUnaVoltaEMostrataRiaprendolo()
+        {
+            // ServerPath come nelle impostazioni distribuite con il login (Options.xml)
+            GlobalObject.ServerPath = ".";
+            db.sqlCommand("INSERT INTO Articolo (CodiceArticolo, DescrizioneArticolo) VALUES ('000002', 'Bianco')");
+            // l'immagine in una sottocartella: la finestra di scelta di Mono non ne fa la miniatura (che con Open si blocca)
+            string immagine = Path.Combine(Directory.CreateDirectory(Path.Combine(cartella.Percorso, "Foto")).FullName, "bottiglia.png");
+            using (var bitmap = new System.Drawing.Bitmap(4, 4))
+            {
+                bitmap.Save(immagine, System.Drawing.Imaging.ImageFormat.Png);
+            }
+            Form articolo = Apri(new frmArticolo("000002", false, false, true));
+            Controllo<TabControl>(articolo, "tabArticolo").SelectedIndex = 2;
+            // nella finestra di scelta del file si scrive il percorso e si preme Open
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Open");
+                if (dialogo == null) return;
+                timer.Stop();
+                Tutti(dialogo).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = immagine;
+                Tutti(dialogo).OfType<Button>().First(b => b.Text == "Open").PerformClick();
+            };
+            timer.Start();
+            Clic(articolo, "btnAggiungiImmagine");
+            timer.Dispose();
+            string copiata = Path.Combine(cartella.Percorso, "Risorse", GlobalObject.NomeAzienda, "ImmaginiArticoli", "000002_1.png");
+            Assert.Equal(new[] { copiata }, Directory.GetFiles(Path.GetDirectoryName(copiata)));
+
+            Clic(articolo, "btnChiudiForm");
+            Form riaperto = Apri(new frmArticolo("000002", false, false, true));
+            Controllo<ListBox>(riaperto, "lstImmagini").SelectedIndex = 0;
+            Assert.NotNull(Controllo<PictureBox>(riaperto, "pctImmagine").Image);
+        }
+
+        [Fact]
+        public void ListiniApertiDopoAverSalvatoLaDescrizioneModificata()
+        {
+            db.sqlCommand("INSERT INTO Articolo (CodiceArticolo, DescrizioneArticolo) VALUES ('000001', 'Rosso')");
+            Form articolo = Apri(new frmArticolo("000001", false, false, true));
+            Controllo<TextBox>(articolo, "txbDescrizioneArticolo").Text = "Rosso riserva";
+            // il listino si apre come finestra: la si chiude appena aperta
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var listino = Application.OpenForms.OfType<frmListinoArticolo>().FirstOrDefault();
+                if (listino == null) return;
+                timer.Stop();
+                Bottone(listino, "btnChiudiForm").PerformClick();
+            };
+            timer.Start();
+            string[] messaggi = ServerSqlDiProva.ConMessaggi(() => Bottone(articolo, "btnListino").PerformClick(), DialogResult.Yes);
+            timer.Dispose();
+            Assert.Equal(new[] { "Salvare le modifiche?", "Dati Salvati" }, messaggi);
+            Assert.Equal("Rosso riserva", db.recuperaCampo("Articolo", "DescrizioneArticolo", "CodiceArticolo = '000001'"));
         }
 
         [Fact]

@@ -164,10 +164,9 @@ namespace KeyContab_V6.View
         private void MostraImmagine()
         {
             string percorso = Convert.ToString(lstImmagini.SelectedItem);
-            string completo = Path.IsPathRooted(percorso) ? percorso : GlobalObject.ServerPath + percorso;
             try
             {
-                pctImmagine.Image = File.Exists(completo) ? System.Drawing.Image.FromFile(completo) : null;
+                pctImmagine.Image = File.Exists(percorso) ? System.Drawing.Image.FromFile(percorso) : null;
             }
             catch (Exception ex)
             {
@@ -186,7 +185,7 @@ namespace KeyContab_V6.View
                 {
                     return;
                 }
-                string nome = codice + "_" + (lstImmagini.Items.Count + 1) + Path.GetExtension(dialogo.FileName);
+                string nome = codice + "_" + (lstImmagini.Items.Count + 1);
                 string percorso = utilityFile.FileCopiaGenerico(dialogo.FileName, nome, "ImmaginiArticoli");
                 serArticolo.InserisciImmagineArticolo(percorso, codice);
                 if (lstImmagini.Items.Count == 0)
@@ -240,7 +239,9 @@ namespace KeyContab_V6.View
 
         private void ApriListino()
         {
-            if (nuovo)
+            if (nuovo || Modificato && btnSalva.Enabled &&
+                RJMessageBox.Show("Salvare le modifiche?", "Listini", MessageBoxButtons.YesNo, MessageBoxIcon.Question).Equals(DialogResult.Yes) &&
+                !Salva())
             {
                 return;
             }

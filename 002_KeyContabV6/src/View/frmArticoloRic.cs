@@ -90,8 +90,7 @@ namespace KeyContab_V6.View
         protected override bool EliminaCodici(string[] codici)
         {
             // elimina anche la distinta base dei kit
-            serArticolo.EliminaArticoloMulti(codici);
-            return true;
+            return serArticolo.EliminaArticoloMulti(codici);
         }
 
         protected override void InviaDati(DataGridViewRow riga)

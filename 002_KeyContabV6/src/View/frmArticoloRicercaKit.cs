@@ -56,8 +56,7 @@ namespace KeyContab_V6.View
 
         protected override bool EliminaCodici(string[] codici)
         {
-            serArticolo.EliminaArticoloMulti(codici);
-            return true;
+            return serArticolo.EliminaArticoloMulti(codici);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using KeyContab_V6.Model.Service;
@@ -18,6 +19,14 @@ namespace KeyContab_V6.View
         protected override DataTable CaricaDati() => serTabella.GetAll(queryCore.qryPagamento());
 
         protected override bool HaDettaglio => true;
+
+        protected override bool EliminaCodici(string[] codici)
+        {
+            // con il pagamento si eliminano le sue scadenze
+            foreach (string codice in codici)
+                serTabella.Delete("PagamentoDettaglio", "IDPagamento = @codice", new Hashtable { { "@codice", codice } });
+            return base.EliminaCodici(codici);
+        }
 
         protected override string NomeReport() => new ReportCore().reportPagamento();
 

@@ -120,16 +120,17 @@ namespace KeyContab_V6.Model.Service
             }
             return dt;
         }
-        public void EliminaArticoloMulti(string[] codiceArticolo)
+        public bool EliminaArticoloMulti(string[] codiceArticolo)
         {
             string where = "";
+            int eliminati = 0;
             for (int i = 0; i < codiceArticolo.Length; i++)
             {
                 where = where + "CodiceArticolo = '" + SqlTesto(codiceArticolo[i]) + "'" + " OR ";
             }
             try
             {
-                Db.sqlCommand("DELETE FROM Articolo WHERE " + where.Substring(0, where.Length - 4));
+                eliminati = Db.sqlCommand("DELETE FROM Articolo WHERE " + where.Substring(0, where.Length - 4));
                 string wjere1 = where.Replace("CodiceArticolo", "CodiceArticoloKit");
                 Db.sqlCommand("DELETE FROM DistintaBase WHERE " + wjere1.Substring(0, wjere1.Length - 4));
 
@@ -138,7 +139,7 @@ namespace KeyContab_V6.Model.Service
             {
                 serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, "ServiceArticolo", "EliminaArticoloMulti", true);
             }
-
+            return eliminati > 0;
         }
         public string EliminaArticolo(string codiceArticolo)
         {
