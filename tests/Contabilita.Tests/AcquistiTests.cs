@@ -117,7 +117,6 @@ namespace Contabilita.Tests
     <CedentePrestatore>
       <DatiAnagrafici><IdFiscaleIVA><IdPaese>IT</IdPaese><IdCodice>01234567890</IdCodice></IdFiscaleIVA><Anagrafica><Denominazione>Ferramenta Nord Srl</Denominazione></Anagrafica><RegimeFiscale>RF01</RegimeFiscale></DatiAnagrafici>
       <Sede><Indirizzo>Via Roma 12</Indirizzo><CAP>20100</CAP><Comune>Milano</Comune><Provincia>MI</Provincia><Nazione>IT</Nazione></Sede>
-      <Contatti><Telefono>021234567</Telefono><Email>info@ferramentanord.it</Email></Contatti>
     </CedentePrestatore>
     <CessionarioCommittente>
       <DatiAnagrafici><IdFiscaleIVA><IdPaese>IT</IdPaese><IdCodice>09876543210</IdCodice></IdFiscaleIVA><Anagrafica><Denominazione>Azienda di prova</Denominazione></Anagrafica></DatiAnagrafici>
@@ -133,7 +132,7 @@ namespace Contabilita.Tests
     </DatiBeniServizi>
   </FatturaElettronicaBody>
 </p:FatturaElettronica>");
-            // il nuovo progressivo è il massimo di FornTesta più uno: si parte dai soli carichi di questa prova
+            // senza il blocco facoltativo Contatti; il nuovo progressivo è il massimo di FornTesta più uno: si parte dai soli carichi di questa prova
             db.sqlCommand("DELETE FROM FornTesta");
             var ricerca = new frmCaricoFatturaRic(null, false, false);
 

@@ -325,18 +325,29 @@ namespace Contabilita.Tests
             using (var chiamante = new Form())
             {
                 chiamante.Show();
+                // F1 dall'ordine di produzione apre l'elenco come finestra di scelta (ShowDialog)
                 var macchine = new frmMacchinaRic(chiamante);
-                macchine.Show();
-                var griglia = macchine.Controls.OfType<DataGridView>().First();
-                int larghezza = griglia.Columns["Descrizione"].Width;
-
-                // l'utente trascina di 80 punti il bordo destro dell'intestazione della colonna e chiude l'elenco
-                int bordo = griglia.GetColumnDisplayRectangle(griglia.Columns["Descrizione"].Index, false).Right;
-                foreach (var (evento, x) in new[] { ("OnMouseDown", bordo - 1), ("OnMouseMove", bordo + 79), ("OnMouseUp", bordo + 79) })
-                    typeof(DataGridView).GetMethod(evento, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                        .Invoke(griglia, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, griglia.ColumnHeadersHeight / 2, 0) });
-                Assert.Equal(larghezza + 80, griglia.Columns["Descrizione"].Width);
-                Clic(macchine, "btnChiudiForm");
+                int larghezza = 0, allargata = 0;
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        if (!macchine.Visible) return;
+                        timer.Stop();
+                        var griglia = macchine.Controls.OfType<DataGridView>().First();
+                        larghezza = griglia.Columns["Descrizione"].Width;
+                        // l'utente trascina di 80 punti il bordo destro dell'intestazione della colonna e chiude l'elenco con Esc
+                        int bordo = griglia.GetColumnDisplayRectangle(griglia.Columns["Descrizione"].Index, false).Right;
+                        foreach (var (evento, x) in new[] { ("OnMouseDown", bordo - 1), ("OnMouseMove", bordo + 79), ("OnMouseUp", bordo + 79) })
+                            typeof(DataGridView).GetMethod(evento, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                                .Invoke(griglia, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, griglia.ColumnHeadersHeight / 2, 0) });
+                        allargata = griglia.Columns["Descrizione"].Width;
+                        typeof(Control).GetMethod("OnKeyUp", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(macchine, new object[] { new KeyEventArgs(Keys.Escape) });
+                    };
+                    timer.Start();
+                    macchine.ShowDialog(chiamante);
+                }
+                Assert.Equal(larghezza + 80, allargata);
                 Assert.True(macchine.IsDisposed);
 
                 using (var riaperta = new frmMacchinaRic(chiamante))

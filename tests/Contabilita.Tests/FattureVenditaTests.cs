@@ -206,6 +206,21 @@ namespace Contabilita.Tests
         }
 
         [Fact]
+        public void F5SuUnaNuovaSenzaClienteNonDiceSalvataggioEffettuato()
+        {
+            string numero = new ServiceFatturaDifferita().InserisciNuovaFattura("FPR");
+            var avvisiPrima = Application.OpenForms.OfType<VelvaNor.Service.Form_Alert>().ToList();
+            string[] messaggi = ServerSqlDiProva.ConMessaggi(() =>
+            {
+                new VelvaNor.Service.Utility().aperturaFormInPanel(new frmFatturaDifferita(numero, false, true), contenitore);
+                typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Aperta(), new object[] { new KeyEventArgs(Keys.F5) });
+            });
+            Assert.Contains(messaggi, m => m.Contains("Codice Cliente Non Valido"));
+            Assert.Empty(Application.OpenForms.OfType<VelvaNor.Service.Form_Alert>().Except(avvisiPrima));
+            Assert.Equal("", db.recuperaCampo("CliFatTesta", "CodiceCliente", "NumeroFattura = '" + numero + "'"));
+        }
+
+        [Fact]
         public void StampaSulModuloPrestampatoVaAPaginaNuovaQuandoLeRigheNonCiStanno()
         {
             string numero = FatturaSalvata();

@@ -303,8 +303,8 @@ namespace Contabilita.Tests
                         }
                         Assert.Equal(new[] { "Mail Inviata Con Successo" }, messaggi);
                         string mail = File.ReadAllText(Assert.Single(Directory.GetFiles(posta)));
-                        Assert.Contains("uno@esempio.it", mail);
-                        Assert.Contains("due@esempio.it", mail);
+                        // ogni destinatario col solo suo indirizzo
+                        Assert.Contains("To: uno@esempio.it, due@esempio.it", mail);
                     }
                 }
                 finally { smtp.Kill(); }

@@ -65,7 +65,7 @@ namespace Contabilita.Tests
             Assert.Equal("1", db.recuperaCampo("OrdProdTesta", "FlagDDT", "NumeroOrdine = '" + numero + "'"));
         }
         [Fact]
-        public void PreventivoConRigheScontateEsportatoInFattura()
+        public void PreventivoConRigheScontateESenzaScontiEsportatoInFattura()
         {
             string numero = "P1101";
             db.sqlCommand("INSERT INTO PreTesta (NumeroPreventivo) VALUES ('P1101')");
@@ -86,18 +86,25 @@ namespace Contabilita.Tests
             ServerSqlDiProva.ConMessaggi(() => griglia.Rows[0].Cells["SC1"].Value = 10.0);
             ServerSqlDiProva.ConMessaggi(() => griglia.Rows[0].Cells["SC2"].Value = 50.0);
             Assert.Equal("45", db.recuperaCampo("PreMovim", "TotaleArticolo", "NumeroPreventivo = '" + numero + "'"));
+            // una seconda riga senza sconti: la conversione legge SC1/SC2 anche qui
+            Controllo<ToolStripButton>(form, "btnNuovaRiga").PerformClick();
+            griglia.Rows[1].Cells["Descrizione"].Value = "COLLAUDO";
+            griglia.Rows[1].Cells["QtArticolo"].Value = 1.0;
+            ServerSqlDiProva.ConMessaggi(() => griglia.Rows[1].Cells["PrezzoArticolo"].Value = 30.0);
 
             string[] messaggi = ServerSqlDiProva.ConMessaggi(() => Controllo<ToolStripMenuItem>(form, "btnFormatoFPR").PerformClick());
             // la fattura aperta dopo (frmFatturaDifferita) legge la query salvata delle causali
             Assert.Equal(new[] { "Preventivo Esportato Con Successo" }, messaggi);
             Assert.Equal("0P12", db.recuperaCampo("PreTesta", "CodiceCliente", "NumeroPreventivo = '" + numero + "'"));
             Assert.Equal("1", db.recuperaCampo("PreTesta", "FlagFatturato", "NumeroPreventivo = '" + numero + "'"));
-            DataTable fattura = db.queryToDT("SELECT t.NumeroFattura, t.TipoDocumento, m.Descrizione, m.TotaleArticolo FROM CliFatTesta t JOIN CliFatMovim m ON m.NumeroFattura = t.NumeroFattura WHERE t.CodiceCliente = '0P12'");
-            Assert.Equal(1, fattura.Rows.Count);
+            DataTable fattura = db.queryToDT("SELECT t.NumeroFattura, t.TipoDocumento, m.Descrizione, m.TotaleArticolo FROM CliFatTesta t JOIN CliFatMovim m ON m.NumeroFattura = t.NumeroFattura WHERE t.CodiceCliente = '0P12' ORDER BY m.Contatore");
+            Assert.Equal(2, fattura.Rows.Count);
             Assert.StartsWith("FPR-", fattura.Rows[0]["NumeroFattura"].ToString());
             Assert.Equal("TD01", fattura.Rows[0]["TipoDocumento"].ToString());
             Assert.Equal("POSA", fattura.Rows[0]["Descrizione"].ToString());
             Assert.Equal(45.0, Convert.ToDouble(fattura.Rows[0]["TotaleArticolo"]));
+            Assert.Equal("COLLAUDO", fattura.Rows[1]["Descrizione"].ToString());
+            Assert.Equal(30.0, Convert.ToDouble(fattura.Rows[1]["TotaleArticolo"]));
         }
 
         [Fact]

@@ -29,8 +29,8 @@ namespace KeyContab_V6.View
             //SALVA
             if (e.KeyCode.Equals(Keys.F5) && btnSave.Enabled == true)
             {
-                Salva();
-                new VelvaNor.Service.Form_Alert().showAlert("Salvataggio Effettuato!", VelvaNor.Service.Form_Alert.enmType.Success);
+                if (Salva())
+                    new VelvaNor.Service.Form_Alert().showAlert("Salvataggio Effettuato!", VelvaNor.Service.Form_Alert.enmType.Success);
             }
             //ESCI
             if (e.KeyCode.Equals(Keys.Escape) && pnlAltriDatiGestionali.Visible == false)

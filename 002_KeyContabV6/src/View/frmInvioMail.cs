@@ -43,7 +43,7 @@ namespace KeyContab_V6.View
                 List<string> allegati = txbAllegato.Text.Trim() == "" ? null : new List<string> { txbAllegato.Text.Trim() };
                 string mittente = mailEccezione ? GlobalObject.IndirizzoMailException : AccessoMailInvio.IndirizzoMail;
                 btnInvia.Enabled = false;
-                await new MailInvio().inviaMail(GlobalObject.NomeAzienda ?? "", mittente, txbDestinatario.Text.Trim(), txbDestinatario.Text.Trim(),
+                await new MailInvio().inviaMail(GlobalObject.NomeAzienda ?? "", mittente, "", txbDestinatario.Text.Trim(),
                     txbOggetto.Text, txbTesto.Text.Replace(Environment.NewLine, "<br>"), allegati, mailEccezione);
                 RJMessageBox.Show("Mail Inviata Con Successo", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 Close();

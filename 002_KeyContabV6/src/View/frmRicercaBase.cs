@@ -454,13 +454,9 @@ namespace KeyContab_V6.View
             Chiudi();
         }
 
-        //finestra di scelta aperta con ShowDialog: Close termina il ciclo modale (Dispose lo lascia aperto sotto Mono)
         protected void Chiudi()
         {
-            if (Modal)
-                Close();
-            else
-                Dispose();
+            Dispose();
         }
 
         /// <summary>

@@ -44,7 +44,8 @@ namespace FatturaElettronica.Ordinaria.FatturaElettronicaHeader.CedentePrestator
         public DatiAnagraficiCedentePrestatore DatiAnagrafici { get; set; }
         public SedeCedentePrestatore Sede { get; set; }
         public IscrizioneREA IscrizioneREA { get; set; }
-        public Contatti Contatti { get; set; }
+        // an optional block absent from the file reads as empty, as in the library
+        public Contatti Contatti { get; set; } = new Contatti();
         public string RiferimentoAmministrazione { get; set; }
     }
 
