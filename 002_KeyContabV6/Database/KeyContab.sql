@@ -481,7 +481,7 @@ CREATE TABLE dbo.DDTTesta (
     Iva float NULL,
     FLAGFATTURATO int NULL DEFAULT 0,
     FLAGFATTURA nvarchar(30) NULL,
-    Fornitore bit NULL,
+    Fornitore bit NULL DEFAULT 0,
     IDPagamento nvarchar(20) NULL,
     Causale nvarchar(255) NULL,
     Aspetto nvarchar(100) NULL,
@@ -492,7 +492,7 @@ CREATE TABLE dbo.DDTTesta (
     DataOraTrasporto datetime NULL,
     Natura nvarchar(10) NULL,
     CodiceAgente nvarchar(20) NULL,
-    FlagNonFatturare bit NULL,
+    FlagNonFatturare bit NULL DEFAULT 0,
     CodiceMagazzino nvarchar(20) NULL,
     Lotto nvarchar(50) NULL
 )
@@ -805,7 +805,7 @@ CREATE TABLE dbo.PreMovim (
     Natura nvarchar(10) NULL,
     idCodiceIva nvarchar(10) NULL,
     Lotto nvarchar(50) NULL,
-    Provvigione decimal(18,2) NULL,
+    Provvigione decimal(18,2) NULL DEFAULT 0,
     NumeroProgressivo nvarchar(20) NULL
 )
 GO

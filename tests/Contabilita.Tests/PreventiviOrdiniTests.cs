@@ -67,8 +67,8 @@ namespace Contabilita.Tests
         [Fact]
         public void PreventivoConRigheScontateESenzaScontiEsportatoInFattura()
         {
-            string numero = "P1101";
-            db.sqlCommand("INSERT INTO PreTesta (NumeroPreventivo) VALUES ('P1101')");
+            string numero = "91101";
+            db.sqlCommand("INSERT INTO PreTesta (NumeroPreventivo) VALUES ('91101')");
             db.sqlCommand("INSERT INTO Cliente (CodiceCliente, NomeSocietà) VALUES ('0P12', 'CLIENTE PREVENTIVO')");
 
             frmPreventivoCliente form = null;
@@ -107,11 +107,65 @@ namespace Contabilita.Tests
             Assert.Equal(30.0, Convert.ToDouble(fattura.Rows[1]["TotaleArticolo"]));
         }
 
+        // Un preventivo con due righe scritte nella form e salvato; la prima ha l'inizio del periodo, nessuna la provvigione
+        // (numeri solo di cifre, come li dà il programma: il duplicato prende il successivo al massimo)
+        private frmPreventivoCliente PreventivoConDueRigheSalvato(string numero, string cliente)
+        {
+            db.sqlCommand("INSERT INTO PreTesta (NumeroPreventivo) VALUES ('" + numero + "')");
+            db.sqlCommand("INSERT INTO Cliente (CodiceCliente, NomeSocietà) VALUES ('" + cliente + "', 'CLIENTE PREVENTIVO')");
+            frmPreventivoCliente form = null;
+            ServerSqlDiProva.ConMessaggi(() => form = new frmPreventivoCliente(numero, true));
+            form.Show();
+            Controllo<TextBox>(form, "txbCodiceCliente").Text = cliente;
+            Controllo<ComboBox>(form, "cmbMagazzino").Text = "MAG1";
+            DataGridView griglia = Controllo<DataGridView>(form, "dtgvCorpoPreventivo");
+            foreach (string descrizione in new[] { "POSA", "COLLAUDO" })
+            {
+                Controllo<ToolStripButton>(form, "btnNuovaRiga").PerformClick();
+                DataGridViewRow riga = griglia.Rows[griglia.Rows.Count - 1];
+                riga.Cells["Descrizione"].Value = descrizione;
+                riga.Cells["QtArticolo"].Value = 1.0;
+                ServerSqlDiProva.ConMessaggi(() => riga.Cells["PrezzoArticolo"].Value = 30.0);
+            }
+            griglia.Rows[0].Cells["DataInizioPeriodo"].Value = new DateTime(2026, 3, 1);
+            ServerSqlDiProva.ConMessaggi(() => Controllo<ToolStripButton>(form, "btnSave").PerformClick());
+            Assert.False(Controllo<ToolStripButton>(form, "btnSave").Enabled);
+            return form;
+        }
+
+        [Fact]
+        public void PreventivoDuplicatoConLeRigheEIlPeriodo()
+        {
+            frmPreventivoCliente form = PreventivoConDueRigheSalvato("91103", "0P13");
+            string[] messaggi = ServerSqlDiProva.ConMessaggi(() => Controllo<ToolStripButton>(form, "btnDuplica").PerformClick());
+            form.Dispose();
+
+            Assert.Equal(new[] { "Preventivo Duplicato Con Successo" }, messaggi);
+            string copia = db.recuperaCampo("PreTesta", "NumeroPreventivo", "CodiceCliente = '0P13' AND NumeroPreventivo <> '91103'");
+            DataTable righe = db.queryToDT("SELECT Descrizione, DataInizioPeriodo FROM PreMovim WHERE NumeroPreventivo = '" + copia + "' ORDER BY Contatore");
+            Assert.Equal(2, righe.Rows.Count);
+            Assert.Equal("POSA", righe.Rows[0]["Descrizione"].ToString());
+            Assert.Equal(new DateTime(2026, 3, 1), Convert.ToDateTime(righe.Rows[0]["DataInizioPeriodo"]));
+        }
+
+        [Fact]
+        public void PreventivoConvertitoInDDTApreIlDDTColCliente()
+        {
+            frmPreventivoCliente form = PreventivoConDueRigheSalvato("91104", "0P14");
+            string[] messaggi = ServerSqlDiProva.ConMessaggi(() => Controllo<ToolStripMenuItem>(form, "convertiInDDTToolStripMenuItem").PerformClick());
+
+            Assert.Equal(new[] { "Preventivo Esportato Con Successo" }, messaggi);
+            var ddt = (frmDocumentoDiTrasporto)GlobalObject.pnlContenitoreForm.Tag;
+            Assert.Equal("0P14", Controllo<TextBox>(ddt, "txbCodice").Text);
+            Assert.Equal(2, Controllo<DataGridView>(ddt, "dtgvCorpoDDT").Rows.Count);
+            ddt.Dispose();
+        }
+
         [Fact]
         public void PreventivoSenzaClienteNonSiSalva()
         {
-            string numero = "P1102";
-            db.sqlCommand("INSERT INTO PreTesta (NumeroPreventivo) VALUES ('P1102')");
+            string numero = "91102";
+            db.sqlCommand("INSERT INTO PreTesta (NumeroPreventivo) VALUES ('91102')");
             frmPreventivoCliente form = null;
             ServerSqlDiProva.ConMessaggi(() => form = new frmPreventivoCliente(numero, true));
             Controllo<ComboBox>(form, "cmbMagazzino").Text = "MAG1";

@@ -271,7 +271,7 @@ namespace KeyContab_V6.Model.Service
                     };
                     try
                     {
-                        preMovimViewModel.DataFinePeriodo = Convert.ToDateTime(item.ItemArray[4]);
+                        preMovimViewModel.DataInizioPeriodo = Convert.ToDateTime(item.ItemArray[4]);
                     }catch (Exception exDataInizio)
                     {
 
