@@ -149,6 +149,22 @@ namespace Contabilita.Tests
         }
 
         [Fact]
+        public void PreventivoNonSalvatoNonSiDuplicaSenzaCliente()
+        {
+            db.sqlCommand("INSERT INTO PreTesta (NumeroPreventivo) VALUES ('91100')");
+            frmPreventivoCliente form = null;
+            ServerSqlDiProva.ConMessaggi(() => form = new frmPreventivoCliente("91100", true));
+            string preventivi = db.recuperaCampo("PreTesta", "COUNT(*)", "1 = 1");
+
+            string[] messaggi = ServerSqlDiProva.ConMessaggi(() => Controllo<ToolStripButton>(form, "btnDuplica").PerformClick());
+            form.Dispose();
+
+            Assert.Contains(messaggi, m => m.Contains("Codice Cliente Non Valido"));
+            Assert.DoesNotContain("Preventivo Duplicato Con Successo", messaggi);
+            Assert.Equal(preventivi, db.recuperaCampo("PreTesta", "COUNT(*)", "1 = 1"));
+        }
+
+        [Fact]
         public void PreventivoConvertitoInDDTApreIlDDTColCliente()
         {
             frmPreventivoCliente form = PreventivoConDueRigheSalvato("91104", "0P14");

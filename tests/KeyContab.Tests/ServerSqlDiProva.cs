@@ -63,6 +63,11 @@ namespace KeyContab.Tests
         {
             try { processo.Kill(); processo.WaitForExit(5000); } catch (InvalidOperationException) { }
             try { Directory.Delete(CartellaDati, true); } catch (IOException) { }
+            // Ogni connessione che SqlClient apre lascia un timer di 15 secondi (il Connect Timeout), e un errore di
+            // connessione uno di 5. Se uno di questi scatta mentre il runner scarica il dominio dei test, Mono interrompe
+            // il thread dei timer dentro List.Sort, il runner tratta l'eccezione come non gestita e chiama Environment.Exit,
+            // che aspetta lo scaricamento, e l'esecuzione dei test resta appesa: qui si lascia che quei timer si esauriscano.
+            System.Threading.Thread.Sleep(16000);
         }
 
         // Esegue l'azione chiudendo (e restituendo) i messaggi RJMessageBox che compaiono nel frattempo

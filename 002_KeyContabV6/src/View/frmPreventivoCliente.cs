@@ -337,6 +337,9 @@ namespace KeyContab_V6.View
 
         private void btnDuplica_Click(object sender, EventArgs e)
         {
+            if (btnSave.Enabled && !Salva())
+                return;
+
             servicePreventivoCliente.DuplicaPreventivo(numeroPreventivo);
             RJMessageBox.Show("Preventivo Duplicato Con Successo", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
