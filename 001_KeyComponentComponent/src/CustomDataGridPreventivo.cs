@@ -10,12 +10,14 @@ public class CustomDataGridPreventivo : DataGridView
     {
         try
         {
-            if (keyData == Keys.Return)
+            if (keyData == Keys.Return && CurrentCell != null)
             {
                 var myColumindex = CurrentCell.ColumnIndex;
                 var myRowindex = CurrentCell.RowIndex;
                 if (myColumindex == Columns.Count - 1)
                 {
+                    if (myRowindex + 1 >= Rows.Count)
+                        return base.ProcessDialogKey(keyData);
                     CurrentCell = this[2, myRowindex + 1];
                     return true;
                 }
