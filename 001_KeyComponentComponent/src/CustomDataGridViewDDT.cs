@@ -37,7 +37,7 @@ public class CustomDataGridViewDDT : DataGridView
         }
     protected override void OnKeyDown(KeyEventArgs e)
     {
-        if (CurrentCell != null)
+        if (CurrentCell != null && e.KeyCode == Keys.Return)
         {
             var myColumIndex = CurrentCell.ColumnIndex;
             var myRowIndex = CurrentCell.RowIndex;
@@ -51,7 +51,7 @@ public class CustomDataGridViewDDT : DataGridView
                 CurrentCell = this[myColumIndex + 1, myRowIndex];
                 e.Handled = true;
             }    
-            base.OnKeyDown(e);
         }
+        base.OnKeyDown(e);
     }
 }
