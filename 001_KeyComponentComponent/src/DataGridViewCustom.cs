@@ -46,7 +46,8 @@ public class DataGridViewCustom : DataGridView
                     myRowIndex = CurrentCell.RowIndex;
                     if (myColumIndex == ColumnCount - 1)
                     {
-                        CurrentCell = this[myColumIndex, myRowIndex + 1];
+                        if (myRowIndex + 1 < RowCount)
+                            CurrentCell = this[myColumIndex, myRowIndex + 1];
                         return true;
                     }
                     else
@@ -71,7 +72,8 @@ public class DataGridViewCustom : DataGridView
                 var myRowIndex = CurrentCell.RowIndex;
                 if (myColumIndex == ColumnCount - 1)
                 {
-                    CurrentCell = this[2, myRowIndex+1];
+                    if (myRowIndex + 1 < RowCount)
+                        CurrentCell = this[Math.Min(2, ColumnCount - 1), myRowIndex+1];
                     e.Handled = true;
                 }
                 else
