@@ -79,12 +79,15 @@ namespace KeyComponent.Component
                 this.btnSerieY.Text = serieZ;
             }
             
+            decimal scalaPrecedente = MaxScala;
             if (datiZ == null || datiY.Max() > datiZ.Max())
             {
-                MaxScala = Convert.ToInt32(datiY.Max());
+                MaxScala = datiY.Max();
             }else{
-                MaxScala = Convert.ToInt32(datiZ.Max());
+                MaxScala = datiZ.Max();
             }
+            if (MaxScala != scalaPrecedente)
+                this.picLabelY.Invalidate();
 
             if (MaxScala == 0)
             {
@@ -94,16 +97,18 @@ namespace KeyComponent.Component
             decimal valore2 = new decimal();
             Graphics g = e.Graphics;
             if(tipoGrafico == "BAR"){
+                bool creaBarre = this.picGrafico.Controls.Count == 0;
                 for (i = 1; i <= datiX.Count(); i++)
                     {
                         //Disegno Linee Verticali
                         g.DrawLine(System.Drawing.Pens.Black, this.larghezza / datiX.Count() * i, 0, this.larghezza / datiX.Count() * i, this.larghezza);
+                        if (!creaBarre) continue;
                         if (datiZ == null)
                         {
                             valore1 = datiY[i - 1] / (MaxScala / 100);
 
                             Panel linea = new Panel();
-                            linea.Location = new Point(this.larghezza / datiX.Count() * i - 1000 / datiX.Count() + 10, this.altezza - this.altezza * (int)valore1 / 100);
+                            linea.Location = new Point(this.larghezza / datiX.Count() * i - this.larghezza / datiX.Count() + 10, this.altezza - this.altezza * (int)valore1 / 100);
                             linea.Size = new Size(Convert.ToInt32(this.larghezza / datiX.Count()) - 20, this.altezza);
                             linea.BackColor = coloreSerie1;
                             this.picGrafico.Controls.Add(linea);
@@ -120,7 +125,7 @@ namespace KeyComponent.Component
                             valore1 = datiY[i - 1] / (MaxScala / 100);
                             Panel linea1 = new Panel();
                             linea1.Location = new Point(this.larghezza / datiX.Count() * i - this.larghezza / datiX.Count() + 5, this.altezza -  this.altezza * (int)valore1 / 100);
-                            linea1.Size = new Size((Convert.ToInt32(this.larghezza / datiX.Count()) - 13) / 2 , 500);
+                            linea1.Size = new Size((Convert.ToInt32(this.larghezza / datiX.Count()) - 13) / 2 , this.altezza);
                             linea1.BackColor = coloreSerie1;
                             this.picGrafico.Controls.Add(linea1);
 
@@ -150,12 +155,12 @@ namespace KeyComponent.Component
                         
                     }
             }else{
-                int[,] p1 = new int [50,2];
-                int[,] p2 = new int [50,2];
+                int[,] p1 = new int [datiX.Count() + 1,2];
+                int[,] p2 = new int [datiX.Count() + 1,2];
                 for (i = 1; i <= datiX.Count(); i++)
                 {                    
                     //Disegno Linee Verticali
-                    g.DrawLine(System.Drawing.Pens.Black, 1000 / datiX.Count() * i, 0, 1000 / datiX.Count() * i, 1000);
+                    g.DrawLine(System.Drawing.Pens.Black, this.larghezza / datiX.Count() * i, 0, this.larghezza / datiX.Count() * i, this.altezza);
                      valore1 = datiY[i - 1] / (MaxScala / 100);
 
                     if (datiZ == null)
@@ -165,7 +170,7 @@ namespace KeyComponent.Component
 
                     }else{
                         valore2 = datiZ[i - 1] / (MaxScala / 100);
-                        p1[i, 0] = this.larghezza / datiX.Count() * i - 1000 / datiX.Count() / 2;
+                        p1[i, 0] = this.larghezza / datiX.Count() * i - this.larghezza / datiX.Count() / 2;
                         p1[i, 1] = this.altezza - this.altezza * (int)valore1 / 100;
 
                         p2[i, 0] = this.larghezza / datiX.Count() * i - this.larghezza / datiX.Count() / 2;
@@ -187,7 +192,7 @@ namespace KeyComponent.Component
                         g.DrawLine(myPen2, p2[i, 0], p2[i, 1], p2[i + 1, 0], p2[i + 1, 1]);
                     }
                 for (i = 1; i <= NumeroElementiY; i++)
-                    g.DrawLine(System.Drawing.Pens.Black, 0, (500 / NumeroElementiY) * i, 1000, (500 / NumeroElementiY) * i);
+                    g.DrawLine(System.Drawing.Pens.Black, 0, (this.altezza / NumeroElementiY) * i, this.larghezza, (this.altezza / NumeroElementiY) * i);
             }
         }
 
@@ -195,6 +200,12 @@ namespace KeyComponent.Component
         {
 
             
+            if (this.picLabelY.Controls.Count > 0)
+            {
+                for (i = 1; i <= NumeroElementiY; i++)
+                    this.picLabelY.Controls[i - 1].Text = Convert.ToString(Convert.ToInt32(MaxScala*((11-i)*10)/100));
+                return;
+            }
             ArrayList y = new ArrayList();
             for (i = 1; i <= NumeroElementiY; i++)
             {
@@ -220,6 +231,7 @@ namespace KeyComponent.Component
         }
         private void picLabelX_Paint(System.Object sender, PaintEventArgs e)
         {
+            if (this.picLabelX.Controls.Count > 0) return;
             ArrayList x = new ArrayList();
             for (i = 1; i <= datiX.Count(); i++)
             {
