@@ -40,6 +40,7 @@ namespace KeyComponent.Component
             this.textBox1.Name = "textBox1";
             this.textBox1.Size = new System.Drawing.Size(193, 14);
             this.textBox1.TabIndex = 0;
+            this.textBox1.Visible = false;
             this.Controls.Add(this.textBox1);
             // 
             // PersTextBox
