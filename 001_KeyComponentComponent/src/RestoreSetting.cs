@@ -25,6 +25,7 @@ public static class RestoreSetting
         // Riapplica l'ordine delle colonne
         foreach (var columnInfo in columnInfos)
         {
+            if (!dtgv.Columns.Contains(columnInfo.Name)) continue;
             dtgv.Columns[columnInfo.Name].DisplayIndex = columnInfo.DisplayIndex;
             dtgv.Columns[columnInfo.Name].Width = columnInfo.Width;
             dtgv.Columns[columnInfo.Name].Visible=columnInfo.Visible;
