@@ -383,16 +383,29 @@ namespace KeyContab_V6.Model.Service
                 {
                     if (dtCliFatMo.Rows[i].ItemArray[16].ToString() != "")
                     {
+                        bool ddtPresente = false;
+                        foreach (DatiDDT ddtInserito in datiGenerali.DatiDDT)
+                        {
+                            if (ddtInserito.NumeroDDT == dtCliFatMo.Rows[i].ItemArray[16].ToString())
+                            {
+                                ddtPresente = true;
+                            }
+                        }
+                        if (ddtPresente)
+                        {
+                            continue;
+                        }
                         DatiDDT datiDDT = new DatiDDT();
                         datiDDT.NumeroDDT = dtCliFatMo.Rows[i].ItemArray[16].ToString();
                         datiDDT.DataDDT = Convert.ToDateTime(utility.RecuperaCampo("DDTTesta", "Data", "NumeroDDT = '" + EscapeSql(dtCliFatMo.Rows[i].ItemArray[16].ToString()) + "'"));
                         int numLines = RecuperaNumeroLineaDDT(dtCliFatMo.Rows[i].ItemArray[16].ToString(), Numero_Fattura);
-                        for (int j = 0; j < numLines; j++)
+                        for (int j = i; j < dtCliFatMo.Rows.Count && datiDDT.RiferimentoNumeroLinea.Count < numLines; j++)
                         {
-                            datiDDT.RiferimentoNumeroLinea.Add(i + 1);
-                            i = i + 1;
+                            if (dtCliFatMo.Rows[j].ItemArray[16].ToString() == datiDDT.NumeroDDT)
+                            {
+                                datiDDT.RiferimentoNumeroLinea.Add(j + 1);
+                            }
                         }
-                        i = i - 1;
                         datiGenerali.DatiDDT.Add(datiDDT);
                     }
                 }
@@ -461,10 +474,10 @@ namespace KeyContab_V6.Model.Service
             if (dtDatiFattura.Rows[0].ItemArray[49].ToString() != "")
             {
                 FatturaPrincipale fatturaPrincipale = new FatturaPrincipale();
-                fatturaPrincipale.NumeroFatturaPrincipale = Numero_Fattura;
+                fatturaPrincipale.NumeroFatturaPrincipale = dtDatiFattura.Rows[0].ItemArray[49].ToString();
                 try
                 {
-                    fatturaPrincipale.DataFatturaPrincipale = Convert.ToDateTime(dtDatiFattura.Rows[0]["Data"].ToString());
+                    fatturaPrincipale.DataFatturaPrincipale = Convert.ToDateTime(dtDatiFattura.Rows[0].ItemArray[50].ToString());
                 }
                 catch (Exception)
                 {
@@ -579,6 +592,7 @@ namespace KeyContab_V6.Model.Service
                         catch (Exception)
                         {
                             CustomMessageBox.RJMessageBox.Show("Articolo Non Recuperato, Se il Problema Persiste Contattare lo Sviluppatore", "Error", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            AggiornaProgressivoInvio(Numero_Fattura, true);
                             return true;
                         }
                         dettaglioLinee.CodiceArticolo.Add(codiceArticolo);
@@ -771,6 +785,7 @@ namespace KeyContab_V6.Model.Service
                 if (dtCodiceBanca.Rows.Count == 0)
                 {
                     CustomMessageBox.RJMessageBox.Show("Nessuna Banca Collegata Per Il Cliente Modificato, Collega una Banca e Riprova l'esportazione", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    AggiornaProgressivoInvio(Numero_Fattura, true);
                     return true;
                 }
                 DataTable dtDettPag = RecuperaPagamentoDettaglio(dtDatiFattura.Rows[0].ItemArray[8].ToString());
@@ -785,6 +800,16 @@ namespace KeyContab_V6.Model.Service
                     String strGiorniScadenza = item.ItemArray[0].ToString();
                     oDate = Convert.ToDateTime(newFormDate);
                     DateTime datiDati = oDate.AddDays(Convert.ToInt32(strGiorniScadenza));
+                    int piuGiorni;
+                    if (int.TryParse(item.ItemArray[2].ToString(), out piuGiorni))
+                    {
+                        datiDati = datiDati.AddDays(piuGiorni);
+                    }
+                    bool fineMese;
+                    if (bool.TryParse(item.ItemArray[1].ToString(), out fineMese) && fineMese)
+                    {
+                        datiDati = new DateTime(datiDati.Year, datiDati.Month, DateTime.DaysInMonth(datiDati.Year, datiDati.Month));
+                    }
                     dettaglioPagamento.DataScadenzaPagamento = datiDati;
                     if (dtDatiFattura.Rows[0].ItemArray[18].ToString() != "s" && dtDatiFattura.Rows[0].ItemArray[18].ToString() != "S")
                     {
@@ -805,6 +830,13 @@ namespace KeyContab_V6.Model.Service
                     {
                         dettaglioPagamento.ImportoPagamento = imponibile;
                     }
+                    int numeroRate = dtDettPag.Rows.Count;
+                    decimal importoRata = Decimal.Round(dettaglioPagamento.ImportoPagamento / numeroRate, 2);
+                    if (datiPagamento.DettaglioPagamento.Count == numeroRate - 1)
+                    {
+                        importoRata = dettaglioPagamento.ImportoPagamento - importoRata * (numeroRate - 1);
+                    }
+                    dettaglioPagamento.ImportoPagamento = importoRata;
                     dettaglioPagamento.IBAN = dtCodiceBanca.Rows[0].ItemArray[3].ToString();
                     dettaglioPagamento.ABI = dtCodiceBanca.Rows[0].ItemArray[1].ToString();
                     dettaglioPagamento.CAB = dtCodiceBanca.Rows[0].ItemArray[2].ToString();
