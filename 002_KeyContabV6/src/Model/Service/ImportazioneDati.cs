@@ -96,6 +96,8 @@ namespace KeyContab_V6.Model.Service
             string message = "";
             SqlConnection origineConnection = new SqlConnection(databaseOrigineConnanectionString);
             SqlConnection destinationConnection = new SqlConnection(databaseDestinazioneConnanectionString);
+            try
+            {
 
             origineConnection.Open();
             destinationConnection.Open();
@@ -156,6 +158,12 @@ namespace KeyContab_V6.Model.Service
 
             origineConnection.Close();
             destinationConnection.Close();
+            }
+            finally
+            {
+                origineConnection.Dispose();
+                destinationConnection.Dispose();
+            }
 
             if (!string.IsNullOrEmpty(message))
             {
