@@ -234,8 +234,8 @@ namespace KeyContab_V6.Model.Service
                 DateTime OraInizio = Convert.ToDateTime(results.Rows[0].ItemArray[3].ToString());
                 DateTime OraFine = Convert.ToDateTime(results.Rows[0].ItemArray[4].ToString());
 
-                appuntamentoViewModel.OraFine = new DateTime(DateTime.Now.Year, OraFine.Month, OraFine.Day, OraFine.Hour, OraFine.Minute, OraFine.Second);
-                appuntamentoViewModel.OraInizio = new DateTime(DateTime.Now.Year, OraInizio.Month, OraInizio.Day, OraInizio.Hour, OraInizio.Minute, OraInizio.Second);
+                appuntamentoViewModel.OraFine = new DateTime(dataAppuntamento.Year, dataAppuntamento.Month, dataAppuntamento.Day, OraFine.Hour, OraFine.Minute, OraFine.Second);
+                appuntamentoViewModel.OraInizio = new DateTime(dataAppuntamento.Year, dataAppuntamento.Month, dataAppuntamento.Day, OraInizio.Hour, OraInizio.Minute, OraInizio.Second);
                 appuntamentoViewModel.AppuntamentoDerivato = Convert.ToInt32(results.Rows[0].ItemArray[6]);
                 Db.inserisciRecord(appuntamentoViewModel, "Appuntamento");
             }
