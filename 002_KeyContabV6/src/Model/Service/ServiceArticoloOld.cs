@@ -343,6 +343,7 @@ namespace KeyContab_V6.Model.Service
             catch (Exception ex)
             {
                 serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, "ServiceArticolo", "RotazioneArticolo", true);
+                return "0";
             }
             return Convert.ToString(Convert.ToDouble(maxValue) / DateTime.Now.Month);
         }
@@ -366,6 +367,7 @@ namespace KeyContab_V6.Model.Service
             catch (Exception ex)
             {
                 serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, "ServiceArticolo", "Ultimo30GArticolo", true);
+                return "0";
             }
             return Convert.ToString(Convert.ToDouble(maxValue));
         }
@@ -570,7 +572,7 @@ namespace KeyContab_V6.Model.Service
         {
             try
             {
-                Db.updateField(value, "DistintaBase", nomeColonna, "Contatore = '" + SqlTesto(contatore) + "'");
+                Db.updateField(value, "DistintaBase", nomeColonna, "Contatore = " + SqlNumero(contatore));
             }
             catch (Exception ex)
             {
@@ -663,6 +665,7 @@ namespace KeyContab_V6.Model.Service
                 request.Credentials = new NetworkCredential("FTP_USERNAME", "FTP_PASSWORD");
                 request.Method = WebRequestMethods.Ftp.ListDirectory;
                 FtpWebResponse response = (FtpWebResponse)request.GetResponse();
+                response.Close();
                 cartellaEsiste = true;
             }
             catch (Exception)
@@ -704,6 +707,7 @@ namespace KeyContab_V6.Model.Service
                     request1.Credentials = new NetworkCredential("FTP_USERNAME", "FTP_PASSWORD");
                     request1.Method = WebRequestMethods.Ftp.MakeDirectory;
                     FtpWebResponse response = (FtpWebResponse)request1.GetResponse();
+                    response.Close();
                 }
                 catch (Exception ex)
                 {
