@@ -172,7 +172,7 @@ namespace KeyContab_V6.Model.Service
             
             // Creazione della query per reuperare numprogressivo
             string query = $"SELECT NumeroProgressivo FROM dbo.FornTesta " +
-                           $"WHERE(CAST(NumeroProgressivo AS int) >= {Convert.ToInt32(NumFatturaDal)}) AND(CAST(NumeroProgressivo AS int) <= {Convert.ToInt32(NumFatturaAl)})";
+                           $"WHERE(CAST(NumeroProgressivo AS int) >= {Convert.ToInt32(NumFatturaDal)}) AND(CAST(NumeroProgressivo AS int) <= {Convert.ToInt32(NumFatturaAl)}) AND (FlagFatturato IS NULL OR FlagFatturato <> '1')";
             
 
             // Eseguire il recupero delle fatture da visualizzare
@@ -281,13 +281,15 @@ namespace KeyContab_V6.Model.Service
                 progressivo = utility.setIdProtocollo(Convert.ToString(progressiv));
 
                 // Inserimento sul database
-                query = $"INSERT INTO FornTesta (NumeroProgressivo, DataDocumento) VALUES ('{progressivo}', '{DateTime.Now.ToShortDateString().Substring(0, 10)}')";
+                string dataDocumento = DateTime.Now.ToShortDateString();
+                query = $"INSERT INTO FornTesta (NumeroProgressivo, DataDocumento) VALUES ('{progressivo}', '{(dataDocumento.Length > 10 ? dataDocumento.Substring(0, 10) : dataDocumento)}')";
                 Db.sqlCommand(query);
             }
             catch (Exception e)
             {
                 // Messaggio di errore
                 serviceGestisciEccezione.FileScriviLog(e.StackTrace, "log", ".txt",e.Message, GetType().Name, MethodBase.GetCurrentMethod().ToString(), true);
+                progressivo = "";
             }
 
 
@@ -721,6 +723,7 @@ namespace KeyContab_V6.Model.Service
             catch (Exception e)
             {
                 serviceGestisciEccezione.FileScriviLog(e.StackTrace, "log", ".txt",e.Message, GetType().Name, MethodBase.GetCurrentMethod().ToString(), true);
+                cancellaSpunta = false;
             }
 
 
@@ -795,8 +798,8 @@ namespace KeyContab_V6.Model.Service
                         codeCode = codeCode.Replace("DESCRIZIONE2", "");
                     }
 
-                    decimal value = decimal.Round(Convert.ToDecimal(rigaDt.ItemArray[3]), 2);
-                    codeCode = codeCode.Replace("PREZZO", Convert.ToString(value));
+                    string prezzo = rigaDt.IsNull(3) ? "" : Convert.ToString(decimal.Round(Convert.ToDecimal(rigaDt.ItemArray[3]), 2));
+                    codeCode = codeCode.Replace("PREZZO", prezzo);
                     codeCode = codeCode.Replace("NUMEROCOPIE", "1");
 
                     //Ciclo per stampare tot etichette per quantità
@@ -915,7 +918,7 @@ namespace KeyContab_V6.Model.Service
 
             try
             {
-                queryEliminaRigaAltriDati = "DELETE Contatore FROM FornMovimAltriDatiGestionali WHERE Contatore = " + ContatoreNumerico(Contatore);
+                queryEliminaRigaAltriDati = "DELETE FROM FornMovimAltriDatiGestionali WHERE Contatore = " + ContatoreNumerico(Contatore);
 
                 // Eliminazione dei dati
                 Db.sqlCommand(queryEliminaRigaAltriDati);
