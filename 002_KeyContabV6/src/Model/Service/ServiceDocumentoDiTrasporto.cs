@@ -126,12 +126,14 @@ namespace KeyContab_V6.Model.Service
                 Int32 num = Convert.ToInt32(numeroDDT) + 1;
                 numeroDDT = GlobalObject.SezionaleDDT + utility.setIdProtocollo(Convert.ToString(num));
 
-                string queryNuovoCliFat = $"INSERT INTO DDTTesta (NumeroDDT, Data) VALUES ('{numeroDDT}', '{DateTime.Now.ToShortDateString().Substring(0, 10)}')";
+                string dataOggi = DateTime.Now.ToShortDateString();
+                string queryNuovoCliFat = $"INSERT INTO DDTTesta (NumeroDDT, Data) VALUES ('{numeroDDT}', '{dataOggi.Substring(0, Math.Min(10, dataOggi.Length))}')";
                 Db.sqlCommand(queryNuovoCliFat);
             }
             catch (Exception ex)
             {
                 serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
+                numeroDDT = "";
             }
 
             return numeroDDT;
@@ -146,17 +148,21 @@ namespace KeyContab_V6.Model.Service
             DocumentoDiTrasportoViewModel dDTModifica = new DocumentoDiTrasportoViewModel();
 
             string numeroDDTNuovo = InserisciNuovoDDT();
+            if (numeroDDTNuovo == "")
+            {
+                return;
+            }
 
             dDTModifica.Data = DateTime.Now;
             dDTModifica.CodiceCliente = Codice;
-            dDTModifica.Totale = Convert.ToDouble(dtDDT.Rows[0].ItemArray[2]);
-            dDTModifica.Iva = Convert.ToDouble(dtDDT.Rows[0].ItemArray[3]);
+            dDTModifica.Totale = dtDDT.Rows[0].ItemArray[2] is DBNull ? 0 : Convert.ToDouble(dtDDT.Rows[0].ItemArray[2]);
+            dDTModifica.Iva = dtDDT.Rows[0].ItemArray[3] is DBNull ? 0 : Convert.ToDouble(dtDDT.Rows[0].ItemArray[3]);
             dDTModifica.FlagFatturato = 0;
             dDTModifica.Fornitore = cliFor;
             dDTModifica.IDPagamento = dtDDT.Rows[0].ItemArray[7].ToString();
             dDTModifica.Causale = dtDDT.Rows[0].ItemArray[8].ToString();
             dDTModifica.Aspetto = dtDDT.Rows[0].ItemArray[9].ToString();
-            dDTModifica.NumeroColli = Convert.ToInt32(dtDDT.Rows[0].ItemArray[10]);
+            dDTModifica.NumeroColli = dtDDT.Rows[0].ItemArray[10] is DBNull ? 0 : Convert.ToInt32(dtDDT.Rows[0].ItemArray[10]);
             dDTModifica.Peso = dtDDT.Rows[0].ItemArray[11].ToString();
             dDTModifica.TipoDiResa = dtDDT.Rows[0].ItemArray[12].ToString();
             dDTModifica.CodiceVettore = dtDDT.Rows[0].ItemArray[13].ToString();
@@ -182,7 +188,7 @@ namespace KeyContab_V6.Model.Service
                 dDTMovim.CodiceArticolo = dr.ItemArray[2].ToString();
                 dDTMovim.Descrizione = dr.ItemArray[3].ToString();
                 if (dr.ItemArray[4].ToString() != "") {
-                    dDTMovim.DataFinePeriodo = Convert.ToDateTime(dr.ItemArray[4]);
+                    dDTMovim.DataInizioPeriodo = Convert.ToDateTime(dr.ItemArray[4]);
                 }
                 if (dr.ItemArray[5].ToString() != "") {
                     dDTMovim.DataFinePeriodo = Convert.ToDateTime(dr.ItemArray[5]);
@@ -234,7 +240,7 @@ namespace KeyContab_V6.Model.Service
                     
                     if (Db.recordCount("ClienteSedi", "WHERE CodiceCliente = '" + sqlTesto(codiceCliFor) + "' and Preferita = 1") > 0)
                     {
-                        query = "SELECT ClienteSedi.Indirizzo_Destinazione,ClienteSedi.Num_Civico,ClienteSedi.CAP,ClienteSedi.Città,ClienteSedi.Provincia,ClienteSedi.Paese FROM ClienteSedi WHERE CodiceCliente = '" + sqlTesto(codiceCliFor) + "'";
+                        query = "SELECT ClienteSedi.Indirizzo_Destinazione,ClienteSedi.Num_Civico,ClienteSedi.CAP,ClienteSedi.Città,ClienteSedi.Provincia,ClienteSedi.Paese FROM ClienteSedi WHERE CodiceCliente = '" + sqlTesto(codiceCliFor) + "' and Preferita = 1";
                         dtDettaglio = Db.queryToDT(query, false);
                         dsDettaglio.Tables.Add(dtDettaglio);
                     }
@@ -446,7 +452,7 @@ namespace KeyContab_V6.Model.Service
                         string queryAltriDati = "SELECT TipoDato, RiferimentoTesto, RiferimentoNumero, RiferimentoData FROM DDTMovimAltriDatiGestionali " +
                             "WHERE ContatoreDDTMovim = '" + dr.ItemArray[0].ToString() + "'";
                         dtAltriDatiGestionali = Db.queryToDT(queryAltriDati, false);
-                        string query = "SELECT Max(CliFatMovim.Contatore) AS MaxDiContatore FROM CliFatMovim";
+                        string query = "SELECT Max(CliFatMovim.Contatore) AS MaxDiContatore FROM CliFatMovim WHERE NumeroFattura = '" + sqlTesto(numeroFattura) + "'";
                         query = Db.stringQueryLastID(query);
                         for(int i = 0; i < dtAltriDatiGestionali.Rows.Count; i++)
                         {
@@ -471,6 +477,7 @@ namespace KeyContab_V6.Model.Service
             catch (Exception ex)
             {
                 serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
+                numeroFattura = "";
             }
 
             return numeroFattura;
