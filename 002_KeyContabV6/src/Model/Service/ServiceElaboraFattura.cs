@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Reflection;
@@ -37,6 +38,13 @@ namespace KeyContab_V6.Model.Service
             return valore?.ToString().Replace("'", "''");
         }
 
+        private static string DataSql(DateTime data)
+        {
+            return VelvaNor.GlobalObject.Database == "SQL"
+                ? data.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture)
+                : data.ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
+        }
+
         public bool ElaboraFattureDifferite(ElaboraFatturaViewModel elaboraDTO , string sezionale, ProgressBar progress = null, Label lbl = null)
         {
             if(elaboraDTO.TipoDocumento != "" && elaboraDTO.DataFatturazione != "")
@@ -68,7 +76,7 @@ namespace KeyContab_V6.Model.Service
 
                     if(dtDDT.Rows.Count > 0)
                     {
-                        double percent = 100 / dtDDT.Rows.Count;
+                        double percent = 100.0 / dtDDT.Rows.Count;
                         foreach (DataRow row in dtDDT.Rows)
                         {
                             if (row.ItemArray[0].ToString() != "")
@@ -189,7 +197,7 @@ namespace KeyContab_V6.Model.Service
                                 CustomMessageBox.RJMessageBox.Show("FATTURA " + NewNumeroFattura + "Del Cliente "+ NomeSocieta+" Elaborata Con Successo", "INFO", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 if (progress != null)
                                 {
-                                    progress.Increment(Convert.ToInt32(percent));
+                                    progress.Value = Math.Min(progress.Maximum, Convert.ToInt32(percent * (dtDDT.Rows.IndexOf(row) + 1)));
                                     if (lbl != null)
                                     {
                                         lbl.Text = progress.Value.ToString() + "%";
@@ -326,6 +334,7 @@ namespace KeyContab_V6.Model.Service
 
 
                             bool NewNumeroFatturaFlag = true;
+                            List<string> aggiornamentiContratti = new List<string>();
                             for (int x = 0; x < dtContratti.Rows.Count; x++)
                             {
                                 DialogResult dialogResult = CustomMessageBox.RJMessageBox.Show("Servizio : " + dtContratti.Rows[x].ItemArray[2].ToString() + "  Fatturare?", "Cliente : " + NomeSocieta, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
@@ -377,6 +386,7 @@ namespace KeyContab_V6.Model.Service
                                         CustomMessageBox.RJMessageBox.Show("Non è stato Possibile Continuare con L'elaborazione Della Fattura "+ NewNumeroFattura+" a causa Della Mancanza Di Data nel Contratto Controlla Il Contratto "+dtContratti.Rows[x].ItemArray[2].ToString()+" E Riprova", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Error);
                                         Db.sqlCommand($"DELETE FROM CliFatTesta WHERE NumeroFattura = '{NewNumeroFattura}'");
                                         Db.sqlCommand($"DELETE FROM CliFatMovim WHERE NumeroFattura = '{NewNumeroFattura}'");
+                                        Db.sqlCommand($"DELETE FROM CliFatTestaCausale WHERE NumeroFattura = '{TestoSql(NewNumeroFattura)}'");
                                         return false;
                                     }
                                     
@@ -388,6 +398,7 @@ namespace KeyContab_V6.Model.Service
                                     {
                                         CustomMessageBox.RJMessageBox.Show("Il Codice Articolo: "+ dtContratti.Rows[x].ItemArray[9].ToString() + " Non ha CodiceIva e verrà Impostato Di Default, il 22%", "WARNING", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                         Aliquota = "22";
+                                        idCodiceIva = Aliquota;
                                     }
                                     double Iva = Convert.ToDouble(dtContratti.Rows[x].ItemArray[8]) * Convert.ToDouble(Aliquota) / 100;
                                     string Descrizione = dtContratti.Rows[x].ItemArray[2].ToString();
@@ -404,14 +415,14 @@ namespace KeyContab_V6.Model.Service
                                     cliFatMovimView.UnitaDiMisura = UnitadiMisura;
                                     cliFatMovimView.QTArticolo = 1;
                                     cliFatMovimView.PrezzoArticolo = Convert.ToDouble(dtContratti.Rows[x].ItemArray[8]);
-                                        cliFatMovimView.idCodiceIva = Aliquota;
+                                        cliFatMovimView.idCodiceIva = idCodiceIva;
                                         cliFatMovimView.TotaleArticolo = Convert.ToDouble(dtContratti.Rows[x].ItemArray[8]);
                                     Db.inserisciRecord<CliFatMovimViewModel>(cliFatMovimView, "CliFatMovim");
                                     DataFatturazione = DataFatturazione.AddMonths(Spread);
                                     DataInizio = DataInizio.AddMonths(Spread);
                                     DataScadenza = DataScadenza.AddMonths(Spread);
-                                    string UpdateContratti = $"UPDATE ClienteContratti SET DataInizio = '{DataInizio}', DataScadenza = '{DataScadenza}', DataFatturazione = '{DataFatturazione}' WHERE Contatore = {dtContratti.Rows[x].ItemArray[0].ToString()}";
-                                    Db.sqlCommand(UpdateContratti);
+                                    string UpdateContratti = $"UPDATE ClienteContratti SET DataInizio = '{DataSql(DataInizio)}', DataScadenza = '{DataSql(DataScadenza)}', DataFatturazione = '{DataSql(DataFatturazione)}' WHERE Contatore = {dtContratti.Rows[x].ItemArray[0].ToString()}";
+                                    aggiornamentiContratti.Add(UpdateContratti);
                                 }
                                 string queryImponibile = queryCore.qryCalcoloImponibileIva();
                                 queryImponibile = queryImponibile.Replace("Param1", $"{"NumeroFattura"}");
@@ -430,6 +441,10 @@ namespace KeyContab_V6.Model.Service
 
                                 Db.updateField(ImportoCalcolato + ImportoBase, "CliFatTesta", "Totale", $"NumeroFattura = '{NewNumeroFattura}'");
                             }
+                            foreach (string aggiornamento in aggiornamentiContratti)
+                            {
+                                Db.sqlCommand(aggiornamento);
+                            }
 
                         }
                     }
@@ -440,6 +455,7 @@ namespace KeyContab_V6.Model.Service
                 } catch (Exception ex)
                 {
                     serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, this.GetType().Name, MethodBase.GetCurrentMethod().ToString(), true);
+                    return false;
                 }
                 return true;
             }
