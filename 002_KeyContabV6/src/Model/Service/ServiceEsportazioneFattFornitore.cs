@@ -210,6 +210,7 @@ public class ServiceEsportazioneFattFornitore
                 MethodBase.GetCurrentMethod().ToString());
             Db.sqlCommand("DELETE FROM CliFatTesta WHERE NumeroFattura = '" + invoiceId + "'");
             Db.sqlCommand("DELETE FROM CliFatMovim WHERE NumeroFattura = '" + invoiceId + "'");
+            return "";
         }
 
         #endregion
@@ -262,8 +263,9 @@ public class ServiceEsportazioneFattFornitore
                 aliquotaIvaCliente = Convert.ToInt32(utility.RecuperaCampo("CodiceIva", "Aliquota",
                     $"idCodiceIva = '{codIvaCliente}'"));
                 var aliquotaIvaSpettanteAlCliente = aliquotaIvaFornitore - aliquotaIvaCliente;
-                if (utility.RecuperaCampo("CodiceIva", "idCodiceIva",
-                        $"Aliquota = '{aliquotaIvaSpettanteAlCliente}'") == "")
+                var idCodiceIvaAutoFattura = utility.RecuperaCampo("CodiceIva", "idCodiceIva",
+                        $"Aliquota = '{aliquotaIvaSpettanteAlCliente}'");
+                if (idCodiceIvaAutoFattura == "")
                 {
                     var ivaFattura = new CodiceIvaViewModel
                     {
@@ -272,9 +274,10 @@ public class ServiceEsportazioneFattFornitore
                         AliQuota = aliquotaIvaSpettanteAlCliente
                     };
                     Db.inserisciRecord<CodiceIvaViewModel>(ivaFattura, "CodiceIva");
+                    idCodiceIvaAutoFattura = aliquotaIvaSpettanteAlCliente.ToString();
                 }
 
-                CliFatMovim.idCodiceIva = aliquotaIvaSpettanteAlCliente.ToString();
+                CliFatMovim.idCodiceIva = idCodiceIvaAutoFattura;
                 CliFatMovim.TotaleArticolo = CliFatMovim.PrezzoArticolo * CliFatMovim.QTArticolo;
                 Db.inserisciRecord<CliFatMovimViewModel>(CliFatMovim, "CliFatMovim");
             }
