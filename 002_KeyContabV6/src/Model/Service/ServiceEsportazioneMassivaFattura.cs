@@ -67,7 +67,8 @@ public class ServiceEsportazioneMassivaFattura
                 dataSetFattureDL = Db.queryToDT(QueryGetFatture);
                 if (dataSetFattureDL.Rows.Count > 0)
                 {
-                    var percentuale = 100 / dataSetFattureDL.Rows.Count;
+                    var totale = dataSetFattureDL.Rows.Count;
+                    var elaborate = 0;
                     foreach (DataRow rw in dataSetFattureDL.Rows)
                     {
                         if (serFatt.RegistraFattura(rw.ItemArray[0].ToString()))
@@ -91,7 +92,8 @@ public class ServiceEsportazioneMassivaFattura
                             }
                         }
 
-                        progress?.Increment(percentuale);
+                        elaborate++;
+                        progress?.Increment(elaborate * 100 / totale - (elaborate - 1) * 100 / totale);
                         if (lbl != null && progress != null) lbl.Text = progress.Value + @"%";
                     }
 
