@@ -181,7 +181,7 @@ namespace KeyContab_V6.Model.Service
             }
             catch (Exception ex) 
             {
-                return false;
+                serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, this.GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
             }
             
             return esiste;
@@ -234,16 +234,13 @@ namespace KeyContab_V6.Model.Service
 
         public void EliminaMovimentoEstrattoContoMulti(string[] contatoreEstrattoContoCliente)
         {
-            string comandoWhere = "";
-
+            try
+            {
             for (int i = 0; i < contatoreEstrattoContoCliente.Length; i++)
             {
                 ContabCliCancViewModel model = new ContabCliCancViewModel();
 
                 DataTable dt = new DataTable();
-
-                comandoWhere = comandoWhere + "Contatore = '" + EscapeSql(contatoreEstrattoContoCliente[i]) + "' OR ";
-
 
                 dt = Db.queryToDT("SELECT NumeroFattura, CodiceCliente, Data, Descrizione, Dare, Avere, Scadenza, Flag, Contatore FROM Contab_Cli WHERE Contatore = " + Convert.ToInt32(contatoreEstrattoContoCliente[i]), false);
                 
@@ -277,11 +274,9 @@ namespace KeyContab_V6.Model.Service
                 model.Operatore = GlobalObject.nomeUtente;
 
                 Db.inserisciRecord<ContabCliCancViewModel>(model, "Contab_CliCanc");
-            }
 
-            try
-            {
-                Db.sqlCommand("DELETE FROM Contab_Cli WHERE " + comandoWhere.Substring(0, comandoWhere.Length - 4)); ;
+                Db.sqlCommand("DELETE FROM Contab_Cli WHERE Contatore = " + Convert.ToInt32(contatoreEstrattoContoCliente[i]));
+            }
             }
             catch (Exception ex) 
             {
