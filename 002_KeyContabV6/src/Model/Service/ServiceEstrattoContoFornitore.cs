@@ -181,7 +181,7 @@ namespace KeyContab_V6.Model.Service
             }
             catch (Exception ex) 
             {
-                return false;
+                serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, this.GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
             }
 
             return esiste;
@@ -245,7 +245,7 @@ namespace KeyContab_V6.Model.Service
 
             for (int i = 0; i < contatoreEstrattoContoFornitore.Length; i++)
             {
-                comandoWhere = comandoWhere + "Contatore = '" + EscapeSql(contatoreEstrattoContoFornitore[i]) + "' OR ";
+                comandoWhere = comandoWhere + "Contatore = " + Convert.ToInt32(contatoreEstrattoContoFornitore[i]) + " OR ";
 
                 ContabForViewModelCanc model = new ContabForViewModelCanc();
 
