@@ -137,16 +137,19 @@ namespace KeyContab_V6.Model.Service
                 }
                 int FtCorrente = Convert.ToInt32(idNuovaFattura) + 1;
                 idNuovaFattura = sezionale + "-" + DateTime.Now.Year + "-" + utility.setIDFattura(Convert.ToString(FtCorrente));
-                string insertInto = $"INSERT INTO CliFatTesta (NumeroFattura, Data) VALUES ('{Apici(idNuovaFattura)}', '{DateTime.Now.ToShortDateString().Substring(0, 10)}')";
+                string oggi = DateTime.Now.ToShortDateString();
+                oggi = oggi.Substring(0, Math.Min(10, oggi.Length));
+                string insertInto = $"INSERT INTO CliFatTesta (NumeroFattura, Data) VALUES ('{Apici(idNuovaFattura)}', '{oggi}')";
                 if (GlobalObject.NomeForm == "Auto Fattura")
                 {
-                    insertInto = $"INSERT INTO CliFatTesta (NumeroFattura, Data, AutoFattura) VALUES ('{Apici(idNuovaFattura)}', '{DateTime.Now.ToShortDateString().Substring(0, 10)}', '1')";
+                    insertInto = $"INSERT INTO CliFatTesta (NumeroFattura, Data, AutoFattura) VALUES ('{Apici(idNuovaFattura)}', '{oggi}', '1')";
                 }
                 Db.sqlCommand(insertInto);
             }
             catch (Exception e)
             {
                 serviceGestisciEccezione.FileScriviLog(e.StackTrace, "log", ".txt", e.Message, this.GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(),true);
+                idNuovaFattura = "";
             }
             return idNuovaFattura;
         }
@@ -361,7 +364,7 @@ namespace KeyContab_V6.Model.Service
             String ultimoPrezzo = "";
             String sql = "SELECT CliFatMovim.PrezzoArticolo FROM CliFatMovim INNER JOIN CliFatTesta ON CliFatMovim.NumeroFattura = CliFatTesta.NumeroFattura "+
                          $"WHERE(((CliFatMovim.CodiceArticolo) = '{Apici(codiceArticolo)}') AND((CliFatTesta.CodiceCliente) = '{Apici(codiceCliente)}')) "+
-                         "ORDER BY CliFatMovim.PrezzoArticolo DESC";
+                         "ORDER BY CliFatTesta.Data DESC";
             try
             {
                 ultimoPrezzo = Db.stringQueryLastID(sql);
@@ -723,7 +726,7 @@ namespace KeyContab_V6.Model.Service
         //-------------ELIMINA RIGA CAUSALE---------
         public void EliminaRigaCausale(string Contatore)
         {
-            String sql = "DELETE NumeroFattura FROM CliFatTestaCausale WHERE Contatore = " + Contatore;
+            String sql = "DELETE FROM CliFatTestaCausale WHERE Contatore = " + Contatore;
             try
             {
                 Db.sqlCommand(sql);
