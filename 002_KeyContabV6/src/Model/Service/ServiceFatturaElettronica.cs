@@ -359,12 +359,12 @@ namespace KeyContab_V6.Model.Service
                             {
                                 num = default(decimal);
                                 num2 = Convert.ToDecimal(tableCliFatTesta.Rows[0].ItemArray[3].ToString()) - num4;
-                                num2 = decimal.Round(num2 / (decimal)PagamentoDettaglio.Rows.Count, 2);
+                                num2 = i == PagamentoDettaglio.Rows.Count - 1 ? decimal.Round(num2, 2) - decimal.Round(num2 / (decimal)PagamentoDettaglio.Rows.Count, 2) * (PagamentoDettaglio.Rows.Count - 1) : decimal.Round(num2 / (decimal)PagamentoDettaglio.Rows.Count, 2);
                             }
                             else
                             {
                                 num = Convert.ToDecimal(tableCliFatTesta.Rows[0].ItemArray[3].ToString()) - num4;
-                                num = decimal.Round(num / (decimal)PagamentoDettaglio.Rows.Count, 2);
+                                num = i == PagamentoDettaglio.Rows.Count - 1 ? decimal.Round(num, 2) - decimal.Round(num / (decimal)PagamentoDettaglio.Rows.Count, 2) * (PagamentoDettaglio.Rows.Count - 1) : decimal.Round(num / (decimal)PagamentoDettaglio.Rows.Count, 2);
                                 num2 = default(decimal);
                             }
                             Convert.ToDouble(decimal.Round(Convert.ToDecimal(Convert.ToDouble(tableCliFatTesta.Rows[0].ItemArray[4].ToString())), 2));
