@@ -1,6 +1,7 @@
 using KeyContab_V6.Model.Enumerazioni;
 using VelvaNor;
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
@@ -106,20 +107,23 @@ namespace KeyContab_V6.Model.Service
 
 
                 string strPath = GlobalObject.ServerPath + "\\Risorse\\UserConnected\\" + GlobalObject.nomeUtente + ".User";
-                if (Convert.ToInt32(File.ReadAllLines(strPath).Length) == 1)
+                if (!File.Exists(strPath))
+                {
+                }
+                else if (Convert.ToInt32(File.ReadAllLines(strPath).Length) == 1)
                 {
                     File.Delete(strPath);
                 }
                 else
                 {
                     string[] UserList = File.ReadAllLines(strPath);
-                    string[] newList = new string[UserList.Length - 1];
-                    for (int i = 0; i < UserList.Length - 1; i++)
+                    List<string> newList = new List<string>();
+                    for (int i = 0; i < UserList.Length; i++)
                     {
                         string[] Chiave = UserList[i].Split('|');
                         if (Environment.MachineName.ToString() != Chiave[2])
                         {
-                            newList[i] = UserList[i];
+                            newList.Add(UserList[i]);
                         }
                     }
                     File.WriteAllLines(strPath, newList);
