@@ -37,7 +37,7 @@ namespace KeyContab_V6.Model.Service
             {
                 serviceGestisciEccezione.FileScriviLog(error.StackTrace, "log", ".txt", error.Message, this.GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
             }
-            return dt.Rows[0].ItemArray[0].ToString();
+            return dt.Rows.Count > 0 ? dt.Rows[0].ItemArray[0].ToString() : string.Empty;
         }
     }
 }
