@@ -75,12 +75,13 @@ namespace KeyContab_V6.Model.Service
                 int NumOrd = Convert.ToInt32(NumeroOrdine) + 1;
                 NumeroOrdine = utility.aggiungiZero(Convert.ToString(NumOrd), 4);
 
-                string sql = $"INSERT INTO OrdForTesta (NumeroOrdine, Data) VALUES ('{NumeroOrdine}', '{DateTime.Now.ToShortDateString().Substring(0, 10)}')";
+                string sql = $"INSERT INTO OrdForTesta (NumeroOrdine, Data) VALUES ('{NumeroOrdine}', '{DateTime.Now.ToShortDateString()}')";
                 Db.sqlCommand(sql);
             }
             catch (Exception error)
             {
                 serviceGestisciEccezione.FileScriviLog(error.StackTrace, "log", ".txt", error.Message, this.GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
+                NumeroOrdine = "";
             }
             return NumeroOrdine;
         }
