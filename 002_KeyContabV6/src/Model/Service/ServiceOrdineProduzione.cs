@@ -67,7 +67,8 @@ namespace KeyContab_V6.Model.Service
                 int intNumOrdine = Convert.ToInt32(numeroOrdine) + 1;
                 numeroOrdine = utility.aggiungiZero(Convert.ToString(intNumOrdine), 4);
 
-                string data = DateTime.Now.ToShortDateString().Substring(0, 10);
+                string data = DateTime.Now.ToShortDateString();
+                data = data.Substring(0, Math.Min(10, data.Length));
 
                 string queryInsert = $"INSERT INTO OrdProdTesta (NumeroOrdine, Data) VALUES ('{numeroOrdine}', '{data}')";
                 Db.sqlCommand(queryInsert);
@@ -76,6 +77,7 @@ namespace KeyContab_V6.Model.Service
             catch (Exception ex)
             {
                 serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, this.GetType().Name, MethodBase.GetCurrentMethod().ToString());
+                numeroOrdine = "";
             }
 
             return numeroOrdine;
@@ -271,8 +273,11 @@ namespace KeyContab_V6.Model.Service
 
 
 
-            IEnumerable<string> fields = dt.Rows[0].ItemArray.Select(field => field.ToString());
-            sb.AppendLine(string.Join(";", fields));
+            foreach (DataRow row in dt.Rows)
+            {
+                IEnumerable<string> fields = row.ItemArray.Select(field => field.ToString());
+                sb.AppendLine(string.Join(";", fields));
+            }
             
             File.WriteAllText(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + @"\"+ nomeFile + ".csv", sb.ToString());
             RJMessageBox.Show("Il file " + nomeFile + ".csv con successo",
@@ -367,14 +372,24 @@ namespace KeyContab_V6.Model.Service
                     ddtMovim.idCodiceIva = row.ItemArray[13].ToString();
 
                     Db.inserisciRecord<DDTMovimViewModel>(ddtMovim, "DDTMovim");
-
-                    //Aggiorna il flag DDT nell'ordine di produzione
-                    Db.sqlCommand($"{"UPDATE OrdProdTesta SET FlagDDT = '1' WHERE NumeroOrdine = '"}{ordineProduzioneViewModel.NumeroOrdine?.Replace("'", "''")}{"'"}");
                 }
+
+                //Aggiorna il flag DDT nell'ordine di produzione
+                Db.sqlCommand($"{"UPDATE OrdProdTesta SET FlagDDT = '1' WHERE NumeroOrdine = '"}{ordineProduzioneViewModel.NumeroOrdine?.Replace("'", "''")}{"'"}");
             }
             catch (Exception ex)
             {
                 serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, this.GetType().Name, MethodBase.GetCurrentMethod().ToString());
+                try
+                {
+                    Db.sqlCommand($"{"DELETE FROM DDTMovim WHERE NumeroDDT = '"}{numeroDDT?.Replace("'", "''")}{"'"}");
+                    Db.sqlCommand($"{"DELETE FROM DDTTesta WHERE NumeroDDT = '"}{numeroDDT?.Replace("'", "''")}{"'"}");
+                }
+                catch (Exception exDel)
+                {
+                    serviceGestisciEccezione.FileScriviLog(exDel.StackTrace, "log", ".txt", exDel.Message, this.GetType().Name, MethodBase.GetCurrentMethod().ToString());
+                }
+                numeroDDT = "";
             }
 
             return numeroDDT;
