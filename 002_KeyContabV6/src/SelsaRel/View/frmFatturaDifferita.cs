@@ -31,28 +31,32 @@ namespace KeyContab_V6.View
         {
             string prezzoArticolo = string.Format("{0:N4}", txbTotale.Text);
 
+            using (Font fontCorpo = new Font("Courier New", 10, System.Drawing.FontStyle.Bold))
+            using (Font fontTotale = new Font("Courier New", 13, System.Drawing.FontStyle.Bold))
+            {
             point = utility.FromCm(0.7f, 26.7f);
-            e.Graphics.DrawString(txbDescrizione.Text, new Font("Courier New", 10, System.Drawing.FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+            e.Graphics.DrawString(txbDescrizione.Text, fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
             point = utility.FromCm(4.8f, 26.7f);
-            e.Graphics.DrawString(txbNumeroColli.Text, new Font("Courier New", 10, System.Drawing.FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+            e.Graphics.DrawString(txbNumeroColli.Text, fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
             if (txbPesoNetto.Text != "0")
             {
                 point = utility.FromCm(6.2f, 26.7f);
-                e.Graphics.DrawString(txbPesoNetto.Text, new Font("Courier New", 10, System.Drawing.FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                e.Graphics.DrawString(txbPesoNetto.Text, fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
             }
             point = utility.FromCm(11.5f, 26.7f);
-            e.Graphics.DrawString(txbDataTrasporto.Text, new Font("Courier New", 10, System.Drawing.FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+            e.Graphics.DrawString(txbDataTrasporto.Text, fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
             point = utility.FromCm(0.7f, 28f);
-            e.Graphics.DrawString(lblDescrizioneVettore.Text, new Font("Courier New", 10, System.Drawing.FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+            e.Graphics.DrawString(lblDescrizioneVettore.Text, fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
             point = utility.FromCm(17.9f, 25.5f);
-            e.Graphics.DrawString(string.Format("{0,10}", string.Format("{0:N2}", Convert.ToDouble(txbImponibile.Text))), new Font("Courier New", 10, System.Drawing.FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+            e.Graphics.DrawString(string.Format("{0,10}", string.Format("{0:N2}", Convert.ToDouble(txbImponibile.Text))), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
             if (txbIva.Text != "")
             {
                 point = utility.FromCm(17.9f, 26.5f);
-                e.Graphics.DrawString(string.Format("{0,10}", string.Format("{0:N2}", Convert.ToDouble(txbIva.Text))), new Font("Courier New", 10, System.Drawing.FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                e.Graphics.DrawString(string.Format("{0,10}", string.Format("{0:N2}", Convert.ToDouble(txbIva.Text))), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
             }
             point = utility.FromCm(17.4f, 28f);
-            e.Graphics.DrawString(string.Format("{0,10}", string.Format("{0:N2}", Convert.ToDouble(txbTotale.Text))), new Font("Courier New", 13, System.Drawing.FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+            e.Graphics.DrawString(string.Format("{0,10}", string.Format("{0:N2}", Convert.ToDouble(txbTotale.Text))), fontTotale, Brushes.Black, (int)point.X, (int)point.Y);
+            }
         }
 
         private void stampaSegue(PrintPageEventArgs e)
@@ -74,6 +78,7 @@ namespace KeyContab_V6.View
                 frmTipoRitenuta frmTipoRitenuta = new frmTipoRitenuta(this);
                 frmTipoRitenuta.MdiChildrenMinimizedAnchorBottom = true;
                 frmTipoRitenuta.ShowDialog();
+                frmTipoRitenuta.Dispose();
             }
         }
 
@@ -94,6 +99,7 @@ namespace KeyContab_V6.View
                 frmCausaleRitenuta frmCausale = new frmCausaleRitenuta(this);
                 frmCausale.MdiChildrenMinimizedAnchorBottom = true;
                 frmCausale.ShowDialog();
+                frmCausale.Dispose();
             }
         }
 
@@ -151,6 +157,7 @@ namespace KeyContab_V6.View
                     if (!serFattEle.RegistraAutoFattura(txbNumDocumento.Text))
                     {
                         RJMessageBox.Show("Errore Interno Del Server", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        return;
                     }
                         AbilitaEsportazione(true);
                         this.btnSave.Enabled = false;
@@ -264,7 +271,7 @@ namespace KeyContab_V6.View
 
         private void InserimentoNuovaCausale()
         {
-            if (dtgvCausaliDocumento.CurrentRow.Cells[0].Value.ToString() == "")
+            if (dtgvCausaliDocumento.CurrentRow != null && Convert.ToString(dtgvCausaliDocumento.CurrentRow.Cells[0].Value) == "")
             {
                 try
                 {
