@@ -88,6 +88,8 @@ namespace KeyContab_V6.View
 
         private void Elimina()
         {
+            if (dtgvAmministrazioneUtenti.CurrentRow == null)
+                return;
             if (RJMessageBox.Show($"Sicuro di voler eliminare l'utente '{dtgvAmministrazioneUtenti.CurrentRow.Cells["NomeUtente"].Value}'?", "ELIMINARE?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 serviceUtenti.EliminaUtente(dtgvAmministrazioneUtenti.CurrentRow.Cells["NomeUtente"].Value.ToString());
@@ -148,7 +150,8 @@ namespace KeyContab_V6.View
             {
                 try
                 {
-                    dtgvAmministrazioneUtenti.CurrentCell = dtgvAmministrazioneUtenti.Rows[e.RowIndex].Cells[e.ColumnIndex];
+                    int colonna = e.ColumnIndex > -1 ? e.ColumnIndex : dtgvAmministrazioneUtenti.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index;
+                    dtgvAmministrazioneUtenti.CurrentCell = dtgvAmministrazioneUtenti.Rows[e.RowIndex].Cells[colonna];
                     dtgvAmministrazioneUtenti.Rows[e.RowIndex].Selected = true;
                     dtgvAmministrazioneUtenti.Focus();
                 }
