@@ -481,7 +481,7 @@ namespace KeyContab_V6.View
             if (dtgvCategoriaArticolo.CurrentRow != null && mouseLocation.RowIndex > -1)
             {
                 frmChiamante.Enabled = true;
-                frmChiamante.ActiveControl.Text = dtgvCategoriaArticolo.CurrentRow.Cells[0].Value.ToString();
+                frmChiamante.ActiveControl.Text = dtgvCategoriaArticolo.Rows[mouseLocation.RowIndex].Cells[0].Value.ToString();
 
                 Dispose();
             }
