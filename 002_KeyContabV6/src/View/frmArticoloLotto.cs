@@ -49,17 +49,20 @@ namespace KeyContab_V6.View
 
         private void dtgvArticoloLotto_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
+            if (e.RowIndex < 0 || dtgvArticoloLotto.CurrentRow == null || dtgvArticoloLotto.CurrentRow.IsNewRow)
+                return;
             kitArticoloViewModel.Lotto = dtgvArticoloLotto.CurrentRow.Cells["Lotto"].Value.ToString();
             kitArticoloViewModel.QTArticolo = Convert.ToDecimal(dtgvArticoloLotto.CurrentRow.Cells["Esistenza"].Value) * -1;
             kitArticoloViewModel.CodiceArticolo = dtgvArticoloLotto.CurrentRow.Cells["CodiceArticolo"].Value.ToString();
             lblQuantita.Text = (quantitàMax + kitArticoloViewModel.QTArticolo).ToString();
-            if (kitArticoloViewModel.QTArticolo * -1 <= quantitàMax)
+            if (kitArticoloViewModel.QTArticolo * -1 < quantitàMax)
             {
                 serviceCaricoFattura.InserisciArticoloKitInGriglia(kitArticoloViewModel);
                 dtgvArticoloLotto.Rows.Remove(dtgvArticoloLotto.CurrentRow);
             }
             else if (kitArticoloViewModel.QTArticolo * -1 == quantitàMax)
             {
+                serviceCaricoFattura.InserisciArticoloKitInGriglia(kitArticoloViewModel);
                 Close();
             }
             else if (kitArticoloViewModel.QTArticolo * -1 > quantitàMax)// di più
