@@ -61,7 +61,12 @@ namespace KeyContab_V6.View
             serviceAvviso.Messaggio = txbMessaggio.Text;
             if (cbScadenza.Checked)
             {
-                serviceAvviso.DataScadenza = Convert.ToDateTime(txbDataScadenza.Text);
+                if (!DateTime.TryParse(txbDataScadenza.Text, out DateTime dataScadenza))
+                {
+                    CustomMessageBox.RJMessageBox.Show("La data di scadenza è obbligatoria", "ATTENZIONE", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
+                serviceAvviso.DataScadenza = dataScadenza;
             }
             try
             {
