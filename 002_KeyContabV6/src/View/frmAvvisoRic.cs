@@ -102,6 +102,7 @@ namespace KeyContab_V6.View
             frmAvviso frm = new frmAvviso();
             frm.MdiChildrenMinimizedAnchorBottom = true;
             frm.ShowDialog();
+            frm.Dispose();
 
             CaricaAvvisi();
         }
@@ -178,8 +179,12 @@ namespace KeyContab_V6.View
         {
             //Elimina dalle Destinazioni
             Model.Service.ServiceAvviso _serviceAvvisio = new Model.Service.ServiceAvviso();
-            if (_serviceAvvisio.CancellaAvviso(dtgvAvvisi.CurrentRow.Cells["Contatore"].Value.ToString()) > 0)
+            DataGridViewRow riga = dtgvAvvisi.SelectedRows.Count > 0 ? dtgvAvvisi.SelectedRows[0] : dtgvAvvisi.CurrentRow;
+            if (_serviceAvvisio.CancellaAvviso(riga.Cells["Contatore"].Value.ToString()) > 0)
+            {
                 RJMessageBox.Show("Messaggio eliminato", "ELIMINATO", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                CaricaAvvisi();
+            }
         }
 
         private void dtgvAvvisi_CellMouseDown(object sender, DataGridViewCellMouseEventArgs e)
