@@ -156,7 +156,7 @@ namespace KeyContab_V6.View
 
         private void dtgvAltriDati_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            ((DataGridViewTextBoxEditingControl)e.Control).KeyUp += dataGridViewTextBoxAltriDati_KeyUp;
+            ((DataGridViewTextBoxEditingControl)e.Control).KeyUp -= dataGridViewTextBoxAltriDati_KeyUp;
             e.Control.KeyUp += dataGridViewTextBoxAltriDati_KeyUp;
         }
 
@@ -182,7 +182,7 @@ namespace KeyContab_V6.View
         private void dtgvDettaglio_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
 
-            ((DataGridViewTextBoxEditingControl)e.Control).KeyUp += dataGridViewTextBox_KeyUp;
+            ((DataGridViewTextBoxEditingControl)e.Control).KeyUp -= dataGridViewTextBox_KeyUp;
             e.Control.KeyUp += dataGridViewTextBox_KeyUp;
 
         }
@@ -449,6 +449,10 @@ namespace KeyContab_V6.View
                 if (!chkFlagDDT.Checked && !caricoKit)
                 {
                     serCarFat.EliminaRegistrazioneFattura(txbNumProgressivo.Text);
+                }
+                else
+                {
+                    serCarFat.UpdateField("FornTesta", "NumeroProgressivo = '" + txbNumProgressivo.Text.Replace("'", "''") + "'", "0", "FlagFatturato");
                 }
                 abilitaDisabilitaBottoni(false);
                 abilitaDisabilitaTesti(false);
