@@ -110,7 +110,9 @@ namespace KeyContab_V6.View
                     else
                     {
                         val = val + 1;
-                        txbNumProgressivo.Text = utility.aggiungiZero(Convert.ToString(val), 4);
+                        var successivo = utility.aggiungiZero(Convert.ToString(val), 4);
+                        if (serCarFat.Get(queryCore.qryCaricoFatturaGET(), "NumeroProgressivo = @numeroProgressivo", new System.Collections.Hashtable { { "@numeroProgressivo", successivo } }, false) != null)
+                            txbNumProgressivo.Text = successivo;
                     }
                 }
             }
