@@ -317,7 +317,7 @@ namespace KeyContab_V6.View
             if (e.KeyCode.Equals(Keys.Escape)) Chiudi();
             if (e.KeyCode.Equals(Keys.Delete))
             {
-                if (tabCliente.SelectedTab.Name == "tabSedi" && !btnEdit.Enabled && dtgvSedi.CurrentRow.Selected)
+                if (tabCliente.SelectedTab.Name == "tabSedi" && !btnEdit.Enabled && dtgvSedi.CurrentRow != null && dtgvSedi.CurrentRow.Selected)
                 {
                     CancellazioneRiga = true;
                     EliminaSede();
@@ -328,7 +328,7 @@ namespace KeyContab_V6.View
 
             if (e.KeyCode.Equals(Keys.Delete))
             {
-                if (tabCliente.SelectedTab.Name == "tabDocCli" && !btnEdit.Enabled && dtgvDocumentiCliente.CurrentRow.Selected)
+                if (tabCliente.SelectedTab.Name == "tabDocCli" && !btnEdit.Enabled && dtgvDocumentiCliente.CurrentRow != null && dtgvDocumentiCliente.CurrentRow.Selected)
                 {
 
                     CancellazioneRiga = true;
@@ -341,7 +341,7 @@ namespace KeyContab_V6.View
 
             if (e.KeyCode.Equals(Keys.Delete))
             {
-                if (tabCliente.SelectedTab.Name == "tabContrCli" && !btnEdit.Enabled && dtgvContrattiCliente.CurrentRow.Selected)
+                if (tabCliente.SelectedTab.Name == "tabContrCli" && !btnEdit.Enabled && dtgvContrattiCliente.CurrentRow != null && dtgvContrattiCliente.CurrentRow.Selected)
                 {
 
                     CancellazioneRiga = true;
@@ -496,6 +496,7 @@ namespace KeyContab_V6.View
 
         private void ModificaDocumentoCliente()
         {
+            if (dtgvDocumentiCliente.CurrentCell == null) return;
             int colonna = dtgvDocumentiCliente.CurrentCell.ColumnIndex;
             string nomecolonna = dtgvDocumentiCliente.Columns[colonna].Name;
             string contatore = dtgvDocumentiCliente.CurrentRow.Cells[0].Value.ToString();
@@ -634,7 +635,7 @@ namespace KeyContab_V6.View
 
         private void dtgvContrattiCliente_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            ((DataGridViewTextBoxEditingControl)e.Control).KeyUp += new KeyEventHandler(dataGridViewTextBox_KeyUp);
+            ((DataGridViewTextBoxEditingControl)e.Control).KeyUp -= new KeyEventHandler(dataGridViewTextBox_KeyUp);
             e.Control.KeyUp += new KeyEventHandler(dataGridViewTextBox_KeyUp);
         }
     }
