@@ -95,7 +95,7 @@ namespace KeyContab_V6.View
         private void btnAddToPIva_Click(object sender, EventArgs e)
         {
             string piva = Interaction.InputBox("Inserisci La Partita Iva Del Cliente Preceduta Dal Prefisso Internazionele.", "Aggiunta Cliente");
-            if (piva != "")
+            if (piva.Length >= 2)
             {
                 if (utility.RecuperaCampo("Cliente", "CodiceCliente", "PartitaIva = '" + piva.Substring(2).Replace("'", "''") + "'") == "")
                 {
@@ -114,8 +114,11 @@ namespace KeyContab_V6.View
                         if (line2 != null && line2.Length > 4)
                         {
                             model.CAP = line2.Substring(0, 5);
-                            model.Città = line2.Substring(6, line2.Length - 2 - 6);
-                            model.Provincia = line2.Substring(line2.Length - 2);
+                            if (line2.Length >= 8)
+                            {
+                                model.Città = line2.Substring(6, line2.Length - 2 - 6);
+                                model.Provincia = line2.Substring(line2.Length - 2);
+                            }
                         }
 
                         model.Paese = euInfo.CountryCode;
@@ -403,8 +406,12 @@ namespace KeyContab_V6.View
                     {
                         if (!_service.Delete("Cliente", "CodiceCliente = '" + dtgvClienti.Rows[mouseLocation.RowIndex].Cells[0].Value.ToString() + "'"))
                         { CustomMessageBox.RJMessageBox.Show("Errore durante la cancellazione del cliente", "Info", MessageBoxButtons.OK, MessageBoxIcon.Warning); }
-
-                        CustomMessageBox.RJMessageBox.Show("Cliente Eliminato Con Successo", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        else
+                        {
+                            _service.Delete("ClienteSedi", "CodiceCliente = '" + dtgvClienti.Rows[mouseLocation.RowIndex].Cells[0].Value.ToString() + "'");
+                            _service.Delete("ClienteContratti", "CodiceCliente = '" + dtgvClienti.Rows[mouseLocation.RowIndex].Cells[0].Value.ToString() + "'");
+                            CustomMessageBox.RJMessageBox.Show("Cliente Eliminato Con Successo", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        }
                         PulisciTextBox();
                         ricarica();
                         if (dtgvClienti.CurrentCell != null)
