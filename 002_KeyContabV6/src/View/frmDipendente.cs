@@ -196,6 +196,7 @@ namespace KeyContab_V6.View
             catch (Exception ex)
             {
                 serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, this.Name, System.Reflection.MethodBase.GetCurrentMethod().ToString());
+                RJMessageBox.Show("Errore durante il salvataggio del dipendente!", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
         }
@@ -281,7 +282,11 @@ namespace KeyContab_V6.View
                 {
                     DialogResult result = RJMessageBox.Show("Attenzione ci sono delle modifiche effettuate non salvate, salvare prima di chiudere?", "Info", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
                     if (result.Equals(DialogResult.Yes))
+                    {
                         Salva();
+                        if (Modificato)
+                            return;
+                    }
                 }
 
             utility.aperturaFormInPanel(new frmDipendenteRic(this), GlobalObject.pnlContenitoreForm);
@@ -344,6 +349,7 @@ namespace KeyContab_V6.View
                 frmComune frmComune = new frmComune(this);
                 frmComune.MdiChildrenMinimizedAnchorBottom = true;
                 frmComune.ShowDialog();
+                frmComune.Dispose();
             }
         }
         /// <summary>
