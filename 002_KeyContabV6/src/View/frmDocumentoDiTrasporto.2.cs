@@ -54,7 +54,7 @@ namespace KeyContab_V6.View
                             if (dtgvCorpoDDT.CurrentRow.Cells["QtArticolo"].Selected == true && dtgvCorpoDDT.CurrentRow.Cells[2].Value.ToString() != "")
                             {
                                 ServiceArticoloOld serviceArticoloOld = new ServiceArticoloOld();
-                                serviceArticoloOld.ControlloQuantitaSottoScorta(dtgvCorpoDDT.CurrentRow.Cells[2].Value.ToString(), cmbMagazzino.SelectedText);
+                                serviceArticoloOld.ControlloQuantitaSottoScorta(dtgvCorpoDDT.CurrentRow.Cells[2].Value.ToString(), cmbMagazzino.Text);
                             }
 
                             calcolaImpIva();
@@ -128,7 +128,7 @@ namespace KeyContab_V6.View
                 serDDT.ModificaArticoloSelezionatoCorpoDDT(dtgvCorpoDDT.CurrentRow.Cells[0].Value.ToString(), cliFatturaMovimentiViewModel);
 
             ServiceArticoloOld serviceArticoloOld = new ServiceArticoloOld();
-            serviceArticoloOld.ControlloQuantitaSottoScorta(codiceArticolo, cmbMagazzino.SelectedText);
+            serviceArticoloOld.ControlloQuantitaSottoScorta(codiceArticolo, cmbMagazzino.Text);
         }
             catch (Exception ex) when (ex.HResult == -2146233080)
             {
@@ -297,6 +297,7 @@ namespace KeyContab_V6.View
         {
             float i = 0.7f;
             float j = 9.8f;
+            using Font fontCorpo = new Font("Courier New", 7, FontStyle.Bold);
 
             for (int k = numeroRighe; k < dtgvCorpoDDT.Rows.Count; k++)
             {
@@ -307,11 +308,11 @@ namespace KeyContab_V6.View
 
                     if (dtgvCorpoDDT.Rows[k].Cells["CodiceArticolo"].Value.ToString().Length > 11)
                     {
-                        e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["CodiceArticolo"].Value.ToString().Substring(0, 10), new Font("Courier New", 7, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                        e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["CodiceArticolo"].Value.ToString().Substring(0, 10), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
                     }
                     else
                     {
-                        e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["CodiceArticolo"].Value.ToString(), new Font("Courier New", 7, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                        e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["CodiceArticolo"].Value.ToString(), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
                     }
                     //serve per passare alla colonna successiva per stampare l'articolo
                     i += 2;
@@ -325,12 +326,12 @@ namespace KeyContab_V6.View
                             if (descInt + 65 > dtgvCorpoDDT.Rows[k].Cells["Descrizione"].Value.ToString().Length)
                             {
                                 point = utility.FromCm(i, j);
-                                e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["Descrizione"].Value.ToString().Substring(descInt), new Font("Courier New", 7, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                                e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["Descrizione"].Value.ToString().Substring(descInt), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
                             }
                             else
                             {
                                 point = utility.FromCm(i, j);
-                                e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["Descrizione"].Value.ToString().Substring(descInt, 65 * numRif), new Font("Courier New", 7, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                                e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["Descrizione"].Value.ToString().Substring(descInt, 65 * numRif), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
                                 j += 0.3f;
                                 numRif++;
                             }
@@ -339,21 +340,21 @@ namespace KeyContab_V6.View
                     else
                     {
                         point = utility.FromCm(i, j);
-                        e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["Descrizione"].Value.ToString(), new Font("Courier New", 7, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                        e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["Descrizione"].Value.ToString(), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
                     }
                     //serve per passare alla colonna successiva per stampare la desscrizione
                     i += 10.2f;
 
                     //Stampo UM
                     point = utility.FromCm(i, j);
-                    e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["UnitaDiMisura"].Value.ToString(), new Font("Courier New", 7, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                    e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["UnitaDiMisura"].Value.ToString(), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
 
                     //serve per passare alla colonna successiva per stampare la UM
                     i += 0.9f;
 
                     //Stampo Quantità
                     point = utility.FromCm(i, j);
-                    e.Graphics.DrawString(string.Format("{0,9}", string.Format("{0:N2}", (dtgvCorpoDDT.Rows[k].Cells["QtArticolo"].Value))), new Font("Courier New", 7, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                    e.Graphics.DrawString(string.Format("{0,9}", string.Format("{0:N2}", (dtgvCorpoDDT.Rows[k].Cells["QtArticolo"].Value))), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
 
                     //serve per passare alla colonna successiva per stampare la quantità
                     i += 1.9f;
@@ -362,7 +363,7 @@ namespace KeyContab_V6.View
                     {
                         //Stampo PrezzoUnitari
                         point = utility.FromCm(i, j);
-                        e.Graphics.DrawString(string.Format("{0,10}", string.Format("{0:N2}", (dtgvCorpoDDT.Rows[k].Cells["PrezzoArticolo"].Value))), new Font("Courier New", 7, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                        e.Graphics.DrawString(string.Format("{0,10}", string.Format("{0:N2}", (dtgvCorpoDDT.Rows[k].Cells["PrezzoArticolo"].Value))), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
                     }
 
                     i += 2.8f;
@@ -371,14 +372,14 @@ namespace KeyContab_V6.View
                     {
                         //Stampo Prezzo Totale
                         point = utility.FromCm(i, j);
-                        e.Graphics.DrawString(string.Format("{0,10}", string.Format("{0:N2}", (dtgvCorpoDDT.Rows[k].Cells["TotaleArticolo"].Value))), new Font("Courier New", 7, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                        e.Graphics.DrawString(string.Format("{0,10}", string.Format("{0:N2}", (dtgvCorpoDDT.Rows[k].Cells["TotaleArticolo"].Value))), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
                     }
                     j += 0.4f;
                     i = 0.7f;
 
                     numeroRigheConta++;
 
-                    if (j > 23.3f)
+                    if (j > 23.3f && k + 1 < dtgvCorpoDDT.Rows.Count)
                     {
                         e.HasMorePages = true;
                         numeroPagina++;
@@ -395,11 +396,11 @@ namespace KeyContab_V6.View
 
                     if (dtgvCorpoDDT.Rows[k].Cells["CodiceArticolo"].Value.ToString().Length > 11)
                     {
-                        e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["CodiceArticolo"].Value.ToString().Substring(0, 10), new Font("Courier New", 7, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                        e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["CodiceArticolo"].Value.ToString().Substring(0, 10), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
                     }
                     else
                     {
-                        e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["CodiceArticolo"].Value.ToString(), new Font("Courier New", 7, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                        e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["CodiceArticolo"].Value.ToString(), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
                     }
                     //serve per passare alla colonna successiva per stampare l'articolo
                     i += 2;
@@ -413,12 +414,12 @@ namespace KeyContab_V6.View
                             if (descInt + 65 > dtgvCorpoDDT.Rows[k].Cells["Descrizione"].Value.ToString().Length)
                             {
                                 point = utility.FromCm(i, j);
-                                e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["Descrizione"].Value.ToString().Substring(descInt), new Font("Courier New", 7, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                                e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["Descrizione"].Value.ToString().Substring(descInt), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
                             }
                             else
                             {
                                 point = utility.FromCm(i, j);
-                                e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["Descrizione"].Value.ToString().Substring(descInt, 65 * numRif), new Font("Courier New", 7, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                                e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["Descrizione"].Value.ToString().Substring(descInt, 65 * numRif), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
                                 j += 0.3f;
                                 numRif++;
                             }
@@ -427,21 +428,21 @@ namespace KeyContab_V6.View
                     else
                     {
                         point = utility.FromCm(i, j);
-                        e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["Descrizione"].Value.ToString(), new Font("Courier New", 7, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                        e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["Descrizione"].Value.ToString(), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
                     }
                     //serve per passare alla colonna successiva per stampare la desscrizione
                     i += 10.5f;
 
                     //Stampo UM
                     point = utility.FromCm(i, j);
-                    e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["UnitaDiMisura"].Value.ToString(), new Font("Courier New", 7, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                    e.Graphics.DrawString(dtgvCorpoDDT.Rows[k].Cells["UnitaDiMisura"].Value.ToString(), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
 
                     //serve per passare alla colonna successiva per stampare la UM
                     i += 0.8f;
 
                     //Stampo Quantità
                     point = utility.FromCm(i, j);
-                    e.Graphics.DrawString(string.Format("{0,9}", string.Format("{0:N2}", (dtgvCorpoDDT.Rows[k].Cells["QtArticolo"].Value))), new Font("Courier New", 7, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                    e.Graphics.DrawString(string.Format("{0,9}", string.Format("{0:N2}", (dtgvCorpoDDT.Rows[k].Cells["QtArticolo"].Value))), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
 
                     //serve per passare alla colonna successiva per stampare la quantità
                     i += 1.9f;
@@ -450,7 +451,7 @@ namespace KeyContab_V6.View
                     {
                         //Stampo PrezzoUnitari
                         point = utility.FromCm(i, j);
-                        e.Graphics.DrawString(string.Format("{0,10}", string.Format("{0:N2}", (dtgvCorpoDDT.Rows[k].Cells["PrezzoArticolo"].Value))), new Font("Courier New", 7, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                        e.Graphics.DrawString(string.Format("{0,10}", string.Format("{0:N2}", (dtgvCorpoDDT.Rows[k].Cells["PrezzoArticolo"].Value))), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
                     }
 
                     i += 2.7f;
@@ -459,14 +460,14 @@ namespace KeyContab_V6.View
                     {
                         //Stampo Prezzo Totale
                         point = utility.FromCm(i, j);
-                        e.Graphics.DrawString(string.Format("{0,10}", string.Format("{0:N2}", (dtgvCorpoDDT.Rows[k].Cells["TotaleArticolo"].Value))), new Font("Courier New", 7, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+                        e.Graphics.DrawString(string.Format("{0,10}", string.Format("{0:N2}", (dtgvCorpoDDT.Rows[k].Cells["TotaleArticolo"].Value))), fontCorpo, Brushes.Black, (int)point.X, (int)point.Y);
                     }
                     j += 0.4f;
                     i = 0.7f;
 
                     numeroRigheConta++;
 
-                    if (j > 23.3f)
+                    if (j > 23.3f && k + 1 < dtgvCorpoDDT.Rows.Count)
                     {
                         e.HasMorePages = true;
                         numeroPagina++;
