@@ -151,7 +151,17 @@ namespace KeyContab_V6.View
             }
             catch (Exception)
             {
-
+                txbNomeSocietà.Text = "";
+                txbNomeCliFor.Text = "";
+                txbIndirizzoCliFor.Text = "";
+                txbComuneCliFor.Text = "";
+                txbProvinciaCliFor.Text = "";
+                txbCapCliFor.Text = "";
+                txbPartitaIvaCliFor.Text = "";
+                txbCodFiscaleCliFor.Text = "";
+                txbPaeseCliFor.Text = "";
+                txbIDPagamento.Text = "";
+                txbNatura.Text = "";
             }
             dispopolaDestinazioneMerci();
         }
@@ -163,7 +173,7 @@ namespace KeyContab_V6.View
             txbCAPDest.Text = "";
             txbComuneDest.Text = "";
             txbProvinciaDest.Text = "";
-            txbPaeseCliFor.Text = "";
+            txbPaeseDest.Text = "";
         }
 
         private void popolaAnagraficaCliente(DataSet ds)
@@ -201,7 +211,23 @@ namespace KeyContab_V6.View
             }
             catch (Exception)
             {
-
+                txbNomeSocietà.Text = "";
+                txbNomeCliFor.Text = "";
+                txbCognomeCliFor.Text = "";
+                txbIndirizzoCliFor.Text = "";
+                txbNumCivicoCliFor.Text = "";
+                txbCapCliFor.Text = "";
+                txbComuneCliFor.Text = "";
+                txbProvinciaCliFor.Text = "";
+                txbPaeseCliFor.Text = "";
+                txbCodFiscaleCliFor.Text = "";
+                txbPartitaIvaCliFor.Text = "";
+                txbNatura.Text = "";
+                txbIDPagamento.Text = "";
+                txbCodiceDestinatario.Text = "";
+                txbPec.Text = "";
+                txbCodiceAgente.Text = "";
+                lblBanca.Text = "";
             }
             if (ds.Tables.Count > 1)
             {
@@ -212,7 +238,7 @@ namespace KeyContab_V6.View
                     txbCAPDest.Text = ds.Tables[1].Rows[0].ItemArray[2].ToString();
                     txbComuneDest.Text = ds.Tables[1].Rows[0].ItemArray[3].ToString();
                     txbProvinciaDest.Text = ds.Tables[1].Rows[0].ItemArray[4].ToString();
-                    txbPaeseCliFor.Text = ds.Tables[1].Rows[0].ItemArray[5].ToString();
+                    txbPaeseDest.Text = ds.Tables[1].Rows[0].ItemArray[5].ToString();
                 }
                 catch (Exception)
                 {
@@ -467,7 +493,8 @@ namespace KeyContab_V6.View
                     ImpostaRigaColonnaCorrente();
                     this.serDDT.EliminaRigaCorpoDDT(this.dtgvCorpoDDT.CurrentRow.Cells[0].Value.ToString());
                     this.dtgvCorpoDDT.Rows.Remove(this.dtgvCorpoDDT.CurrentRow);
-                    this.dtgvCorpoDDT.CurrentCell = this.dtgvCorpoDDT.Rows[this.RigaCorrente - 1].Cells[this.ColonnaCorrente];
+                    if (this.RigaCorrente > 0)
+                        this.dtgvCorpoDDT.CurrentCell = this.dtgvCorpoDDT.Rows[this.RigaCorrente - 1].Cells[this.ColonnaCorrente];
                 }
                 
                 calcolaImpIva();
