@@ -45,17 +45,19 @@ namespace KeyContab_V6.View
             {
                 if (rdbtnCliente.Checked)
                 {
-                    new frmClienteRic(this, true)
+                    using frmClienteRic frmRicerca = new(this, true)
                     {
                         MdiChildrenMinimizedAnchorBottom = true
-                    }.ShowDialog();
+                    };
+                    frmRicerca.ShowDialog();
                 }
                 else if (rdbtnFornitore.Checked)
                 {
-                    new frmFornitoreRic(this, true)
+                    using frmFornitoreRic frmRicerca = new(this, true)
                     {
                         MdiChildrenMinimizedAnchorBottom = true
-                    }.ShowDialog();
+                    };
+                    frmRicerca.ShowDialog();
                 }
             }
         }
