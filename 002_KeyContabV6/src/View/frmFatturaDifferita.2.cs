@@ -123,7 +123,8 @@ public partial class frmFatturaDifferita : Form
                 if (RJMessageBox.Show("Attenzione ci sono delle modifiche effettuate non salvate, salvare prima di chiudere?",
                         "Info", MessageBoxButtons.YesNo, MessageBoxIcon.Information).Equals(DialogResult.Yes))
                 {
-                    Salva();
+                    if (!Salva())
+                        return;
                     utility.aperturaFormInPanel(new frmFatturaDifferitaRic(true), GlobalObject.pnlContenitoreForm);
                     Dispose();
                 }
