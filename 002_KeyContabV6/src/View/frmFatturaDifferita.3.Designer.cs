@@ -342,7 +342,6 @@ namespace KeyContab_V6.View
             txbUnitaDiMisura.TabIndex = 30;
             txbUnitaDiMisura.TextChanged += CampoModificato;
             txbUnitaDiMisura.Enter += TextBoxSelezionata;
-            txbUnitaDiMisura.KeyPress += InserimentoSoloNumeri;
             txbUnitaDiMisura.Leave += LeaveTextBox;
             lblUnitaMisuraPeso.AutoSize = true;
             lblUnitaMisuraPeso.Font = new System.Drawing.Font("Arial Rounded MT Bold", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point);
