@@ -11,7 +11,7 @@ namespace KeyContab_V6.View
         private void frmFatturaDifferita_KeyUp(object sender, KeyEventArgs e)
         {
             //APRE ALTRI DATI GESTIONALI DELLA RIGA
-            if (e.KeyCode.Equals(Keys.F4) && dtgvCorpoFattura.CurrentRow.Cells[3].ReadOnly == false && dtgvCorpoFattura.Enabled == true)
+            if (e.KeyCode.Equals(Keys.F4) && dtgvCorpoFattura.CurrentRow != null && dtgvCorpoFattura.CurrentRow.Cells[3].ReadOnly == false && dtgvCorpoFattura.Enabled == true)
             {
                 rigaCorrente = 0;    
                 colonnaCorrente = 3;                
@@ -37,7 +37,7 @@ namespace KeyContab_V6.View
             {
                 Chiudi();
             }
-            if (e.KeyCode.Equals(Keys.Delete) && dtgvCorpoFattura.Rows != null && btnEdit.Enabled == false && dtgvCorpoFattura.Enabled == true && dtgvCorpoFattura.CurrentRow.Selected == true)
+            if (e.KeyCode.Equals(Keys.Delete) && dtgvCorpoFattura.CurrentRow != null && btnEdit.Enabled == false && dtgvCorpoFattura.Enabled == true && dtgvCorpoFattura.CurrentRow.Selected == true)
             {
                 CancellazioneRiga = true;
                 ImpostaRigaECellaCorrenteCorpoFattura();
