@@ -186,6 +186,7 @@ namespace KeyContab_V6.View
         private void txbFiltri_TextChanged(object sender, EventArgs e)
         {
             dtDataSource.DefaultView.RowFilter = generaFiltro();
+            colorazioneGriglia();
         }
         string generaFiltro()
         {
