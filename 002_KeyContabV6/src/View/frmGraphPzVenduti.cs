@@ -80,7 +80,7 @@ namespace KeyContab_V6.View
                 {
                     NValMeseZz[Convert.ToInt32(dt2.Rows[i].ItemArray[1]) - 1] = Convert.ToDecimal(dt2.Rows[i].ItemArray[0].ToString());
                 }
-                grafico1.serieZ = "Anno 2021";
+                grafico1.serieZ = "Anno " + Convert.ToString(Convert.ToInt32(GlobalObject.AnnoSelezionato) - 1);
             }
             else
             {
@@ -89,7 +89,7 @@ namespace KeyContab_V6.View
             grafico1.datiZ = NValMeseZz;
             grafico1.datiX = Mese;
             grafico1.datiY = NValMese;
-            grafico1.serieY = "Anno 2022";
+            grafico1.serieY = "Anno " + GlobalObject.AnnoSelezionato;
             grafico1.Titolo = "Grafico Fatturato Pezzi Venduti";
             grafico1.DisegnaGrafico();
         }
