@@ -36,7 +36,7 @@ namespace KeyContab_V6.View
         private void frmLegendaFlag_Load(object sender, EventArgs e)
         {
             //tolgo il focus dal pulsante chiudi
-            lblAG.Focus();
+            this.ActiveControl = lblAG;
         }
 
         private void pnlBarraTitolo_MouseDown(object sender, MouseEventArgs e)
