@@ -1,7 +1,7 @@
 /* Stand-in for the Windows API (user32, gdi32, winspool) that this project P/Invokes,
    for running it under Mono on Linux. Mapped by the <dllmap> entries of dllmap.config.
    - user32: AnimateWindow (no animation), ReleaseCapture, SendMessage (no window drag).
-   - gdi32:  CreateRoundRectRgn returns a libgdiplus GpRegion*, which is what Mono's
+   - gdi32:  CreateRoundRectRgn (freed by DeleteObject) returns a libgdiplus GpRegion*, which is what Mono's
              Region.FromHrgn takes as an HRGN on Linux.
    - winspool: the raw data sent to a printer is appended to a file per printer in the
              folder named by KC_SPOOL_DIR (default /tmp). */
@@ -129,6 +129,14 @@ void *CreateRoundRectRgn(int x1, int y1, int x2, int y2, int ew, int eh)
     if (eh > h) eh = h;
     avvia_gdiplus();
     return regione_arrotondata((float)x1, (float)y1, (float)w, (float)h, (float)ew, (float)eh);
+}
+
+/* gdi32's DeleteObject, for the regions made above: the handle is a GpRegion*. */
+BOOL DeleteObject(void *h)
+{
+    if (!h || !carica_gdiplus())
+        return 0;
+    return pGdipDeleteRegion(h) == Ok;
 }
 
 /* ---------- winspool ---------- */

@@ -30,13 +30,18 @@ namespace KeyContab_V6.View
             int nHeightEllipse // height of ellipse
         );
 
+        [DllImport("Gdi32.dll", EntryPoint = "DeleteObject")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         public frmOpzioniStampaFattureAcquisto()
         {
             InitializeComponent();
 
             this.FormBorderStyle = FormBorderStyle.None;
 
-            this.Region = Region.FromHrgn(frmOpzioniStampaFattureAcquisto.CreateRoundRectRgn(0, 0, this.Width, this.Height, 20, 20));
+            IntPtr hRgn = frmOpzioniStampaFattureAcquisto.CreateRoundRectRgn(0, 0, this.Width, this.Height, 20, 20);
+            this.Region = Region.FromHrgn(hRgn);
+            frmOpzioniStampaFattureAcquisto.DeleteObject(hRgn);
         }
 
         private void frmOpzioniStampaFattureAcquisto_Load(object sender, EventArgs e)
@@ -53,6 +58,7 @@ namespace KeyContab_V6.View
                 frmFornitoreRic ShowfrmFornitoreRic = new frmFornitoreRic(this, true);
                 ShowfrmFornitoreRic.MdiChildrenMinimizedAnchorBottom = true;
                 ShowfrmFornitoreRic.ShowDialog();
+                ShowfrmFornitoreRic.Dispose();
             }
         }
 
