@@ -114,7 +114,7 @@ namespace KeyContab_V6.View
                             {
                                 ServiceArticoloOld serA = new ServiceArticoloOld();
 
-                                serA.ControlloQuantitaSottoScorta(dtgvCorpoOrdine.CurrentRow.Cells[2].Value.ToString(), cmbMagazzino.SelectedText);
+                                serA.ControlloQuantitaSottoScorta(dtgvCorpoOrdine.CurrentRow.Cells[2].Value.ToString(), cmbMagazzino.Text);
                             }
                         }
                         catch (Exception ex)
@@ -194,7 +194,7 @@ namespace KeyContab_V6.View
 
                 ServiceArticoloOld serA = new ServiceArticoloOld();
                 //SottoScorta
-                serA.ControlloQuantitaSottoScorta(codiceArticolo, cmbMagazzino.SelectedText);
+                serA.ControlloQuantitaSottoScorta(codiceArticolo, cmbMagazzino.Text);
             }
             catch (System.Exception ex) when (ex.HResult == -2146233080)
             {
@@ -281,8 +281,8 @@ namespace KeyContab_V6.View
         /// <param name="e">Evento</param>
         private void dtgvCorpoOrdine_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
         {
-            //aggiunta sto ascoltando gia l'evento anche sulla cella
-            (e.Control as DataGridViewTextBoxEditingControl).KeyUp += new KeyEventHandler(dataGridViewTextBox_KeyUp);
+            //il controllo di modifica viene riutilizzato: tolgo l'eventuale ascolto precedente
+            e.Control.KeyUp -= new KeyEventHandler(dataGridViewTextBox_KeyUp);
 
             //aggiunta per correggere numberpad che non ascoltava ma solo tastiera               
             e.Control.KeyUp += new KeyEventHandler(dataGridViewTextBox_KeyUp);
@@ -444,7 +444,8 @@ namespace KeyContab_V6.View
                     serviceOrdineProduzione.EliminaRigaCorpoOrdine(dtgvCorpoOrdine.CurrentRow.Cells[0].Value.ToString());
                     dtgvCorpoOrdine.Rows.Remove(dtgvCorpoOrdine.CurrentRow);
 
-                    dtgvCorpoOrdine.CurrentCell = dtgvCorpoOrdine.Rows[RigaCorrente -1].Cells[ColonnaCorrente];
+                    if (dtgvCorpoOrdine.Rows.Count > 0)
+                        dtgvCorpoOrdine.CurrentCell = dtgvCorpoOrdine.Rows[Math.Max(RigaCorrente - 1, 0)].Cells[ColonnaCorrente];
                 }
                 calcolaImpIva();
             }
