@@ -93,13 +93,20 @@ namespace KeyContab_V6.View
                 {
                     if (RJMessageBox.Show("Sei sicuro di voler eliminare gli ordini di produzione selezionati?", "Elimina", MessageBoxButtons.YesNo, MessageBoxIcon.Information).Equals(DialogResult.Yes))
                     {
-                        string[] NumeriOrdini = new string[dr.Count];
-                        for (int i = 0; i < dr.Count; i++)
+                        try
                         {
-                            NumeriOrdini[i] = dr[i].Cells["NumeroOrdine"].Value.ToString();
+                            string[] NumeriOrdini = new string[dr.Count];
+                            for (int i = 0; i < dr.Count; i++)
+                            {
+                                NumeriOrdini[i] = dr[i].Cells["NumeroOrdine"].Value.ToString();
+                            }
+                            serviceOrdineProduzione.EliminaOrdineProduzioneMulti(NumeriOrdini);
+                            RJMessageBox.Show("Ordini di produzione eliminati con successo!", "Elimina", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
-                        serviceOrdineProduzione.EliminaOrdineProduzioneMulti(NumeriOrdini);
-                        RJMessageBox.Show("Ordini di produzione eliminati con successo!", "Elimina", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        catch (Exception ex)
+                        {
+                            serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
+                        }
                     }
                 }
                 else
