@@ -185,6 +185,7 @@ namespace KeyContab_V6.View
             Name = "frmPagamentoModialita";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Ricerca (Pagamento Modalità)";
+            KeyPreview = true;
             Load += frmPagamentoModialita_Load;
             KeyUp += frmPagamentoModialita_KeyUp;
             pnlToolStrip.ResumeLayout(false);
