@@ -19,6 +19,9 @@ namespace KeyContab_V6.View
             int nHeightEllipse
         );
 
+        [DllImport("Gdi32.dll", EntryPoint = "DeleteObject")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
         Utility utility = new Utility();
         ServiceAppuntamenti serviceAppuntamento = new ServiceAppuntamenti();
 
@@ -28,7 +31,9 @@ namespace KeyContab_V6.View
 
         {
             InitializeComponent();
-            Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, Width, Height, 20, 20));
+            IntPtr hRgn = CreateRoundRectRgn(0, 0, Width, Height, 20, 20);
+            Region = Region.FromHrgn(hRgn);
+            DeleteObject(hRgn);
 
             this.contatoreAppuntamento = contatoreAppuntamento;
         }
@@ -96,7 +101,7 @@ namespace KeyContab_V6.View
                     {
                         
                         DateTime fino = dtpFinoA.Value;
-                        while (DateTime.Compare(fino, data) >= 0)
+                        while (DateTime.Compare(fino, data.AddDays(1)) >= 0)
                         {
                             data = data.AddDays(1);
                             serviceAppuntamento.DuplicaAppuntamento(this.contatoreAppuntamento, data);
@@ -104,7 +109,7 @@ namespace KeyContab_V6.View
                     }
                     else
                     {
-                        int numoccorrenze = Convert.ToInt32(txbNumeroOccorrenze.Text);
+                        int.TryParse(txbNumeroOccorrenze.Text, out int numoccorrenze);
                         for (int i = 0; i < numoccorrenze; i++)
                         {
                             data = data.AddDays(1);
@@ -118,7 +123,7 @@ namespace KeyContab_V6.View
                     if (rdbtnFinoA.Checked)
                     {
                         DateTime fino = dtpFinoA.Value;
-                        while (DateTime.Compare(fino, data) >= 0)
+                        while (DateTime.Compare(fino, data.AddDays(7)) >= 0)
                         {
                             data = data.AddDays(7);
                             serviceAppuntamento.DuplicaAppuntamento(this.contatoreAppuntamento, data);
@@ -126,7 +131,7 @@ namespace KeyContab_V6.View
                     }
                     else
                     {
-                        int numoccorrenze = Convert.ToInt32(txbNumeroOccorrenze.Text);
+                        int.TryParse(txbNumeroOccorrenze.Text, out int numoccorrenze);
                         for (int i = 0; i < numoccorrenze; i++)
                         {
                             data = data.AddDays(7);
@@ -139,18 +144,21 @@ namespace KeyContab_V6.View
                     if (rdbtnFinoA.Checked)
                     {
                         DateTime fino = dtpFinoA.Value;
-                        while (DateTime.Compare(fino, data) >= 0)
+                        DateTime inizio = data;
+                        int mesi = 1;
+                        while (DateTime.Compare(fino, inizio.AddMonths(mesi)) >= 0)
                         {
-                            data = data.AddMonths(1);
+                            data = inizio.AddMonths(mesi++);
                             serviceAppuntamento.DuplicaAppuntamento(this.contatoreAppuntamento, data);
                         }
                     }
                     else
                     {
-                        int numoccorrenze = Convert.ToInt32(txbNumeroOccorrenze.Text);
+                        int.TryParse(txbNumeroOccorrenze.Text, out int numoccorrenze);
+                        DateTime inizio = data;
                         for (int i = 0; i < numoccorrenze; i++)
                         {
-                            data = data.AddMonths(1);
+                            data = inizio.AddMonths(i + 1);
                             serviceAppuntamento.DuplicaAppuntamento(this.contatoreAppuntamento, data);
                         }
                     }
@@ -160,7 +168,7 @@ namespace KeyContab_V6.View
                     if (rdbtnFinoA.Checked)
                     {
                         DateTime fino = dtpFinoA.Value;
-                        while (DateTime.Compare(fino, data) >= 0)
+                        while (DateTime.Compare(fino, data.AddDays(1)) >= 0)
                         {
                             data = data.AddDays(1);
                             int giorno = (int)data.DayOfWeek;
@@ -172,7 +180,7 @@ namespace KeyContab_V6.View
                     }
                     else
                     {
-                        int numoccorrenze = Convert.ToInt32(txbNumeroOccorrenze.Text);
+                        int.TryParse(txbNumeroOccorrenze.Text, out int numoccorrenze);
                         for (int i = 0; i < numoccorrenze; i++)
                         {
                             data = data.AddDays(1);
