@@ -20,6 +20,10 @@ namespace KeyContab_V6.View
               int nHeightEllipse  // height of ellipse
               );
 
+        [DllImport("Gdi32.dll" ,
+        EntryPoint = "DeleteObject")]
+        private static extern bool DeleteObject( IntPtr hObject );
+
         #region DIcharazioni
         ServiceAppuntamenti serviceAppuntamenti = new ServiceAppuntamenti();
         private readonly string contatorePlanning;
@@ -32,7 +36,9 @@ namespace KeyContab_V6.View
                                                       AppuntamentiViewModel appuntamentoModifica )
         {
             InitializeComponent();
-            Region = Region.FromHrgn( CreateRoundRectRgn( 0 , 0 , Width , Height , 20 , 20 ) );
+            IntPtr hRgn = CreateRoundRectRgn( 0 , 0 , Width , Height , 20 , 20 );
+            Region = Region.FromHrgn( hRgn );
+            DeleteObject( hRgn );
             this.contatorePlanning = contatorePlanning;
             this.appuntamentoModifica = appuntamentoModifica;
 
@@ -44,7 +50,9 @@ namespace KeyContab_V6.View
                                                       DateTime? dataAppuntamento )
         {
             InitializeComponent();
-            Region = Region.FromHrgn( CreateRoundRectRgn( 0 , 0 , Width , Height , 20 , 20 ) );
+            IntPtr hRgn = CreateRoundRectRgn( 0 , 0 , Width , Height , 20 , 20 );
+            Region = Region.FromHrgn( hRgn );
+            DeleteObject( hRgn );
             this.contatoreAppuntamento = contatoreAppuntamento;
             this.contatoreAppuntamentoDerivato = contatoreAppuntamentoDerivato;
             this.dataAppuntamento = dataAppuntamento;
