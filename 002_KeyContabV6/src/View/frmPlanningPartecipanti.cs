@@ -23,6 +23,10 @@ namespace KeyContab_V6.View
               int nHeightEllipse  // height of ellipse
               );
 
+        [DllImport("Gdi32.dll" ,
+        EntryPoint = "DeleteObject")]
+        private static extern bool DeleteObject( IntPtr hObject );
+
         #region Dichiarazioni
         ServiceAppuntamenti serviceAppuntamento = new ServiceAppuntamenti();
         Utility utility = new Utility();
@@ -34,14 +38,18 @@ namespace KeyContab_V6.View
         public frmPlanningPartecipanti( string contatorePlanning )
         {
             InitializeComponent();
-            Region = Region.FromHrgn( CreateRoundRectRgn( 0 , 0 , Width , Height , 20 , 20 ) );
+            IntPtr hRgn = CreateRoundRectRgn( 0 , 0 , Width , Height , 20 , 20 );
+            Region = Region.FromHrgn( hRgn );
+            DeleteObject( hRgn );
             this.contatorePlanning = contatorePlanning;
         }
 
         public frmPlanningPartecipanti( string Contatore , bool Modifica )
         {
             InitializeComponent();
-            Region = Region.FromHrgn( CreateRoundRectRgn( 0 , 0 , Width , Height , 20 , 20 ) );
+            IntPtr hRgn = CreateRoundRectRgn( 0 , 0 , Width , Height , 20 , 20 );
+            Region = Region.FromHrgn( hRgn );
+            DeleteObject( hRgn );
             contatore = Contatore;
             modifica = Modifica;
             btnInserisciNuovoAppuntamento.Text = "Modifica";
