@@ -84,7 +84,7 @@ namespace KeyContab_V6.View
 
                         //Il primo risulta già dichiarato nella classe
                         pctVirtualModifica[0] = pctModifica;
-                        pctVirtualModifica[0] = pctElimina;
+                        pctVirtualElimina[0] = pctElimina;
 
                         for (int conta = 1; conta < dtbPartecipanti.Rows.Count; conta++)
                         {
