@@ -64,13 +64,18 @@ namespace KeyContab_V6.View
         [DllImport("Gdi32.dll", EntryPoint = "CreateRoundRectRgn")]
         private static extern nint CreateRoundRectRgn(int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse);
 
+        [DllImport("Gdi32.dll", EntryPoint = "DeleteObject")]
+        private static extern bool DeleteObject(nint hObject);
+
         [DllImport("user32.dll", EntryPoint = "AnimateWindow")]
         internal static extern bool AnimateWindow(nint hand, int time, AnimateWindowFlgs flags);
 
         public frmPlanningVisualizzazione(int GiornoCorrente, int meseCorrente)
         {
             InitializeComponent();
-            this.Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, this.Width, this.Height, 20, 20));
+            nint hRgn = CreateRoundRectRgn(0, 0, this.Width, this.Height, 20, 20);
+            this.Region = Region.FromHrgn(hRgn);
+            DeleteObject(hRgn);
             giornoCorrente = GiornoCorrente;
             this.meseCorrente = meseCorrente;
         }
@@ -103,7 +108,7 @@ namespace KeyContab_V6.View
                 DataTable dt = serviceAppuntamento.caricaAppuntamentiGiornalieri(giornoCorrente, meseCorrente);
                 if (dt.Rows.Count == 0)
                 {
-                    this.Dispose();
+                    this.Close();
                     FlagConcludiFunzione = true;
                 }
                 if (FlagConcludiFunzione == false)
@@ -146,6 +151,7 @@ namespace KeyContab_V6.View
                     // Aggiungo il primo
                     pctVirtualPartecipanti[0] = pctParecipanti;
                     lblVirtualLabelPartecipanti[0] = lblNumeroPartecipanti;
+                    lblVirtualLabelPartecipanti[0].Text = "NumeroPartecipanti : " + serviceAppuntamento.ContaNumeroAppuntamenti(dt.Rows[0].ItemArray[6].ToString());
                     pictDeleteVirtual[0] = pctElimina;
                     pictModifica[0] = pctModifica;
                     for (int i = 1; i < dt.Rows.Count; i++)
@@ -355,9 +361,7 @@ namespace KeyContab_V6.View
             AnimateWindow(frmPlanningInserimento.Handle, 300, AnimateWindowFlgs.AW_CENTER);
             frmPlanningInserimento.MdiChildrenMinimizedAnchorBottom = true;
             frmPlanningInserimento.ShowDialog();
-            frmPlanningVisualizzazione frm = new(giornoCorrente, meseCorrente);
-            frm.ShowDialog();
-            this.Dispose();
+            this.BeginInvoke(new Action(Ricarica));
         }
 
         void Elimina(string contatore)
@@ -365,9 +369,7 @@ namespace KeyContab_V6.View
             if (serviceAppuntamento.EliminaAppuntamento(contatore) > 0)
             {
                 RJMessageBox.Show("Appuntamenti Eliminati", "Elimina", MessageBoxButtons.OK, MessageBoxIcon.None);
-                frmPlanningVisualizzazione frm = new(giornoCorrente, meseCorrente);
-                frm.ShowDialog();
-                this.Dispose();
+                this.BeginInvoke(new Action(Ricarica));
             }
         }
 
@@ -378,9 +380,7 @@ namespace KeyContab_V6.View
             AnimateWindow(frmPlanningInserimento.Handle, 300, AnimateWindowFlgs.AW_CENTER);
             frmPlanningInserimento.MdiChildrenMinimizedAnchorBottom = true;
             frmPlanningInserimento.ShowDialog();
-            frmPlanningVisualizzazione frm = new(giornoCorrente, meseCorrente);
-            frm.ShowDialog();
-            this.Dispose();
+            this.BeginInvoke(new Action(Ricarica));
         }
 
         private void Ripeti(object sender, EventArgs e)
@@ -389,9 +389,7 @@ namespace KeyContab_V6.View
             var frmPlanningDuplicazione = new frmPlanningDuplicazioneAppuntamento(s);
             frmPlanningDuplicazione.MdiChildrenMinimizedAnchorBottom = true;
             frmPlanningDuplicazione.ShowDialog();
-            frmPlanningVisualizzazione frm = new(giornoCorrente, meseCorrente);
-            frm.ShowDialog();
-            this.Dispose();
+            this.BeginInvoke(new Action(Ricarica));
         }
 
         private void SelezionaEliminazione(object sender, EventArgs e)
@@ -405,9 +403,7 @@ namespace KeyContab_V6.View
             if (Appartenza != "" && Appartenza != null)
             {
                 new frmPlanningOpzioniModificaAppDerivati(Contatore, Appartenza, data) { MdiChildrenMinimizedAnchorBottom = true }.ShowDialog();
-                frmPlanningVisualizzazione frm = new(giornoCorrente, meseCorrente);
-                frm.ShowDialog();
-                this.Dispose();
+                this.BeginInvoke(new Action(Ricarica));
             }
             else
             {
@@ -427,9 +423,20 @@ namespace KeyContab_V6.View
             AnimateWindow(frmPlanningDuplicazione.Handle, 300, AnimateWindowFlgs.AW_CENTER);
             frmPlanningDuplicazione.MdiChildrenMinimizedAnchorBottom = true;
             frmPlanningDuplicazione.ShowDialog();
-            frmPlanningVisualizzazione frm = new(giornoCorrente, meseCorrente);
-            frm.ShowDialog();
-            this.Dispose();
+            this.BeginInvoke(new Action(Ricarica));
+        }
+
+        private void Ricarica()
+        {
+            if (nuovoPanel != null)
+            {
+                foreach (Panel p in nuovoPanel)
+                {
+                    p?.Dispose();
+                }
+                nuovoPanel = null;
+            }
+            caricaAppuntamenti();
         }
 
         protected override void Dispose(bool disposing)
