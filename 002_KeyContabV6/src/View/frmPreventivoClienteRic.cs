@@ -191,6 +191,7 @@ namespace KeyContab_V6.View
         private void txbFiltri_TextChanged(object sender, EventArgs e)
         {
             dtDataSource.DefaultView.RowFilter = generaFiltro();
+            ColorazioneGriglia();
         }
         private string generaFiltro()
         {
@@ -305,7 +306,7 @@ namespace KeyContab_V6.View
 
         private void modificaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (dtgvPreventivoCliente.CurrentRow != null && mouseLocation.RowIndex > -1)
+            if (dtgvPreventivoCliente.CurrentRow != null && mouseLocation != null && mouseLocation.RowIndex > -1)
             {
                 if (GlobalObject.CodiceAzienda == "0001")
                 {
@@ -322,7 +323,7 @@ namespace KeyContab_V6.View
 
         private void eliminaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (dtgvPreventivoCliente.CurrentRow != null && mouseLocation.RowIndex > -1)
+            if (dtgvPreventivoCliente.CurrentRow != null && mouseLocation != null && mouseLocation.RowIndex > -1)
             {
                 DialogResult Chiedi = RJMessageBox.Show("Sei Sicuro Di Voler Eliminare Il Preventivo?", "Elimina", MessageBoxButtons.YesNo, MessageBoxIcon.Information);
 
@@ -350,7 +351,7 @@ namespace KeyContab_V6.View
 
         private void duplicaPreventivoToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (dtgvPreventivoCliente.CurrentRow != null && mouseLocation.RowIndex > -1)
+            if (dtgvPreventivoCliente.CurrentRow != null && mouseLocation != null && mouseLocation.RowIndex > -1)
             {
                 if (RJMessageBox.Show("Sei Sicuro Di Voler Duplicare Il Preventivo N:" + dtgvPreventivoCliente.Rows[mouseLocation.RowIndex].Cells[0].Value.ToString() + " Di : " + dtgvPreventivoCliente.Rows[mouseLocation.RowIndex].Cells["NomeSocietà"].Value.ToString() + " ", "Info", MessageBoxButtons.YesNo, MessageBoxIcon.Question).Equals(DialogResult.Yes))
                 {
