@@ -26,6 +26,7 @@ namespace KeyContab_V6
                 utility.aperturaFormInPanel(new frmPaginaPrincipale(), GlobalObject.pnlContenitoreForm);
                 newFrm.MdiChildrenMinimizedAnchorBottom = true;
                 newFrm.ShowDialog();
+                newFrm.Dispose();
             }
         }
 
@@ -40,6 +41,7 @@ namespace KeyContab_V6
                 utility.aperturaFormInPanel(new frmPaginaPrincipale(), GlobalObject.pnlContenitoreForm);
                 newFrm.MdiChildrenMinimizedAnchorBottom = true;
                 newFrm.ShowDialog();
+                newFrm.Dispose();
             }
         }
         #endregion
@@ -84,7 +86,7 @@ namespace KeyContab_V6
         {
             if (!string.IsNullOrEmpty(GlobalObject.nomeUtente))
             {
-                frmOpzioniStampaContabilita newFrm = new frmOpzioniStampaContabilita(false);
+                using frmOpzioniStampaContabilita newFrm = new frmOpzioniStampaContabilita(false);
                 newFrm.MdiChildrenMinimizedAnchorBottom = true;
                 newFrm.ShowDialog();
             }
@@ -131,7 +133,7 @@ namespace KeyContab_V6
         {
             if (!string.IsNullOrEmpty(GlobalObject.nomeUtente))
             {
-                frmOpzioniStampaContabilita newFrm = new frmOpzioniStampaContabilita(true);
+                using frmOpzioniStampaContabilita newFrm = new frmOpzioniStampaContabilita(true);
                 newFrm.MdiChildrenMinimizedAnchorBottom = true;
                 newFrm.ShowDialog();
             }
@@ -433,7 +435,9 @@ namespace KeyContab_V6
         #region [-Livello Utente-]
         private void pctbUtente_DoubleClick(object sender, EventArgs e)
         {
+#if DEBUG
             GlobalObject.livelloUtente = 10;
+#endif
         }
         #endregion
         #region [-colori-]
@@ -479,7 +483,7 @@ namespace KeyContab_V6
         {
             if (GlobalObject.livelloUtente == 10)
             {
-                frmServizio formlog = new frmServizio();
+                using frmServizio formlog = new frmServizio();
                 formlog.MdiChildrenMinimizedAnchorBottom = true;
                 formlog.ShowDialog();
             }
