@@ -264,30 +264,33 @@ namespace KeyContab_V6
                 string path = GlobalObject.ServerPath + @"\Risorse\UserConnected\" +
                               GlobalObject.nomeUtente + ".user";
 
-                //se la riga è una sola allora si cancella direttamente il file.
-                if (Convert.ToInt32(File.ReadAllLines(path).Length) == 1)
+                if (File.Exists(path))
                 {
-                    //cancella il file
-                    File.Delete(path);
-                }
-                else
-                {
-                    string[] linea = File.ReadAllLines(path);
-
-                    //raccoglie le righe delle altre postazioni
-                    List<string> nuovaLinea = new List<string>();
-
-                    for (int i = 0; i < linea.Length; i++)
+                    //se la riga è una sola allora si cancella direttamente il file.
+                    if (Convert.ToInt32(File.ReadAllLines(path).Length) == 1)
                     {
-                        string[] utente = linea[i].Split('|');
-                        if (utente.Length < 3 || Environment.MachineName.ToString() != utente[2])
-                        {
-                            nuovaLinea.Add(linea[i]);
-                        }
+                        //cancella il file
+                        File.Delete(path);
                     }
+                    else
+                    {
+                        string[] linea = File.ReadAllLines(path);
 
-                    //scrive il file senza la riga della postazione corrente
-                    File.WriteAllLines(path, nuovaLinea);
+                        //raccoglie le righe delle altre postazioni
+                        List<string> nuovaLinea = new List<string>();
+
+                        for (int i = 0; i < linea.Length; i++)
+                        {
+                            string[] utente = linea[i].Split('|');
+                            if (utente.Length < 3 || Environment.MachineName.ToString() != utente[2])
+                            {
+                                nuovaLinea.Add(linea[i]);
+                            }
+                        }
+
+                        //scrive il file senza la riga della postazione corrente
+                        File.WriteAllLines(path, nuovaLinea);
+                    }
                 }
 
                 Application.Exit();
@@ -547,6 +550,7 @@ namespace KeyContab_V6
 
                 frmcontratti.MdiChildrenMinimizedAnchorBottom = true;
                 frmcontratti.ShowDialog();
+                frmcontratti.Dispose();
             }
         }
 
@@ -633,6 +637,7 @@ namespace KeyContab_V6
 
                 frmesportazione.MdiChildrenMinimizedAnchorBottom = true;
                 frmesportazione.ShowDialog();
+                frmesportazione.Dispose();
             }
         }
 
@@ -647,6 +652,7 @@ namespace KeyContab_V6
 
                 frmcontabilizza.MdiChildrenMinimizedAnchorBottom = true;
                 frmcontabilizza.ShowDialog();
+                frmcontabilizza.Dispose();
             }
         }
 
