@@ -13,7 +13,7 @@ public class CustomDataGridPreventivo : DataGridView
     {
         try
         {
-            if (keyData == Keys.Enter)
+            if (keyData == Keys.Enter && CurrentCell != null)
             {
                 int cellaCorrenteColonna = CurrentCell.ColumnIndex;
                 int cellaCorrenteRiga = CurrentCell.RowIndex;
@@ -29,6 +29,8 @@ public class CustomDataGridPreventivo : DataGridView
                 {
                     //Aggiorna sempre per evitare errori di tipo:
                     //can not set currentcell if datagridview is renewing its rows from datasource
+                    if (cellaCorrenteRiga + 1 >= RowCount)
+                        return base.ProcessDialogKey(keyData);
                     CurrentCell = this[2, cellaCorrenteRiga + 1];
                     return true;
                 }
