@@ -1,6 +1,6 @@
 /*
  * A DataGridView whose ProcessDialogKey moves Enter one column right, or back one column from the
- * last column. Its OnKeyDown does not look at which key was pressed. Any key-down with a current
+ * last column. Its OnKeyDown acts only on Enter: an Enter key-down with a current
  * cell advances the selection and is marked handled.
  */
 using CustomMessageBox;
@@ -43,26 +43,23 @@ public class CustomDataGridViewDDT : DataGridView
 
     protected override void OnKeyDown(KeyEventArgs e)
     {
-        // Any key, not only Enter, advances one column here or stays put on the last column. When
-        // there is no current cell, base.OnKeyDown is not called, so the grid's own key-down
-        // handling is skipped.
+        // Only Enter advances one column here or stays put on the last column.
         if (CurrentCell != null)
         {
             int cellaCorrenteColonna = CurrentCell.ColumnIndex;
             int cellaCorrenteRiga = CurrentCell.RowIndex;
 
-            if (cellaCorrenteColonna != ColumnCount - 1)
+            if (e.KeyCode == Keys.Enter && cellaCorrenteColonna != ColumnCount - 1)
             {
                 CurrentCell = this[cellaCorrenteColonna + 1, cellaCorrenteRiga];
                 e.Handled = true;
             }
-            else
+            else if (e.KeyCode == Keys.Enter)
             {
                 CurrentCell = this[cellaCorrenteColonna, cellaCorrenteRiga];
                 e.Handled = true;
             }
-
-            base.OnKeyDown(e);
         }
+        base.OnKeyDown(e);
     }
 }
