@@ -8,6 +8,8 @@ public class CustomDataGridViewRicerca : DataGridView
     {
         if (keyData == Keys.Enter)
         {
+            if (CurrentCell == null)
+                return true;
             int cellaCorrenteColonna = CurrentCell.ColumnIndex;
             int cellaCorrenteRiga = CurrentCell.RowIndex;
 
