@@ -83,13 +83,18 @@ namespace KeyContab_V6.Model.Component
                 btnSerieY.Visible=true;
                 btnSerieY.Text = serieZ;
             }
-            if (datiY.Max()>datiZ.Max())
+            decimal scalaPrecedente = MaxScala;
+            if (datiZ==null || datiY.Max()>datiZ.Max())
             {
-                MaxScala=Convert.ToInt32(datiY.Max());
+                MaxScala=datiY.Max();
             }
             else
             {
-                MaxScala=Convert.ToInt32(datiZ.Max());
+                MaxScala=datiZ.Max();
+            }
+            if (MaxScala != scalaPrecedente)
+            {
+                picLabelY.Invalidate();
             }
 
             if (MaxScala==0)
@@ -102,14 +107,19 @@ namespace KeyContab_V6.Model.Component
             
             if (tipoGrafico=="BAR")
             {
+                bool barreCreate = picGrafico.Controls.Count > 0;
                 for (i = 1; i <= datiX.Count(); i++)
                 {
                     gr.DrawLine(Pens.Black, larghezza / datiX.Count() * i, 0, larghezza / datiX.Count() * i, larghezza);
+                    if (barreCreate)
+                    {
+                        continue;
+                    }
                     if (datiZ==null)
                     {
                         DatoY = datiY[i-1]/(MaxScala/100);
                         Panel p1 = new Panel();
-                        p1.Location = new Point(larghezza / datiX.Count() * i - 1000 / datiX.Count() + 10, altezza - (altezza * (int)DatoY / 100));
+                        p1.Location = new Point(larghezza / datiX.Count() * i - larghezza / datiX.Count() + 10, altezza - (altezza * (int)DatoY / 100));
                         p1.Size = new Size((larghezza / datiX.Count()) - 20,  altezza);
                         p1.BackColor = coloreSerie1;
                         picGrafico.Controls.Add(p1);
@@ -125,7 +135,7 @@ namespace KeyContab_V6.Model.Component
                         DatoY = datiY[i-1]/(MaxScala/100);
                         Panel p1 = new Panel();
                         p1.Location = new Point(larghezza / datiX.Count() * i - larghezza / datiX.Count() + 5, altezza - (altezza * (int)DatoY / 100));
-                        p1.Size = new Size((larghezza / datiX.Count() - 13) / 2, 500);
+                        p1.Size = new Size((larghezza / datiX.Count() - 13) / 2, altezza);
                         p1.BackColor = coloreSerie1;
                         picGrafico.Controls.Add(p1);
                         ToolTip b = new ToolTip();
@@ -152,12 +162,12 @@ namespace KeyContab_V6.Model.Component
             }
             else
             {
-                int[,] PuntoZ = new int[50, 2];
-                int[,] PuntoY = new int[50, 2];
+                int[,] PuntoZ = new int[datiX.Count() + 1, 2];
+                int[,] PuntoY = new int[datiX.Count() + 1, 2];
 
                 for (i = 1; i <= datiX.Count(); i++)
                 {
-                    gr.DrawLine(Pens.Black, 1000 / datiX.Count() * i, 0, 1000 / datiX.Count() * i, 1000);
+                    gr.DrawLine(Pens.Black, larghezza / datiX.Count() * i, 0, larghezza / datiX.Count() * i, altezza);
                     DatoY = datiY[i-1]/(MaxScala/100);
                     if (datiZ==null)
                     {
@@ -167,7 +177,7 @@ namespace KeyContab_V6.Model.Component
                     else
                     {
                         DatoZ = datiZ[i-1]/(MaxScala/100);
-                        PuntoY[i, 0] = larghezza / datiX.Count() * i - 1000/datiX.Count()/2;
+                        PuntoY[i, 0] = larghezza / datiX.Count() * i - larghezza/datiX.Count()/2;
                         PuntoY[i, 1] = altezza - altezza * (int)DatoY / 100;
                         PuntoZ[i, 0] = larghezza / datiX.Count() * i - larghezza / datiX.Count() / 2;
                         PuntoZ[i, 1] = altezza - altezza * (int)DatoZ / 100;
@@ -187,13 +197,21 @@ namespace KeyContab_V6.Model.Component
                 }
                 for (i = 1; i <= NumeroElementiY; i++)
                 {
-                    gr.DrawLine(Pens.Black, 0, 500/NumeroElementiY * i, 1000, 500/NumeroElementiY * i);
+                    gr.DrawLine(Pens.Black, 0, altezza/NumeroElementiY * i, larghezza, altezza/NumeroElementiY * i);
                 }
 
             }
         }
         private void picLabelY_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
+            if (picLabelY.Controls.Count > 0)
+            {
+                for (i = 1; i <= NumeroElementiY; i++)
+                {
+                    picLabelY.Controls[i - 1].Text = Convert.ToString(Convert.ToInt32(MaxScala*((11-i)*10)/100));
+                }
+                return;
+            }
             ArrayList label1 = new ArrayList();
             
             for (i = 1; i <= NumeroElementiY; i++)
@@ -220,6 +238,10 @@ namespace KeyContab_V6.Model.Component
         }
         private void picLabelX_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
         {
+            if (picLabelX.Controls.Count > 0)
+            {
+                return;
+            }
             ArrayList labelx = new ArrayList();
             for (i = 1; i <= datiX.Count(); i++)
             {
