@@ -41,6 +41,7 @@ namespace KeyContab_V6.Model.Component
             this.textBox1.Name = "textBox1";
             this.textBox1.Size = new Size(197, 14);
             this.textBox1.TabIndex = 0;
+            this.textBox1.Visible = false;
             // 
             // panel1
             // 
