@@ -91,6 +91,7 @@ namespace KeyContab_V6_Login.Model.Service
             }
             catch (Exception e)
             {
+                resultAccesso = 0;
                 serviceGestisciEccezione.FileScriviLog(e.StackTrace, "log", ".txt", e.Message, GetType().Name, MethodInfo.GetCurrentMethod().ToString(), true);
             }
 
