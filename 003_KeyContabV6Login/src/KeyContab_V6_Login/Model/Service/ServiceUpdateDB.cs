@@ -80,6 +80,7 @@ namespace KeyContab_V6_Login.Model.Service
                 //Rimuovo le versioni nel database minori dela versione attuale
                 DataTable dataTableSort = dataTable.Select($"DBVersion > {versioneDatabase} AND (Personalizzazione = '' OR Personalizzazione = '{GlobalObject.SoftwareKey}')", "DBVersion ASC").CopyToDataTable();
                 int progressPercentuale = 0;
+                bool aggiornamentoRiuscito = true;
                 //Eseguo un ciclo che mi scarica gli aggiornamenti uno dopo l'altro
                 for (int i = 0; i < dataTableSort.Rows.Count; i++)
                 {
@@ -94,12 +95,16 @@ namespace KeyContab_V6_Login.Model.Service
                         Program.progressBarAggiornamento.Value = Convert.ToInt32(Convert.ToDecimal(progressPercentuale) / (Convert.ToDecimal(dataTableSort.Rows.Count) * Convert.ToDecimal(Databases.Rows.Count)) * 100);
                         wait(1);
                         //Passa il catalog ed eseguo gli script sui database
-                        EseguiScriptAggiornamentoDb(NameCatalog, dataTableSort.Rows[i].ItemArray[2].ToString());
+                        if (!EseguiScriptAggiornamentoDb(NameCatalog, dataTableSort.Rows[i].ItemArray[2].ToString()))
+                            aggiornamentoRiuscito = false;
                     }
                 }
                 
-                modificaDbVersion();
-                result = true;
+                if (aggiornamentoRiuscito)
+                {
+                    modificaDbVersion();
+                    result = true;
+                }
             }
             catch (Exception e)
             {
