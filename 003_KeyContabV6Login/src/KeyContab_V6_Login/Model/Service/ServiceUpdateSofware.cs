@@ -95,6 +95,7 @@ namespace KeyContab_V6_Login.Model.Service
             catch (IOException e) when (e.HResult == unchecked((int)0x80070020)) //In use
             {
                 CustomMessageBox.RJMessageBox.Show("Attenzione, Il software è in uso chiudere e ripetere la procedura!", "Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return false;
             }
             catch (Exception)
             {
