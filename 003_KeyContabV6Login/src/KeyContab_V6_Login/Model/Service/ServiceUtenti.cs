@@ -12,7 +12,7 @@ namespace KeyContab_V6_Login.Model.Service
             string[] users = null;
             if(File.Exists(GlobalObject.LocalPath + @"\Risorse\Utenti.txt"))
             {
-                string[] totUsers = File.ReadAllText(GlobalObject.LocalPath + @"\Risorse\Utenti.txt").Split(';');
+                string[] totUsers = File.ReadAllText(GlobalObject.LocalPath + @"\Risorse\Utenti.txt").Replace("\n", "").Split(';');
                 users = new string[totUsers.Length / 3];
                 for (int i = 0; i <= users.Length - 1; i++)
                 {
@@ -57,7 +57,7 @@ namespace KeyContab_V6_Login.Model.Service
             String append = "";
             for (int i = 0; i < totUsers.Length - 1; i++)
             {
-                if (nomeUtente.Equals(totUsers[i]))
+                if (i % 3 == 0 && nomeUtente.Equals(totUsers[i].Replace("\n", "")))
                 {
                     append += totUsers[i] + ";" + nuovaPass + ";" + totUsers[i + 2] + ";";
                     i = i + 2;
@@ -76,7 +76,7 @@ namespace KeyContab_V6_Login.Model.Service
             string[] totUsers = File.ReadAllText(GlobalObject.LocalPath + @"\Risorse\Utenti.txt").Replace("\n", "").Split(';');
             for (int i = 0; i < totUsers.Length - 1; i++)
             {
-                if (nomeUtente.Equals(totUsers[i]))
+                if (i % 3 == 0 && nomeUtente.Equals(totUsers[i]))
                 {
                     result = true;
                     i = i + 2;
@@ -86,6 +86,10 @@ namespace KeyContab_V6_Login.Model.Service
         }
         public void Registrazione(Object nomeUtente, String password)
         {
+            if (Convert.ToString(nomeUtente).Contains(";") || (password != null && password.Contains(";")))
+            {
+                throw new ArgumentException("Il nome utente e la password non possono contenere ';'.");
+            }
             String result = "7";
             if (String.IsNullOrEmpty(File.ReadAllText(GlobalObject.LocalPath + @"\Risorse\Utenti.txt")))
             {
