@@ -15,7 +15,7 @@ namespace KeyContab_V6_Login.Model.ViewModel
         public int LivelloUtente { get; set; }
         public int MaxUtentiConnessi { get; set; }
         [CheckMail]
-        [RegularExpression(@"^[a-zA-Z0-9_.-]+@[a-zA-Z0-9-]+.[a-zA-Z0-9-.]+$", ErrorMessage = "Must be a valid email")]
+        [RegularExpression(@"^[a-zA-Z0-9_.-]+@[a-zA-Z0-9-]+\.[a-zA-Z0-9-.]+$", ErrorMessage = "Must be a valid email")]
         public string  PersonalMail { get; set; }
         public Boolean AvvisoMail { get; set; }
 
@@ -46,7 +46,7 @@ namespace KeyContab_V6_Login.Model.ViewModel
         {
             if (Convert.ToBoolean(validationContext.ObjectType.GetProperty("AvvisoMail").GetValue(validationContext.ObjectInstance, null)))
             {
-                if (string.IsNullOrEmpty(value.ToString()))
+                if (string.IsNullOrEmpty(value?.ToString()))
                 {
                     return new ValidationResult("Inserire un indirizzo email valido se si desidera ricevere gli avvisi per email");
                 }
