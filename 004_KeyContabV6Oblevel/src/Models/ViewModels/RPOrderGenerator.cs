@@ -22,8 +22,8 @@ namespace KeyContab_V6_Oblevel.Models.ViewModels
         public QueuedItem PopolaDTO(DataRow dr)
         {
             // Driver "D005", TransactionId "1" and Sent "0" are fixed, and the other unmapped
-            // fields are empty strings. DeliveryDate takes the first ten characters of the current
-            // time formatted in the current culture.
+            // fields are empty strings. DeliveryDate takes the current date in the short date
+            // pattern of the current culture.
             QueuedItem queuedItem = new()
             {
                 Driver = "D005",
@@ -38,7 +38,7 @@ namespace KeyContab_V6_Oblevel.Models.ViewModels
                 Status = "",
                 ProductionOrder = "",
                 QtyRequired = Convert.ToString(dr["QtaRichiesta"]),
-                DeliveryDate = DateTime.Now.ToString().Substring(0, 10),
+                DeliveryDate = DateTime.Now.ToString("d"),
                 User = "",
                 FilePart = "",
                 Note = Convert.ToString(dr["NotaInterna"]),
