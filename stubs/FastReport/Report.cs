@@ -11,7 +11,7 @@ using System.Xml;
 
 namespace FastReport
 {
-    public class Report
+    public class Report : IDisposable
     {
         private readonly List<DataSet> datiRegistrati = new List<DataSet>();
 
@@ -59,6 +59,11 @@ namespace FastReport
                 }
             }
             return true;
+        }
+
+        /// <summary>Come il Report vero (un Component) si rilascia con using; qui non ci sono risorse da liberare.</summary>
+        public void Dispose()
+        {
         }
     }
 }

@@ -46,13 +46,14 @@ namespace KeyContab_V6.Model.Service
                 
                 dataSet.DataSetName = "KeyContab";
                 dataSet.Tables[0].TableName = tableName;
-                FastReport.Report report = new FastReport.Report();
-
-                report.Load(VelvaNor.GlobalObject.ServerPath + "\\Risorse\\" + VelvaNor.GlobalObject.NomeAzienda + "\\Reports\\" + nomeFRX + ".frx");
-                report.RegisterData(dataSet);
-                report.Prepare();
-                FastReport.Export.PdfSimple.PDFSimpleExport pdfExport = new FastReport.Export.PdfSimple.PDFSimpleExport();
-                pdfExport.Export(report, Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/" + nomeFRX + ".pdf");
+                using (FastReport.Report report = new FastReport.Report())
+                {
+                    report.Load(VelvaNor.GlobalObject.ServerPath + "\\Risorse\\" + VelvaNor.GlobalObject.NomeAzienda + "\\Reports\\" + nomeFRX + ".frx");
+                    report.RegisterData(dataSet);
+                    report.Prepare();
+                    FastReport.Export.PdfSimple.PDFSimpleExport pdfExport = new FastReport.Export.PdfSimple.PDFSimpleExport();
+                    pdfExport.Export(report, Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/" + nomeFRX + ".pdf");
+                }
                 u.apriProcesso(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/" + nomeFRX + ".pdf");
             }
             catch (IOException ioEx) when (ioEx.HResult == -2147024864)
@@ -77,13 +78,14 @@ namespace KeyContab_V6.Model.Service
 
                 dataSet.DataSetName = "KeyContab";
                 dataSet.Tables[0].TableName = tableName;
-                FastReport.Report report = new FastReport.Report();
-
-                report.Load(VelvaNor.GlobalObject.ServerPath + "\\Risorse\\" + VelvaNor.GlobalObject.NomeAzienda + "\\Reports\\" + nomeFRX + ".frx");
-                report.RegisterData(dataSet);
-                report.Prepare();
-                FastReport.Export.PdfSimple.PDFSimpleExport pdfExport = new FastReport.Export.PdfSimple.PDFSimpleExport();
-                pdfExport.Export(report, Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/" + nomeFRX + ".pdf");
+                using (FastReport.Report report = new FastReport.Report())
+                {
+                    report.Load(VelvaNor.GlobalObject.ServerPath + "\\Risorse\\" + VelvaNor.GlobalObject.NomeAzienda + "\\Reports\\" + nomeFRX + ".frx");
+                    report.RegisterData(dataSet);
+                    report.Prepare();
+                    FastReport.Export.PdfSimple.PDFSimpleExport pdfExport = new FastReport.Export.PdfSimple.PDFSimpleExport();
+                    pdfExport.Export(report, Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/" + nomeFRX + ".pdf");
+                }
                 u.apriProcesso(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/" + nomeFRX + ".pdf");
             }
             catch (Exception ex)
@@ -114,14 +116,15 @@ namespace KeyContab_V6.Model.Service
                     dataSet.Tables[e].TableName = tableName[e];
                 }
                 
-                FastReport.Report report = new FastReport.Report();
-
-                report.Load(VelvaNor.GlobalObject.ServerPath + "\\Risorse\\" + VelvaNor.GlobalObject.NomeAzienda + "\\Reports\\" + nomeFRX + ".frx");
-                report.RegisterData(dataSet);
-                report.Prepare();
-                FastReport.Export.PdfSimple.PDFSimpleExport pdfExport = new FastReport.Export.PdfSimple.PDFSimpleExport();
+                using (FastReport.Report report = new FastReport.Report())
+                {
+                    report.Load(VelvaNor.GlobalObject.ServerPath + "\\Risorse\\" + VelvaNor.GlobalObject.NomeAzienda + "\\Reports\\" + nomeFRX + ".frx");
+                    report.RegisterData(dataSet);
+                    report.Prepare();
+                    FastReport.Export.PdfSimple.PDFSimpleExport pdfExport = new FastReport.Export.PdfSimple.PDFSimpleExport();
+                    pdfExport.Export(report, Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/" + nomeFRX + ".pdf");
+                }
                 percorsoFile =  Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/" + nomeFRX + ".pdf";
-                pdfExport.Export(report, Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/" + nomeFRX + ".pdf");
 
                 if(apriFile)
                 {
@@ -142,14 +145,16 @@ namespace KeyContab_V6.Model.Service
             string percorsoFile = "";
             try
             {
-                FastReport.Report report = new FastReport.Report();
-                percorsoFileFRF = VelvaNor.GlobalObject.ServerPath + "\\Risorse\\" + VelvaNor.GlobalObject.NomeAzienda + "\\Reports\\" + nomeFRX + ".frx";
-                report.Load(percorsoFileFRF);
-                report.RegisterData(ds);
-                report.Prepare();
-                FastReport.Export.PdfSimple.PDFSimpleExport pdfExport = new FastReport.Export.PdfSimple.PDFSimpleExport();
+                using (FastReport.Report report = new FastReport.Report())
+                {
+                    percorsoFileFRF = VelvaNor.GlobalObject.ServerPath + "\\Risorse\\" + VelvaNor.GlobalObject.NomeAzienda + "\\Reports\\" + nomeFRX + ".frx";
+                    report.Load(percorsoFileFRF);
+                    report.RegisterData(ds);
+                    report.Prepare();
+                    FastReport.Export.PdfSimple.PDFSimpleExport pdfExport = new FastReport.Export.PdfSimple.PDFSimpleExport();
+                    pdfExport.Export(report, Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/" + nomeFRX + ".pdf");
+                }
                 percorsoFile = Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/" + nomeFRX + ".pdf";
-                pdfExport.Export(report, Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "/" + nomeFRX + ".pdf");
 
                 if (apriFile)
                 {
