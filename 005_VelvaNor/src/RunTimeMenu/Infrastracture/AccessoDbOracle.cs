@@ -21,6 +21,8 @@ namespace RunTimeMenu.Infrastracture
         internal AccessoDbOracle(string ConnectionString = "")
         {
             serviceGestisciEccezione = new ServiceGestisciEccezione();
+            if (!string.IsNullOrEmpty(ConnectionString))
+                optionConnectionString = new OptionConnectionStringOracle(ConnectionString);
 
         }
 
@@ -55,7 +57,7 @@ namespace RunTimeMenu.Infrastracture
                     {
                         query += propName + ", ";
                         cmd.Parameters.Add("@" + propName, properties[counter].GetValue(dto));
-                        querydue += "@" + propName + ", ";
+                        querydue += ":" + propName + ", ";
                     }
                 }
                 //tolgo la virgola e aggiungo le parentesi chiuse ALLA  QUERY
@@ -68,7 +70,7 @@ namespace RunTimeMenu.Infrastracture
                 cnn.Open();
                 queryResult = cmd.ExecuteNonQuery();
             }
-            catch (OracleException oe) when (oe.ErrorCode == -2146232060)
+            catch (OracleException oe) when (oe.Number == 1)
             {
                 MessageBox.Show("Impossibile Inserire Chiave Duplicata," +
                     " Modifica La chiave e poi Riprova", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -115,7 +117,7 @@ namespace RunTimeMenu.Infrastracture
                     string propName = properties[counter].Name;
                     if (properties[counter].GetValue(dto) != null)
                     {
-                        query += propName + " = @" + propName + ", ";
+                        query += propName + " = :" + propName + ", ";
                         cmd.Parameters.Add("@" + propName, properties[counter].GetValue(dto));
                     }
                 }
@@ -123,7 +125,7 @@ namespace RunTimeMenu.Infrastracture
                 if (whereCondition == "")
                 {
                     query = query.Remove(query.Length - 2, 2) + " WHERE " + properties[0].Name +
-                        " = @" + properties[0].Name;
+                        " = :" + properties[0].Name;
                     cmd.Parameters.Add("@" + properties[0].Name, properties[0].GetValue(dto));
                 }
                 else
@@ -158,7 +160,7 @@ namespace RunTimeMenu.Infrastracture
             try
             {
                 string query = "UPDATE " + nomeTabella + " SET ";
-                query += nomeCampo + " = @" + nomeCampo;
+                query += nomeCampo + " = :" + nomeCampo;
                 cmd.Parameters.Add("@" + nomeCampo, value);
                 query += " WHERE " + whereCondition;
                 cmd.CommandText = query;
@@ -403,17 +405,22 @@ namespace RunTimeMenu.Infrastracture
             OracleConnection cnn = new OracleConnection(optionConnectionString.ConnectionString);
 
             cnn.Open();
-            using (OracleBulkCopy bulkcopy = new OracleBulkCopy(cnn))
+            try
             {
-                bulkcopy.DestinationTableName = nomeTabella;
-
-                //cambia grazie al datatable passato passato per mapping delle colonne
-                for (int i = 0; i < dataTable.Columns.Count; i++)
+                using (OracleBulkCopy bulkcopy = new OracleBulkCopy(cnn))
                 {
-                    bulkcopy.ColumnMappings.Add(dataTable.Columns[i].ColumnName, structure.Tables[0].Columns[i].ColumnName);
-                }
-                bulkcopy.WriteToServer(dataTable);
+                    bulkcopy.DestinationTableName = nomeTabella;
 
+                    //cambia grazie al datatable passato passato per mapping delle colonne
+                    for (int i = 0; i < dataTable.Columns.Count; i++)
+                    {
+                        bulkcopy.ColumnMappings.Add(dataTable.Columns[i].ColumnName, structure.Tables[0].Columns[i].ColumnName);
+                    }
+                    bulkcopy.WriteToServer(dataTable);
+                }
+            }
+            finally
+            {
                 cnn.Close();
             }
         }
@@ -453,15 +460,20 @@ namespace RunTimeMenu.Infrastracture
             OracleConnection cnn = new OracleConnection(optionConnectionString.ConnectionString);
 
             cnn.Open();
-
-            foreach (string item in sqlScripts)
+            try
             {
-                if (!string.IsNullOrWhiteSpace(item.Trim()))
-                    using (OracleCommand myCommand = new OracleCommand(item, cnn))
-                        myCommand.ExecuteNonQuery();
+                foreach (string item in sqlScripts)
+                {
+                    if (!string.IsNullOrWhiteSpace(item.Trim()))
+                        using (OracleCommand myCommand = new OracleCommand(item, cnn))
+                            myCommand.ExecuteNonQuery();
 
+                }
             }
-            cnn.Close();
+            finally
+            {
+                cnn.Close();
+            }
         }
 
         public void EseguiScript(string Script, string catalog)
@@ -474,15 +486,20 @@ namespace RunTimeMenu.Infrastracture
             OracleConnection cnn = new OracleConnection(optionConnectionString.ConnectionString);
 
             cnn.Open();
-
-            foreach (string item in sqlScripts)
+            try
             {
-                if (!string.IsNullOrWhiteSpace(item.Trim()))
-                    using (OracleCommand myCommand = new OracleCommand(item, cnn))
-                        myCommand.ExecuteNonQuery();
+                foreach (string item in sqlScripts)
+                {
+                    if (!string.IsNullOrWhiteSpace(item.Trim()))
+                        using (OracleCommand myCommand = new OracleCommand(item, cnn))
+                            myCommand.ExecuteNonQuery();
 
+                }
             }
-            cnn.Close();
+            finally
+            {
+                cnn.Close();
+            }
 
         }
         #endregion
@@ -495,6 +512,10 @@ namespace RunTimeMenu.Infrastracture
         {
             ConnectionString = "Data Source=(DESCRIPTION=(ADDRESS_LIST=(ADDRESS=(PROTOCOL=TCP)(HOST=dbsvc-cluster-scan.dbsvc.example)(PORT=1521))) (CONNECT_DATA=(dbsvc)(SERVICE_NAME=dbsvc)));User Id=<DB_USER>; Password =<DB_PASSWORD>;";
 
+        }
+        public OptionConnectionStringOracle(string connectionString)
+        {
+            ConnectionString = connectionString;
         }
         public string ConnectionString { get; }
     }
