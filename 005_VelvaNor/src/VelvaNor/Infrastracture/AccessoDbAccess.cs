@@ -265,6 +265,7 @@ public class AccessoDbAccess : IAccessoDB
         catch (OleDbException ex)
         {
             serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, "AccessoDbAccess", "DtQuery", true);
+            throw;
         }
         finally
         {
