@@ -83,7 +83,7 @@ namespace VelvaNor.Infrastracture
                 cn.Open();
                 recordInseriti = cmd.ExecuteNonQuery();
             }
-            catch (SqlException s) when (s.ErrorCode == -2146232060)
+            catch (SqlException s) when (s.Number == 2627 || s.Number == 2601)
             {
                 RJMessageBox.Show("inserisciRecord: Impossibile Inserire Chiave Duplicata, Modifica La chiave e poi Riprova", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
@@ -170,7 +170,7 @@ namespace VelvaNor.Infrastracture
                 cn.Open();
                 recordCambiati = cmd.ExecuteNonQuery();
             }
-            catch (SqlException s) when (s.HResult == -2146232060)
+            catch (SqlException s) when (s.Number == 8152 || s.Number == 2628)
             {
                 RJMessageBox.Show("Lunghezza Della Stringa Superata rispetto al Massimo Consentito", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
@@ -448,6 +448,10 @@ namespace VelvaNor.Infrastracture
             {
                 serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, "AccessoDbSql", "DataTableTOdb", true);
             }
+            finally
+            {
+                cn.Close();
+            }
         }
         public void DataTableTOdb(DataTable dataTable, string nomeTabella, bool RimozioneUltimaColonna = false)
         {
@@ -455,6 +459,7 @@ namespace VelvaNor.Infrastracture
             ds = queryToDS("select * from " + nomeTabella);
             SqlConnection cn = new SqlConnection(connectionStringSqlServer.connectionString());
             cn.Open();
+            using (cn)
             using (SqlBulkCopy objbulk = new SqlBulkCopy(cn))
             {
                 objbulk.DestinationTableName = nomeTabella;
@@ -478,19 +483,23 @@ namespace VelvaNor.Infrastracture
 RegexOptions.Multiline | RegexOptions.IgnoreCase);
             SqlConnection co = new SqlConnection(connectionStringSqlServer.connectionString(creazione));
             co.Open();
-            foreach (string commandString in commandStrings)
+            try
             {
-                if (!string.IsNullOrWhiteSpace(commandString.Trim()))
+                foreach (string commandString in commandStrings)
                 {
-                    using (var command = new SqlCommand(commandString, co))
+                    if (!string.IsNullOrWhiteSpace(commandString.Trim()))
                     {
-                        command.ExecuteNonQuery();
+                        using (var command = new SqlCommand(commandString, co))
+                        {
+                            command.ExecuteNonQuery();
+                        }
                     }
                 }
             }
-
-
-            co.Close();
+            finally
+            {
+                co.Close();
+            }
 
 
         }
@@ -500,19 +509,23 @@ RegexOptions.Multiline | RegexOptions.IgnoreCase);
 RegexOptions.Multiline | RegexOptions.IgnoreCase);
             SqlConnection co = new SqlConnection(connectionStringSqlServer.connectionString(catalog));
             co.Open();
-            foreach (string commandString in commandStrings)
+            try
             {
-                if (!string.IsNullOrWhiteSpace(commandString.Trim()))
+                foreach (string commandString in commandStrings)
                 {
-                    using (var command = new SqlCommand(commandString, co))
+                    if (!string.IsNullOrWhiteSpace(commandString.Trim()))
                     {
-                        command.ExecuteNonQuery();
+                        using (var command = new SqlCommand(commandString, co))
+                        {
+                            command.ExecuteNonQuery();
+                        }
                     }
                 }
             }
-
-
-            co.Close();
+            finally
+            {
+                co.Close();
+            }
 
 
         }
@@ -547,7 +560,7 @@ RegexOptions.Multiline | RegexOptions.IgnoreCase);
             try
             {
                 cn.Open();
-                var risultato = cmd.ExecuteScalarAsync();
+                var risultato = cmd.ExecuteScalar();
 
                 return risultato;
             }
@@ -556,12 +569,17 @@ RegexOptions.Multiline | RegexOptions.IgnoreCase);
 
                 throw new Exception(ex.Message);
             }
+            finally
+            {
+                cn.Close();
+            }
         }
         public void DataTableTOdb(DataTable dataTable, string nomeTabella)
         {
 
             SqlConnection cn = new SqlConnection(connectionStringSqlServer.connectionString());
             cn.Open();
+            using (cn)
             using (SqlBulkCopy objbulk = new SqlBulkCopy(cn))
             {
                 objbulk.DestinationTableName = nomeTabella;
