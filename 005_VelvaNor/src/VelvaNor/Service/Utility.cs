@@ -333,11 +333,12 @@ namespace VelvaNor.Service
             Hashtable hTemp = new Hashtable();
             foreach (DictionaryEntry entry in hsArticolo)
             {
+                object valore = entry.Value;
                 if (entry.Value.ToString().Contains('.'))
                 {
-                    entry.Value.ToString().Replace('.', ',');
+                    valore = entry.Value.ToString().Replace('.', ',');
                 }
-                hTemp.Add(entry.Key, entry.Value);
+                hTemp.Add(entry.Key, valore);
 
             }
             return hTemp;
@@ -432,11 +433,11 @@ namespace VelvaNor.Service
         /// <returns></returns>
         public bool controlloEsistenzaRiga(DataGridViewRow currentRow, string inserimentoCorrente)
         {
-            for (int i = 0; i < currentRow.Cells.Count - 1; ++i)
+            for (int i = 0; i < currentRow.Cells.Count; ++i)
             {
-                if (!currentRow.Cells[i].Value.ToString().Equals(""))
+                if (!Convert.ToString(currentRow.Cells[i].Value).Equals(""))
                 {
-                    if (currentRow.Cells[i].Value.ToString().Equals(inserimentoCorrente))
+                    if (Convert.ToString(currentRow.Cells[i].Value).Equals(inserimentoCorrente))
                     {
                         continue;
                     }
@@ -459,7 +460,7 @@ namespace VelvaNor.Service
             var result = opFile.ShowDialog();
             string finalpath = opFile.FileName;
             UtilityFile f = new UtilityFile();
-            if (RJMessageBox.Show("Desideri Caricare un nuovo File?", "INFO", MessageBoxButtons.YesNo, MessageBoxIcon.Information).Equals(DialogResult.Yes))
+            if (result == DialogResult.OK && RJMessageBox.Show("Desideri Caricare un nuovo File?", "INFO", MessageBoxButtons.YesNo, MessageBoxIcon.Information).Equals(DialogResult.Yes))
             {
                 path = f.FileCopiaGenerico(finalpath, nomeFile, nomeCartella);
             }
@@ -500,11 +501,11 @@ namespace VelvaNor.Service
                    $"<PageHeaderBand Name='PageHeader1' Top='41.8' Width='718.2'/> " +
                    $"<ShapeObject Name='Shape1' Width='718.2' Height='28.35' Fill.Color='WhiteSmoke'/>"
                     ;
+            int i = 2;
             foreach (var prop in properties)
             {
-                int i = 2;
                 frx += ""+
-                        $"<TextObject Name='Text{i}', Left='56.7' Width='264.6' Height='18.9' " +
+                        $"<TextObject Name='Text{i++}' Left='56.7' Width='264.6' Height='18.9' " +
                         $"" +
                         $"Text='[{NomeReport}.{prop.Name}]' Font='Arial, 14pt, style = Bold'/>";
             }
@@ -594,7 +595,7 @@ namespace VelvaNor.Service
                         {
                             filtro += " AND ";
                         }
-                        filtro = filtro + string.Format(controllo.Name.Substring(9, controllo.Name.Length - 12) + ">= #{0:yyyy-MM-dd}#", tempDTP.Value) + " OR " + controllo.Name.Substring(9, controllo.Name.Length - 12) + " IS NULL";
+                        filtro = filtro + "(" + string.Format(controllo.Name.Substring(9, controllo.Name.Length - 12) + ">= #{0:yyyy-MM-dd}#", tempDTP.Value) + " OR " + controllo.Name.Substring(9, controllo.Name.Length - 12) + " IS NULL)";
                         countFiltro = true;
                     }
                     else
