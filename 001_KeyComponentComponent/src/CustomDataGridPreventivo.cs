@@ -37,7 +37,7 @@ public class CustomDataGridPreventivo : DataGridView
     }  
     protected override void OnKeyDown(KeyEventArgs e)
     {
-        if (e.KeyData == Keys.Return)
+        if (e.KeyData == Keys.Return && CurrentCell != null)
         {
             var myColumIndex = CurrentCell.ColumnIndex;
             var myRowIndex = CurrentCell.RowIndex;

@@ -38,7 +38,7 @@ public class CustomDataGridViewCaricoFattura : DataGridView
 
     protected override void OnKeyDown(KeyEventArgs e)
     {
-        if (e.KeyData == Keys.Return)
+        if (e.KeyData == Keys.Return && CurrentCell != null)
         {
             var myColumIndex = CurrentCell.ColumnIndex;
             var myRowIndex = CurrentCell.RowIndex;

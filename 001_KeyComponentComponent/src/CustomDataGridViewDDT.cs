@@ -12,7 +12,7 @@ public class CustomDataGridViewDDT : DataGridView
             int myRowIndex = 0;
             try
             {
-                if (keyData == Keys.Return)
+                if (keyData == Keys.Return && CurrentCell != null)
                 {
                     myColumIndex = CurrentCell.ColumnIndex;
                     myRowIndex = CurrentCell.RowIndex;

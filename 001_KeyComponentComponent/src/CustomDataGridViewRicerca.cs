@@ -12,7 +12,7 @@ public class CustomDataGridViewRicerca : DataGridView
 {
     protected override bool ProcessDialogKey(Keys keyData)
     {
-        if (keyData == Keys.Return)
+        if (keyData == Keys.Return && CurrentCell != null)
         {
             var myColumIndex = CurrentCell.ColumnIndex;
             var myRowIndex = CurrentCell.RowIndex;
@@ -24,7 +24,7 @@ public class CustomDataGridViewRicerca : DataGridView
 
     protected override void OnKeyDown(KeyEventArgs e)
     {
-        if (e.KeyData == Keys.Return)
+        if (e.KeyData == Keys.Return && CurrentCell != null)
         {
             var myColumIndex = CurrentCell.ColumnIndex;
             var myRowIndex = CurrentCell.RowIndex;
@@ -59,6 +59,7 @@ public class CustomDataGridViewRicerca : DataGridView
             // Riapplica l'ordine delle colonne
             foreach (var columnInfo in columnInfos)
             {
+                if (!this.Columns.Contains(columnInfo.Name)) continue;
                 this.Columns[columnInfo.Name].DisplayIndex = columnInfo.DisplayIndex;
                 this.Columns[columnInfo.Name].Width = columnInfo.Width;
                 Columns[columnInfo.Name].Visible=columnInfo.Visible;

@@ -40,7 +40,7 @@ public class DataGridViewCustom : DataGridView
             int myRowIndex = 0;
             try
             {
-                if (keyData == Keys.Return)
+                if (keyData == Keys.Return && CurrentCell != null)
                 {
                     myColumIndex = CurrentCell.ColumnIndex;
                     myRowIndex = CurrentCell.RowIndex;
@@ -66,7 +66,7 @@ public class DataGridViewCustom : DataGridView
         }
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if (e.KeyData == Keys.Return)
+            if (e.KeyData == Keys.Return && CurrentCell != null)
             {
                 var myColumIndex = CurrentCell.ColumnIndex;
                 var myRowIndex = CurrentCell.RowIndex;

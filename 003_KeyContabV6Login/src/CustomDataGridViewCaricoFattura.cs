@@ -14,7 +14,7 @@ public class CustomDataGridViewCaricoFattura : DataGridView
 
         try
         {
-            if (keyData == Keys.Enter)
+            if (keyData == Keys.Enter && CurrentCell != null)
             {
                 cellaCorrenteColonna = CurrentCell.ColumnIndex;
                 cellaCorrenteRiga = CurrentCell.RowIndex;
@@ -46,7 +46,7 @@ public class CustomDataGridViewCaricoFattura : DataGridView
     //Permette di digitare la enter per schiacciare il tasto ricerca
     protected override void OnKeyDown(KeyEventArgs e)
     {
-        if (e.KeyData == Keys.Enter)
+        if (e.KeyData == Keys.Enter && CurrentCell != null)
         {
             int cellaCorrenteColonna = CurrentCell.ColumnIndex;
             int cellaCorrenteRiga = CurrentCell.RowIndex;

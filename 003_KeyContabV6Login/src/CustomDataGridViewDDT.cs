@@ -14,7 +14,7 @@ public class CustomDataGridViewDDT : DataGridView
 
         try
         {
-            if (keyData == Keys.Enter)
+            if (keyData == Keys.Enter && CurrentCell != null)
             {
                 cellaCorrenteColonna = CurrentCell.ColumnIndex;
                 cellaCorrenteRiga = CurrentCell.RowIndex;

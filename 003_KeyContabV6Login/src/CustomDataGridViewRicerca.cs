@@ -24,7 +24,7 @@ public class CustomDataGridViewRicerca : DataGridView
     //Permette di digitare la enter per schiacciare il tasto ricerca
     protected override void OnKeyDown(KeyEventArgs e)
     {
-        if (e.KeyData == Keys.Enter)
+        if (e.KeyData == Keys.Enter && CurrentCell != null)
         {
             int cellaCorrenteColonna = CurrentCell.ColumnIndex;
             int cellaCorrenteRiga = CurrentCell.RowIndex;
