@@ -620,13 +620,15 @@ namespace KeyContab_V6.View
         private void stampaSegue(PrintPageEventArgs e)
         {
             point = utility.FromCm(17.5f, 28f);
-            e.Graphics.DrawString("SEGUE", new Font("Arial", 10, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+            using Font font = new Font("Arial", 10, FontStyle.Bold);
+            e.Graphics.DrawString("SEGUE", font, Brushes.Black, (int)point.X, (int)point.Y);
         }
 
         private void scriviTesto(PrintPageEventArgs e, string testo, float x, float y, float dimensione = 10)
         {
             point = utility.FromCm(x, y);
-            e.Graphics.DrawString(testo, new Font("Courier New", dimensione, FontStyle.Bold), Brushes.Black, (int)point.X, (int)point.Y);
+            using Font font = new Font("Courier New", dimensione, FontStyle.Bold);
+            e.Graphics.DrawString(testo, font, Brushes.Black, (int)point.X, (int)point.Y);
         }
 
         private void stampaIntestazione(PrintPageEventArgs e)

@@ -53,7 +53,9 @@ namespace KeyContab_V6.View
             InitializeComponent();
             // Clips the borderless window to a shape with 20-pixel rounded corners. It uses the
             // Width and Height set by InitializeComponent, so it must run after that call.
-            Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, Width, Height, 20, 20));
+            IntPtr hRgn = CreateRoundRectRgn(0, 0, Width, Height, 20, 20);
+            Region = Region.FromHrgn(hRgn);
+            DeleteObject(hRgn);
             giorno = Giorno;
             mese = Mese;
             lblNomeUtente.Text = GlobalObject.nomeUtente;
@@ -65,7 +67,9 @@ namespace KeyContab_V6.View
         public frmPlanningInserimento(string Contatore, int Giorno, int Mese)
         {
             InitializeComponent();
-            Region = Region.FromHrgn(CreateRoundRectRgn(0, 0, Width, Height, 20, 20));
+            IntPtr hRgn = CreateRoundRectRgn(0, 0, Width, Height, 20, 20);
+            Region = Region.FromHrgn(hRgn);
+            DeleteObject(hRgn);
 
             contatore = Contatore;
             giorno = Giorno;
@@ -108,6 +112,9 @@ namespace KeyContab_V6.View
             int nWidthEllipse,
             int nHeightEllipse
         );
+
+        [DllImport("Gdi32.dll", EntryPoint = "DeleteObject")]
+        private static extern bool DeleteObject(IntPtr hObject);
 
         /// <summary>
         /// Plays a 300 ms centred animation on the dialog's handle before ShowDialog. Reading

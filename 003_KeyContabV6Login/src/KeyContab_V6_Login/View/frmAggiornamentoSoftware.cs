@@ -29,14 +29,19 @@ namespace KeyContab_V6_Login.View
            int nHeightEllipse // height of ellipse
         );
 
+        [System.Runtime.InteropServices.DllImport
+        ("Gdi32.dll", EntryPoint = "DeleteObject")]
+        private static extern bool DeleteObject(IntPtr hObject);
+
 
         public frmAggiornamentoSoftware(Form frmChiamante, string TipoAggiornamento)
         {
             InitializeComponent();
             // The borderless window is cut to a rounded rectangle with 20-pixel corner ellipses,
             // sized from Width and Height as they are at construction.
-            Region = System.Drawing.Region.FromHrgn(
-            CreateRoundRectRgn(0, 0, Width, Height, 20, 20));
+            IntPtr hRgn = CreateRoundRectRgn(0, 0, Width, Height, 20, 20);
+            Region = System.Drawing.Region.FromHrgn(hRgn);
+            DeleteObject(hRgn);
             this.frmChiamante = frmChiamante;
             this.tipoAggiornamento = TipoAggiornamento;
 
