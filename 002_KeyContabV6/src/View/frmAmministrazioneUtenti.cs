@@ -105,6 +105,8 @@ namespace KeyContab_V6.View
 
         private void ResettaPassword()
         {
+            if (dtgvAmministrazioneUtenti.CurrentRow == null)
+                return;
             if (RJMessageBox.Show($"Resettare la password per l'utente '{dtgvAmministrazioneUtenti.CurrentRow.Cells["NomeUtente"].Value}'?", "RESET PASSWORD", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 serviceUtenti.UpdateUtente("0000", "Password", dtgvAmministrazioneUtenti.CurrentRow.Cells["NomeUtente"].Value.ToString());
@@ -120,6 +122,8 @@ namespace KeyContab_V6.View
 
         private void ModificaLivelloUtente()
         {
+            if (dtgvAmministrazioneUtenti.CurrentRow == null)
+                return;
             if (RJMessageBox.Show($"Modificare il livello utente per '{dtgvAmministrazioneUtenti.CurrentRow.Cells["NomeUtente"].Value}'?", "LIVELLO UTENTE", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 string nuovoLivelloUtente = "";

@@ -333,7 +333,7 @@ namespace KeyContab_V6.View
                 serFattDiff.ModificaArticoloCorpoFattura(dtgvCorpoFattura.CurrentRow.Cells[0].Value.ToString(), CliFatMovimViewModel);
                 ServiceArticoloOld serviceArticoloOld = new ServiceArticoloOld();
                 
-                serviceArticoloOld.ControlloQuantitaSottoScorta(codiceArticolo,this.cmbMagazzino.SelectedText);
+                serviceArticoloOld.ControlloQuantitaSottoScorta(codiceArticolo,this.cmbMagazzino.Text);
 
             }
             catch (Exception a) when (a.HResult == -2146233080)
@@ -535,7 +535,7 @@ namespace KeyContab_V6.View
                         if (dtgvCorpoFattura.CurrentRow.Cells[8].Selected && dtgvCorpoFattura.CurrentRow.Cells[3].Value.ToString() != "")
                         {
                             ServiceArticoloOld serviceArticoloOld = new ServiceArticoloOld();
-                            serviceArticoloOld.ControlloQuantitaSottoScorta(dtgvCorpoFattura.CurrentRow.Cells[3].Value.ToString(),this.cmbMagazzino.SelectedText);
+                            serviceArticoloOld.ControlloQuantitaSottoScorta(dtgvCorpoFattura.CurrentRow.Cells[3].Value.ToString(),this.cmbMagazzino.Text);
                         }
                         
                     }

@@ -128,6 +128,7 @@ namespace KeyContab_V6.View
             try
             {
                 dtDataSource.DefaultView.RowFilter = filtro;
+                ColorazioneGriglia();
             }
             catch (Exception ex)
             {
