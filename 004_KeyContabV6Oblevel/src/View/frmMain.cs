@@ -103,7 +103,10 @@ public partial class frmMain : Form
 
             string percorso = GlobalObject.ServerPath + @"\Risorse\UserConnected\" + GlobalObject.nomeUtente + ".User";
             //Se contiene solo un rigo andiamo a cancellare il file
-            if (Convert.ToInt32(File.ReadAllLines(percorso).Length) == 1)
+            if (!File.Exists(percorso))
+            {
+            }
+            else if (Convert.ToInt32(File.ReadAllLines(percorso).Length) == 1)
             {
                 File.Delete(percorso);
             }
@@ -111,15 +114,14 @@ public partial class frmMain : Form
             {
                 string[] righi = File.ReadAllLines(percorso);
                 //Togliamo una riga che si riferisce al nostro access point
-                string[] nuovoRighi = new string[righi.Length - 1];
-                int j = 0;
+                List<string> nuovoRighi = new List<string>();
 
                 for (int i = 0; i < righi.Length; i++)
                 {
                     string[] righe = righi[i].Split('|');
-                    if (Environment.MachineName.ToString() != righe[2] && j < nuovoRighi.Length)
+                    if (Environment.MachineName.ToString() != righe[2])
                     {
-                        nuovoRighi[j++] = righi[i];
+                        nuovoRighi.Add(righi[i]);
                     }
                 }
 
@@ -196,7 +198,9 @@ public partial class frmMain : Form
 
     private void pctbUtente_DoubleClick(object sender, EventArgs e)
     {
+#if DEBUG
         GlobalObject.livelloUtente = 10;
+#endif
     }
 
     private void TimerChiusura_Tick(object sender, EventArgs e)
@@ -364,7 +368,7 @@ public partial class frmMain : Form
                                     var conatoreOrdine = utility.RecuperaCampo("Fase", "Contatore", @"Num_ODP = '" + obj.PartFeedbackList[i].Order.Replace("'", "''") + @"'");
                                     var codiceArticolo = utility.RecuperaCampo("Fase", "CodArt", @"Num_ODP = '" + obj.PartFeedbackList[i].Order.Replace("'", "''") + @"'");
                                     var Quantita = utility.RecuperaCampo("Fase", "Quantita", @"Num_ODP = '" + obj.PartFeedbackList[i].Order.Replace("'", "''") + @"'");
-                                    var datetime = DateTime.Now.ToString().Substring(0,10).Replace("/","");
+                                    var datetime = DateTime.Now.ToString("d").Replace("/","");
                                     var datoCSV = "TipoRecord;Data;Contatore;NumeroOrdineProduzione;CodiceArticolo;Quantita";
                                     datoCSV = datoCSV + "\n" + "TES;" + datetime + @";" + conatoreOrdine + @";" + obj.PartFeedbackList[i].Order + @";" + codiceArticolo + @";" + Quantita;
 
