@@ -170,7 +170,7 @@ namespace RunTimeMenu.Infrastracture
 
                 queryResult = cmd.ExecuteNonQuery();
             }
-            catch (OracleException oe) when (oe.HResult == -2146232060)
+            catch (OracleException oe) when (oe.Number == 12899)
             {
                 MessageBox.Show("Lunghezza Della Stringa Superata rispetto al Massimo Consentito", "Errore", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
