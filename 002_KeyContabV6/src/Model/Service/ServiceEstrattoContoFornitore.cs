@@ -241,12 +241,10 @@ namespace KeyContab_V6.Model.Service
 
         public void EliminaMovimentoEstrattoContoMulti(string[] contatoreEstrattoContoFornitore)
         {
-            string comandoWhere = "";
-
+            try
+            {
             for (int i = 0; i < contatoreEstrattoContoFornitore.Length; i++)
             {
-                comandoWhere = comandoWhere + "Contatore = " + Convert.ToInt32(contatoreEstrattoContoFornitore[i]) + " OR ";
-
                 ContabForViewModelCanc model = new ContabForViewModelCanc();
 
                 DataTable dt = new DataTable();
@@ -288,12 +286,8 @@ namespace KeyContab_V6.Model.Service
 
                 Db.inserisciRecord<ContabForViewModelCanc>(model, "Contab_ForCanc");
 
+                Db.sqlCommand("DELETE FROM Contab_For WHERE Contatore = " + Convert.ToInt32(contatoreEstrattoContoFornitore[i]));
             }
-
-
-            try
-            {
-                Db.sqlCommand("DELETE FROM Contab_For WHERE " + comandoWhere.Substring(0, comandoWhere.Length - 4));
             }
             catch (Exception ex) 
             {
