@@ -139,7 +139,7 @@ namespace KeyContab_V6.Model.Service
                                         DataTable dt = new DataTable();
                                         string query = $"SELECT TipoDato, RiferimentoTesto, RiferimentoNumero, RiferimentoData FROM DDTMovimAltriDatiGestionali WHERE ContatoreDDTMovim = '{TestoSql(ddt.Rows[i].ItemArray[15])}'";
                                         dt = Db.queryToDT(query);
-                                        string idCliFatMovim = "SELECT Max(CliFatMovim.Contatore) AS MaxDiContatore FROM CliFatMovim";
+                                        string idCliFatMovim = "SELECT Max(CliFatMovim.Contatore) AS MaxDiContatore FROM CliFatMovim WHERE NumeroFattura = '" + TestoSql(NewNumeroFattura) + "'";
                                         idCliFatMovim = Db.stringQueryLastID(idCliFatMovim);
                                         for (int c = 0; c < dt.Rows.Count; c++)
                                         {
