@@ -560,6 +560,7 @@ namespace KeyContab_V6.View
                 DataTable dtCorpoOrdine = serviceOrdineProduzione.caricaGrigliaMovimentiOrdine(txbNumOrdine.Text);
                 //esporto ordine in ddt e ritorno il numoreordine
                 string numeroDDT = serviceOrdineProduzione.EsportaOrdineInDDT(ordViewModel, dtCorpoOrdine);
+                if (numeroDDT == "") return;
 
                 RJMessageBox.Show("Ordine di produzione Esportato Con Successo" , "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
 

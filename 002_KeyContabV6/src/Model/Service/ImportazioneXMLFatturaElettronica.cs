@@ -62,6 +62,7 @@ namespace KeyContab_V6.Model.Service
                 try
                 {
                     Progressivo = s.InserisciNuovoFornTesta();
+                    if (Progressivo == "") return;
                     if (Db.recordCount("Fornitore", "WHERE PartitaIva = '" + fatturaOrdinaria.FatturaElettronicaHeader.CedentePrestatore.DatiAnagrafici.IdFiscaleIVA.IdCodice?.Replace("'", "''") + "'") == 0)
                     {
                         DialogResult resform = CustomMessageBox.RJMessageBox.Show("Fornitore: " + fatturaOrdinaria.FatturaElettronicaHeader.CedentePrestatore.DatiAnagrafici.Anagrafica.Denominazione + " Non Esistente Crearlo?", "Info", MessageBoxButtons.YesNo, MessageBoxIcon.Question);

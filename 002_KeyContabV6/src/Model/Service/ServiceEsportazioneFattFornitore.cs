@@ -50,6 +50,7 @@ public class ServiceEsportazioneFattFornitore
 
         var serviceDDT = new ServiceDocumentoDiTrasporto();
         var idTradeDoc = serviceDDT.InserisciNuovoDDT();
+        if (idTradeDoc == "") return "";
         var OpCliente = CodiceCliente;
         //Variabili
         var idPagamentoCliente = utility.RecuperaCampo("Cliente", "IDPagamento",

@@ -326,6 +326,7 @@ namespace KeyContab_V6.Model.Service
         {
             ServiceDocumentoDiTrasporto serviceDocumentoDiTrasporto = new ServiceDocumentoDiTrasporto();
             string numeroDDT = serviceDocumentoDiTrasporto.InserisciNuovoDDT();
+            if (numeroDDT == "") return "";
 
             PreventivoInDDTViewModel preventivoInDDTViewModel = new PreventivoInDDTViewModel();
             preventivoInDDTViewModel.Natura = ordineProduzioneViewModel.Natura;

@@ -96,7 +96,7 @@ namespace KeyContab_V6.Model.Service
                     idNumeroPreventivo = "0";
                 int intMaxPreventivo = Convert.ToInt32(idNumeroPreventivo) + 1;
                 idNumeroPreventivo = utility.setIDFattura(Convert.ToString(intMaxPreventivo));
-                string qry2 = $"INSERT INTO PreTesta (NumeroPreventivo, Data) VALUES ('{idNumeroPreventivo}', '{DateTime.Now.ToShortDateString().Substring(0,10)}')";
+                string qry2 = $"INSERT INTO PreTesta (NumeroPreventivo, Data) VALUES ('{idNumeroPreventivo}', '{DateTime.Now.ToShortDateString()}')";
                 Db.sqlCommand(qry2);
             }
             catch (Exception ex)
@@ -387,6 +387,7 @@ namespace KeyContab_V6.Model.Service
         {
             ServiceDocumentoDiTrasporto serviceDDT = new ServiceDocumentoDiTrasporto();
             string Incremento = serviceDDT.InserisciNuovoDDT();
+            if (Incremento == "") return "";
 
             PreventivoInDDTViewModel preventivoInDDTViewModel = new PreventivoInDDTViewModel()
             {
