@@ -349,5 +349,20 @@ namespace Contabilita.Tests
                 Assert.Equal(12, form.Fatturato.Rows.Count);
             }
         }
+
+        [Fact]
+        public void EliminazioneMultiplaConUnMovimentoGiaSparitoNonLasciaRigheInDoppio()
+        {
+            var giro = new ServiceGiroConto();
+            foreach (string descrizione in new[] { "Primo", "Secondo" })
+                giro.ContabilizzaCliente(new ContabCliViewModel { CodiceCliente = "C135", NumeroFattura = "FT-135", Data = new DateTime(2026, 4, 1), Descrizione = descrizione, Dare = 10, Flag = "FC" });
+            string primo = db.recuperaCampo("Contab_Cli", "Contatore", "CodiceCliente = 'C135' AND Descrizione = 'Primo'");
+            string secondo = db.recuperaCampo("Contab_Cli", "Contatore", "CodiceCliente = 'C135' AND Descrizione = 'Secondo'");
+
+            new ServiceEstrattoContoCliente().EliminaMovimentoEstrattoContoMulti(new[] { primo, "999999", secondo });
+
+            Assert.Equal(0, db.recordCount("Contab_Cli", "WHERE Contatore = " + primo));
+            Assert.Equal(1, db.recordCount("Contab_CliCanc", "WHERE CodiceCliente = 'C135' AND Descrizione = 'Primo'"));
+        }
     }
 }

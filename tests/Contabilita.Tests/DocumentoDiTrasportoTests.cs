@@ -222,5 +222,25 @@ namespace Contabilita.Tests
             Assert.Equal(0, Campo<int>(form, "numeroRigheConta"));
             form.Dispose();
         }
+
+        [Fact]
+        public void PaeseDelFornitoreEDellaSedePreferitaNeiCampiGiusti()
+        {
+            db.sqlCommand("INSERT INTO Fornitore (CodiceFornitore, NomeSocietà, Paese) VALUES ('DF01', 'Verdi Srl', 'IT')");
+            db.sqlCommand("INSERT INTO Cliente (CodiceCliente, NomeSocietà, Paese) VALUES ('D003', 'Muller GmbH', 'DE')");
+            db.sqlCommand("INSERT INTO ClienteSedi (CodiceCliente, Città, Paese, Preferita) VALUES ('D003', 'Vienna', 'AT', 1)");
+            using (var form = new frmDocumentoDiTrasporto(serDDT.InserisciNuovoDDT(), true, false))
+            {
+                form.Show();
+                Campo<RadioButton>(form, "rdbtnFornitore").Checked = true;
+                Campo<TextBox>(form, "txbCodice").Text = "DF01";
+                Assert.Equal("IT", Campo<TextBox>(form, "txbPaeseCliFor").Text);
+
+                Campo<RadioButton>(form, "rdbtnCliente").Checked = true;
+                Campo<TextBox>(form, "txbCodice").Text = "D003";
+                Assert.Equal("DE", Campo<TextBox>(form, "txbPaeseCliFor").Text);
+                Assert.Equal("AT", Campo<TextBox>(form, "txbPaeseDest").Text);
+            }
+        }
     }
 }

@@ -90,5 +90,29 @@ namespace Contabilita.Tests
             Assert.Contains(messaggi, m => m.Contains("Non è registrato un Pagamento"));
             Assert.Equal(0, db.recordCount("Contab_Cli", "WHERE NumeroFattura = '" + numero + "'"));
         }
+
+        [Fact]
+        public void RateArrotondateSommanoIlTotaleDellaFattura()
+        {
+            db.sqlCommand("INSERT INTO Pagamento (IDPagamento, Descrizione) VALUES ('0090', '30-60-90 gg')");
+            foreach (int giorni in new[] { 30, 60, 90 })
+                db.sqlCommand("INSERT INTO PagamentoDettaglio (IDPagamento, Giorni, FineMese, PiuGiorni) VALUES ('0090', " + giorni + ", 0, 0)");
+            string numero = NuovaFattura("FT3", "0090", 100, 0, 0, 0);
+
+            Assert.True(new ServiceFatturaElettronica().RegistraFattura(numero));
+
+            Assert.Equal(3, db.recordCount("Contab_Cli", "WHERE NumeroFattura = '" + numero + "'"));
+            Assert.Equal(100.0, Convert.ToDouble(db.recuperaCampo("Contab_Cli", "SUM(Dare)", "NumeroFattura = '" + numero + "'")), 2);
+        }
+
+        [Fact]
+        public void RigaCausaleEliminataDallaFattura()
+        {
+            var service = new ServiceFatturaDifferita();
+            string numero = service.InserisciNuovaFattura("FTC");
+            service.InserisciNuovaCausale(numero);
+            service.EliminaRigaCausale(service.CaricaGrigliaCausaliDocumento(numero).Rows[0]["Contatore"].ToString());
+            Assert.Empty(service.CaricaGrigliaCausaliDocumento(numero).Rows);
+        }
     }
 }

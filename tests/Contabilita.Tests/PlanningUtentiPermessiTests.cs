@@ -223,5 +223,25 @@ namespace Contabilita.Tests
                 Assert.Equal(db.recordCount("Utente").ToString(), Controllo<Panel>(caselle, "pnlUtente").Controls["lblRecord"].Text);
             }
         }
+
+        [Fact]
+        public void AppuntamentoRipetutoOgniMeseFinoAUnaDataTieneIlGiornoDelMese()
+        {
+            db.sqlCommand("DELETE FROM Appuntamento");
+            int anno = DateTime.Now.Year;
+            new ServiceAppuntamenti().InserisciNuovoAppuntamento(new KeyContab_V6.Model.ViewModel.AppuntamentiViewModel
+            {
+                Nome = "admin", NomeAppuntamento = "Chiusura", DataAppuntamento = new DateTime(anno, 1, 31), OraInizio = new DateTime(anno, 1, 31, 9, 0, 0), OraFine = new DateTime(anno, 1, 31, 10, 0, 0)
+            });
+            using (var ripeti = new frmPlanningDuplicazioneAppuntamento(db.recuperaCampo("SELECT Contatore FROM Appuntamento WHERE NomeAppuntamento = 'Chiusura'")))
+            {
+                ripeti.Show();
+                Controllo<ComboBox>(ripeti, "cmbRipetizione").SelectedIndex = 2;
+                Controllo<DateTimePicker>(ripeti, "dtpFinoA").Value = new DateTime(anno, 5, 31);
+                ServerSqlDiProva.ConMessaggi(() => Controllo<Button>(ripeti, "btnDuplicaAppuntamenti").PerformClick());
+            }
+            var date = db.queryToDT("SELECT DataAppuntamento FROM Appuntamento ORDER BY DataAppuntamento", false).Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r[0]).ToString("dd/MM"));
+            Assert.Equal(new[] { "31/01", DateTime.DaysInMonth(anno, 2) + "/02", "31/03", "30/04", "31/05" }, date);
+        }
     }
 }

@@ -1,6 +1,10 @@
 using System.Collections;
+using System.ComponentModel;
 using System.Data;
+using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using KeyComponent.Component;
 using VelvaNor;
@@ -122,6 +126,30 @@ namespace KeyContab.Tests
                 string log = File.ReadAllText(Path.Combine(cartella.Percorso, "Risorse", "log.txt"));
                 Assert.Contains("Tabella inesistente", log);
                 Assert.Contains("AccessoDbSQL | queryToDT", log);
+            }
+        }
+
+        [Fact]
+        public void GraficoALineeConPiuDiCinquantaPuntiDisegnatoFinoAllUltimo()
+        {
+            var grafico = new Grafico(new Container()) { datiX = Enumerable.Range(1, 60).Select(i => "G" + i).ToArray(), datiY = Enumerable.Repeat(10m, 60).ToArray(), datiZ = null };
+            using (var foglio = new Bitmap(1000, 500))
+            using (var grafica = Graphics.FromImage(foglio))
+            {
+                typeof(Grafico).GetMethod("picGrafico_Paint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grafico, new object[] { null, new PaintEventArgs(grafica, new Rectangle(0, 0, 1000, 500)) });
+                // la linea della serie arriva all'ultimo punto, in cima alla scala
+                Assert.Equal(Color.YellowGreen.ToArgb(), foglio.GetPixel(940, 1).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void InvioSullUltimaCellaDelPreventivoRestaNellUltimaRiga()
+        {
+            using (var griglia = new CustomDataGridPreventivo { AllowUserToAddRows = false, ColumnCount = 3, RowCount = 2 })
+            {
+                griglia.CurrentCell = griglia[2, 1];
+                typeof(CustomDataGridPreventivo).GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(griglia, new object[] { Keys.Return });
+                Assert.Equal(1, griglia.CurrentCell.RowIndex);
             }
         }
     }

@@ -236,5 +236,23 @@ namespace Login.Tests
                 Assert.Equal("6.0.1", GlobalObject.SoftwareVersion);
             }
         }
+
+        [Fact]
+        public void ScriptDiAggiornamentoFallitoNonAlzaLaVersioneDelDatabase()
+        {
+            Versioni("6.0.1", "4");
+            aggiornamenti.Servi("www/kc/DbUpdate/Db.csv", "VersionDB;Personalizzazione;NomeFile\n4;;Errato.sql\n");
+            aggiornamenti.Servi("www/kc/DbUpdate/Errato.sql", "INSERT INTO TabellaInesistente (Id) VALUES (1)\n");
+
+            using (var cartella = new CartellaDiProva())
+            {
+                Impostazioni(cartella);
+
+                Assert.DoesNotContain("Aggiornamento Database Completato.", Aggiorna());
+
+                Assert.Equal(new[] { "6.0.1" }, LeggiOpzioni(cartella).FileAziendaModel.DBVersion);
+                Assert.Equal("6.0.1", GlobalObject.listaDBVersion[0]);
+            }
+        }
     }
 }
