@@ -267,7 +267,7 @@ namespace KeyContab_V6
                 if (File.Exists(path))
                 {
                     //se la riga è una sola allora si cancella direttamente il file.
-                    if (Convert.ToInt32(File.ReadAllLines(path).Length) == 1)
+                    if (File.ReadAllLines(path).Length == 1)
                     {
                         //cancella il file
                         File.Delete(path);
@@ -282,7 +282,7 @@ namespace KeyContab_V6
                         for (int i = 0; i < linea.Length; i++)
                         {
                             string[] utente = linea[i].Split('|');
-                            if (utente.Length < 3 || Environment.MachineName.ToString() != utente[2])
+                            if (utente.Length < 3 || Environment.MachineName != utente[2])
                             {
                                 nuovaLinea.Add(linea[i]);
                             }

@@ -62,7 +62,7 @@ public partial class frmFatturaDifferita : Form
         txbPesoNetto.Text = dtFatturaCorrente.Rows[0].ItemArray[25].ToString();
         try
         {
-            txbDataOraRitiro.Text = Convert.ToString(dtFatturaCorrente.Rows[0].ItemArray[26].ToString());
+            txbDataOraRitiro.Text = dtFatturaCorrente.Rows[0].ItemArray[26].ToString();
         }
         catch (Exception)
         {

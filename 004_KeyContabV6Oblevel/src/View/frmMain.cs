@@ -103,29 +103,29 @@ public partial class frmMain : Form
 
             string percorso = GlobalObject.ServerPath + @"\Risorse\UserConnected\" + GlobalObject.nomeUtente + ".User";
             //Se contiene solo un rigo andiamo a cancellare il file
-            if (!File.Exists(percorso))
+            if (File.Exists(percorso))
             {
-            }
-            else if (Convert.ToInt32(File.ReadAllLines(percorso).Length) == 1)
-            {
-                File.Delete(percorso);
-            }
-            else
-            {
-                string[] righi = File.ReadAllLines(percorso);
-                //Togliamo una riga che si riferisce al nostro access point
-                List<string> nuovoRighi = new List<string>();
-
-                for (int i = 0; i < righi.Length; i++)
+                if (File.ReadAllLines(percorso).Length == 1)
                 {
-                    string[] righe = righi[i].Split('|');
-                    if (Environment.MachineName.ToString() != righe[2])
-                    {
-                        nuovoRighi.Add(righi[i]);
-                    }
+                    File.Delete(percorso);
                 }
+                else
+                {
+                    string[] righi = File.ReadAllLines(percorso);
+                    //Togliamo una riga che si riferisce al nostro access point
+                    List<string> nuovoRighi = new List<string>();
 
-                File.WriteAllLines(percorso, nuovoRighi);
+                    for (int i = 0; i < righi.Length; i++)
+                    {
+                        string[] righe = righi[i].Split('|');
+                        if (Environment.MachineName != righe[2])
+                        {
+                            nuovoRighi.Add(righi[i]);
+                        }
+                    }
+
+                    File.WriteAllLines(percorso, nuovoRighi);
+                }
             }
             Application.Exit();
         }

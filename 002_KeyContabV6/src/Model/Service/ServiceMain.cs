@@ -107,26 +107,26 @@ namespace KeyContab_V6.Model.Service
 
 
                 string strPath = GlobalObject.ServerPath + "\\Risorse\\UserConnected\\" + GlobalObject.nomeUtente + ".User";
-                if (!File.Exists(strPath))
+                if (File.Exists(strPath))
                 {
-                }
-                else if (Convert.ToInt32(File.ReadAllLines(strPath).Length) == 1)
-                {
-                    File.Delete(strPath);
-                }
-                else
-                {
-                    string[] UserList = File.ReadAllLines(strPath);
-                    List<string> newList = new List<string>();
-                    for (int i = 0; i < UserList.Length; i++)
+                    if (File.ReadAllLines(strPath).Length == 1)
                     {
-                        string[] Chiave = UserList[i].Split('|');
-                        if (Environment.MachineName.ToString() != Chiave[2])
-                        {
-                            newList.Add(UserList[i]);
-                        }
+                        File.Delete(strPath);
                     }
-                    File.WriteAllLines(strPath, newList);
+                    else
+                    {
+                        string[] UserList = File.ReadAllLines(strPath);
+                        List<string> newList = new List<string>();
+                        for (int i = 0; i < UserList.Length; i++)
+                        {
+                            string[] Chiave = UserList[i].Split('|');
+                            if (Environment.MachineName != Chiave[2])
+                            {
+                                newList.Add(UserList[i]);
+                            }
+                        }
+                        File.WriteAllLines(strPath, newList);
+                    }
                 }
                 System.Windows.Forms.Application.Exit();
             }
