@@ -14,7 +14,7 @@ using Xunit;
 
 namespace Contabilita.Tests
 {
-    // Passo 13: estratti conto, giroconti, stampe contabili e grafici, azionati dalle loro form
+    // Estratti conto, giroconti, stampe contabili e grafici, azionati dalle loro form
     [Collection("Database")]
     public class ContabilitaStatisticheTests : IDisposable
     {

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Contabilita.Tests
 {
-    // Passo 14: permessi per form, livello degli utenti, avvisi e planning azionati dalle loro form
+    // Permessi per form, livello degli utenti, avvisi e planning azionati dalle loro form
     [Collection("Database")]
     public class PlanningUtentiPermessiTests : IDisposable
     {

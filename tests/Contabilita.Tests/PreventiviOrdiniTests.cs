@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Contabilita.Tests
 {
-    // Passo 11: ordini di produzione, preventivi, ordini fornitore aperti e azionati dai loro controlli
+    // Ordini di produzione, preventivi, ordini fornitore aperti e azionati dai loro controlli
     [Collection("Database")]
     public class PreventiviOrdiniTests
     {
