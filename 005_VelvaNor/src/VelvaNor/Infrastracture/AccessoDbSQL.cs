@@ -212,7 +212,7 @@ namespace VelvaNor.Infrastracture
         }
         public int sqlCommand(string sqlQuery)
         {
-            int recordCancellati = 0;
+            int righeModificate = 0;
             SqlConnection cn = new SqlConnection(connectionStringSqlServer.connectionString());
             SqlCommand cmd = new SqlCommand();
             cmd.Connection = cn;
@@ -222,8 +222,8 @@ namespace VelvaNor.Infrastracture
                 cmd.Connection = cn;
                 cmd.CommandText = sqlQuery;
                 cn.Open();
-                recordCancellati = cmd.ExecuteNonQuery();
-                return recordCancellati;
+                righeModificate = cmd.ExecuteNonQuery();
+                return righeModificate;
             }
             catch (Exception ex)
             {
@@ -233,7 +233,7 @@ namespace VelvaNor.Infrastracture
             {
                 cn.Close();
             }
-            return recordCancellati;
+            return righeModificate;
         }
         public DataTable queryToDT(string sqlQuery, bool NoCatalog = false)
         {
