@@ -560,9 +560,7 @@ RegexOptions.Multiline | RegexOptions.IgnoreCase);
             try
             {
                 cn.Open();
-                var risultato = cmd.ExecuteScalar();
-
-                return risultato;
+                return cmd.ExecuteScalar();
             }
             catch (Exception ex)
             {
