@@ -76,55 +76,55 @@ namespace VelvaNor.Service
         /// </summary>
         /// <param name="filtro"></param>
         /// <param name="nomeColonna"></param>
-        /// <param name="dt"></param>
+        /// <param name="dtgv"></param>
         /// <returns></returns>
-        public object filtraEsistenza(string filtro, string nomeColonna, System.Windows.Forms.DataGridView dt)
+        public object filtraEsistenza(string filtro, string nomeColonna, System.Windows.Forms.DataGridView dtgv)
         {
             BindingSource source = new BindingSource();
             string valoreFiltro = "";
             valoreFiltro = filtro.Replace("'", "''");
             string colonna = nomeColonna;
-            source.DataSource = dt.DataSource;
+            source.DataSource = dtgv.DataSource;
             if (filtro == ">0" || filtro == "<>0")
             {
                 source.Filter = string.Format(colonna + filtro, valoreFiltro);
             }
-            dt.DataSource = source.DataSource;
-            return dt.DataSource;
+            dtgv.DataSource = source.DataSource;
+            return dtgv.DataSource;
         }
         /// <summary>
         /// Metodo che filtra i dati in base ad una colonna che contiene true or false
         /// </summary>
         /// <param name="filtro"></param>
         /// <param name="nomeColonna"></param>
-        /// <param name="dt"></param>
+        /// <param name="dtgv"></param>
         /// <returns></returns>
-        public object filtraClienteFornitoreDisabilitato(string filtro, string nomeColonna, System.Windows.Forms.DataGridView dt)
+        public object filtraClienteFornitoreDisabilitato(string filtro, string nomeColonna, System.Windows.Forms.DataGridView dtgv)
         {
             BindingSource source = new BindingSource();
             string valoreFiltro = "";
             valoreFiltro = filtro.Replace("'", "''");
             string colonna = nomeColonna;
-            source.DataSource = dt.DataSource;
+            source.DataSource = dtgv.DataSource;
             source.Filter = string.Format(colonna + filtro, valoreFiltro);
-            dt.DataSource = source.DataSource;
-            return dt.DataSource;
+            dtgv.DataSource = source.DataSource;
+            return dtgv.DataSource;
         }
         /// <summary>
         /// Metodo che filtra i dati in base a VariabiliGenerali.ClienteDisabilitato
         /// </summary>
         /// <param name="filtro"></param>
         /// <param name="nomeColonna"></param>
-        /// <param name="dt"></param>
+        /// <param name="dtgv"></param>
         /// <param name="Disabilitato"></param>
         /// <returns></returns>
-        public object filtraBaseDatiCliente(string filtro, string nomeColonna, System.Windows.Forms.DataGridView dt, bool Disabilitato)
+        public object filtraBaseDatiCliente(string filtro, string nomeColonna, System.Windows.Forms.DataGridView dtgv, bool Disabilitato)
         {
             BindingSource source = new BindingSource();
             object[] parametri = new object[2];
             parametri[0] = filtro.Replace("'", "''");
             string colonna = nomeColonna;
-            source.DataSource = dt.DataSource;
+            source.DataSource = dtgv.DataSource;
             parametri[1] = Disabilitato;
             if (nomeColonna.Equals("NomeSocietà"))
             {
@@ -135,26 +135,26 @@ namespace VelvaNor.Service
             {
                 source.Filter = string.Format(colonna + " like '%{0}%' AND ClienteDisabilitato = '{1}'", parametri);
             }
-            dt.DataSource = source.DataSource;
-            return dt.DataSource;
+            dtgv.DataSource = source.DataSource;
+            return dtgv.DataSource;
         }
         /// <summary>
         /// Metodo che filtra i dati in basa alle DataGridView inserite
         /// </summary>
         /// <param name="filtro"></param>
         /// <param name="nomeColonna"></param>
-        /// <param name="dt"></param>
+        /// <param name="dtgv"></param>
         /// <returns></returns>
-        public object filtraBaseDati(string filtro, string nomeColonna, System.Windows.Forms.DataGridView dt)
+        public object filtraBaseDati(string filtro, string nomeColonna, System.Windows.Forms.DataGridView dtgv)
         {
             BindingSource source = new BindingSource();
             string valoreFiltro = "";
             valoreFiltro = filtro.Replace("'", "''");
             string colonna = nomeColonna;
-            source.DataSource = dt.DataSource;
+            source.DataSource = dtgv.DataSource;
             if (nomeColonna != "Data" && nomeColonna != "DataDocumento")
             {
-                if (nomeColonna.Equals("NomeSocietà") && (dt.Name == "dtgvClienti" || dt.Name == "dtgvFatturaDifferita"))
+                if (nomeColonna.Equals("NomeSocietà") && (dtgv.Name == "dtgvClienti" || dtgv.Name == "dtgvFatturaDifferita"))
                 {
                     source.Filter = string.Format(colonna + " like '%{0}%' OR Cognome like '%{0}%'", valoreFiltro);
                 }
@@ -170,8 +170,8 @@ namespace VelvaNor.Service
                 source.Filter = string.Format(colonna + ">= #{0:yyyy-MM-dd}#", d, CultureInfo.InvariantCulture);
             }
 
-            dt.DataSource = source.DataSource;
-            return dt.DataSource;
+            dtgv.DataSource = source.DataSource;
+            return dtgv.DataSource;
         }
         /// <summary>
         /// Metodo che filtra i dati in base alla data e o data a o data da.
