@@ -83,11 +83,10 @@ namespace VelvaNor.Service
             BindingSource source = new BindingSource();
             string valoreFiltro = "";
             valoreFiltro = filtro.Replace("'", "''");
-            string colonna = nomeColonna;
             source.DataSource = dtgv.DataSource;
             if (filtro == ">0" || filtro == "<>0")
             {
-                source.Filter = string.Format(colonna + filtro, valoreFiltro);
+                source.Filter = string.Format(nomeColonna + filtro, valoreFiltro);
             }
             dtgv.DataSource = source.DataSource;
             return dtgv.DataSource;
@@ -104,9 +103,8 @@ namespace VelvaNor.Service
             BindingSource source = new BindingSource();
             string valoreFiltro = "";
             valoreFiltro = filtro.Replace("'", "''");
-            string colonna = nomeColonna;
             source.DataSource = dtgv.DataSource;
-            source.Filter = string.Format(colonna + filtro, valoreFiltro);
+            source.Filter = string.Format(nomeColonna + filtro, valoreFiltro);
             dtgv.DataSource = source.DataSource;
             return dtgv.DataSource;
         }
@@ -123,17 +121,16 @@ namespace VelvaNor.Service
             BindingSource source = new BindingSource();
             object[] parametri = new object[2];
             parametri[0] = filtro.Replace("'", "''");
-            string colonna = nomeColonna;
             source.DataSource = dtgv.DataSource;
             parametri[1] = Disabilitato;
             if (nomeColonna.Equals("NomeSocietà"))
             {
-                source.Filter = string.Format("(" + colonna + " like '%{0}%' OR Cognome like '%{0}%') AND ClienteDisabilitato = '{1}'", parametri);
+                source.Filter = string.Format("(" + nomeColonna + " like '%{0}%' OR Cognome like '%{0}%') AND ClienteDisabilitato = '{1}'", parametri);
 
             }
             else
             {
-                source.Filter = string.Format(colonna + " like '%{0}%' AND ClienteDisabilitato = '{1}'", parametri);
+                source.Filter = string.Format(nomeColonna + " like '%{0}%' AND ClienteDisabilitato = '{1}'", parametri);
             }
             dtgv.DataSource = source.DataSource;
             return dtgv.DataSource;
@@ -150,24 +147,23 @@ namespace VelvaNor.Service
             BindingSource source = new BindingSource();
             string valoreFiltro = "";
             valoreFiltro = filtro.Replace("'", "''");
-            string colonna = nomeColonna;
             source.DataSource = dtgv.DataSource;
             if (nomeColonna != "Data" && nomeColonna != "DataDocumento")
             {
                 if (nomeColonna.Equals("NomeSocietà") && (dtgv.Name == "dtgvClienti" || dtgv.Name == "dtgvFatturaDifferita"))
                 {
-                    source.Filter = string.Format(colonna + " like '%{0}%' OR Cognome like '%{0}%'", valoreFiltro);
+                    source.Filter = string.Format(nomeColonna + " like '%{0}%' OR Cognome like '%{0}%'", valoreFiltro);
                 }
                 else
                 {
-                    source.Filter = string.Format(colonna + " like '%{0}%'", valoreFiltro);
+                    source.Filter = string.Format(nomeColonna + " like '%{0}%'", valoreFiltro);
 
                 }
             }
             else
             {
                 DateTime d = Convert.ToDateTime(valoreFiltro);
-                source.Filter = string.Format(colonna + ">= #{0:yyyy-MM-dd}#", d, CultureInfo.InvariantCulture);
+                source.Filter = string.Format(nomeColonna + ">= #{0:yyyy-MM-dd}#", d, CultureInfo.InvariantCulture);
             }
 
             dtgv.DataSource = source.DataSource;
@@ -185,11 +181,10 @@ namespace VelvaNor.Service
         {
             string valoreFiltro ="";
             valoreFiltro = filtro.Replace("'", "\"");
-            string colonna = nomeColonna;
             BindingSource source = new BindingSource();
             source.DataSource = dtgv.DataSource;
             DateTime d = Convert.ToDateTime(valoreFiltro);
-            source.Filter = string.Format(colonna + ">= #{0:yyyy-MM-dd}# AND " + colonna + " <=#{1:yyyy-MM-dd}#", d, dataAl);
+            source.Filter = string.Format(nomeColonna + ">= #{0:yyyy-MM-dd}# AND " + nomeColonna + " <=#{1:yyyy-MM-dd}#", d, dataAl);
             return source;
         }
         public string setIDFattura(string idProtocollo)
