@@ -263,13 +263,13 @@ namespace VelvaNor.Service
         {
             Form form = frm as Form;
             var hsStringa = GlobalObject.hsPermessi[form.Name];
-            string[] temp= Convert.ToString(hsStringa).Split('-');
-            if (temp[0].Equals(""))
+            string[] livelli= Convert.ToString(hsStringa).Split('-');
+            if (livelli[0].Equals(""))
             {
-                temp[0] = "0";
+                livelli[0] = "0";
             }
             //Controllo Hs per permessi utente
-            if ((Convert.ToInt32(temp[0]) <= GlobalObject.livelloUtente) || hsStringa ==null)
+            if ((Convert.ToInt32(livelli[0]) <= GlobalObject.livelloUtente) || hsStringa ==null)
             {
                 if (panel.Controls.Count > 0)
                 {
