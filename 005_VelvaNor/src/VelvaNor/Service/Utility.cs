@@ -546,10 +546,10 @@ namespace VelvaNor.Service
         /// Metodo che in base al nome del controllo genera la stringa di ricerca
         /// </summary>
         /// <param name="controllo"></param>
-        /// <param name="countFiltro"></param>
+        /// <param name="filtroPresente"></param>
         /// <param name="nomeForm"></param>
         /// <returns></returns>
-        public string generaFiltro(System.Windows.Forms.Control controllo, ref bool countFiltro, string nomeForm, bool filtraPerData = true)
+        public string generaFiltro(System.Windows.Forms.Control controllo, ref bool filtroPresente, string nomeForm, bool filtraPerData = true)
         {
             string filtro = "";
             //ricerca della text box o combo box per generare la like del testo
@@ -559,12 +559,12 @@ namespace VelvaNor.Service
                 {
                     if (controllo.Text != "")
                     {
-                        if (countFiltro)
+                        if (filtroPresente)
                         {
                             filtro += " AND ";
                         }
                         filtro += controllo.Name.Substring(9) + " LIKE '%" + controllo.Text.Replace("'", "''") + "%'";
-                        countFiltro = true;
+                        filtroPresente = true;
                     }
 
                 }
@@ -572,13 +572,13 @@ namespace VelvaNor.Service
                 if (controllo is System.Windows.Forms.CheckBox)
                 {
                     System.Windows.Forms.CheckBox tempCheckBox = (System.Windows.Forms.CheckBox)controllo;
-                    if (countFiltro)
+                    if (filtroPresente)
                     {
                         filtro += " AND ";
                     }
                     filtro += controllo.Name.Substring(9) + $" = {controlloBool(tempCheckBox.Checked)}";
 
-                    countFiltro = true;
+                    filtroPresente = true;
                 }
                 //filtro per il datetimepicker
                 if (controllo is System.Windows.Forms.DateTimePicker && filtraPerData)
@@ -586,21 +586,21 @@ namespace VelvaNor.Service
                     System.Windows.Forms.DateTimePicker tempDTP = (System.Windows.Forms.DateTimePicker)controllo;
                     if (controllo.Name.Substring(controllo.Name.Length - 3).Equals("Dal"))
                     {
-                        if (countFiltro)
+                        if (filtroPresente)
                         {
                             filtro += " AND ";
                         }
                         filtro = filtro + "(" + string.Format(controllo.Name.Substring(9, controllo.Name.Length - 12) + ">= #{0:yyyy-MM-dd}#", tempDTP.Value) + " OR " + controllo.Name.Substring(9, controllo.Name.Length - 12) + " IS NULL)";
-                        countFiltro = true;
+                        filtroPresente = true;
                     }
                     else
                     {
-                        if (countFiltro)
+                        if (filtroPresente)
                         {
                             filtro += " AND ";
                         }
                         filtro += string.Format(controllo.Name.Substring(9, controllo.Name.Length - 11) + "<= #{0:yyyy-MM-dd}#", tempDTP.Value);
-                        countFiltro = true;
+                        filtroPresente = true;
                     }
                 }
             }
