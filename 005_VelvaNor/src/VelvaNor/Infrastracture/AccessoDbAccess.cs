@@ -338,11 +338,11 @@ public class AccessoDbAccess : IAccessoDB
         string result = "";
         string connetionString = connectionString.connectionString;
         OleDbConnection connection = new OleDbConnection(connetionString);
-        OleDbCommand garesCommand = new OleDbCommand(sqlQuery, connection);
+        OleDbCommand comando = new OleDbCommand(sqlQuery, connection);
         try
         {
             connection.Open();
-            result = Convert.ToString(garesCommand.ExecuteScalar());
+            result = Convert.ToString(comando.ExecuteScalar());
         }
         catch (Exception ex)
         {
@@ -361,11 +361,11 @@ public class AccessoDbAccess : IAccessoDB
         string query = $"SELECT {NomeCampoDiRitorno} FROM {NomeTabella} WHERE {WhereCondition}";
         string connetionString = connectionString.connectionString;
         OleDbConnection connection = new OleDbConnection(connetionString);
-        OleDbCommand garesCommand = new OleDbCommand(query, connection);
+        OleDbCommand comando = new OleDbCommand(query, connection);
         try
         {
             connection.Open();
-            result = Convert.ToString(garesCommand.ExecuteScalar());
+            result = Convert.ToString(comando.ExecuteScalar());
         }
         catch (Exception ex)
         {
