@@ -110,7 +110,7 @@ public class AccessoDbAccess : IAccessoDB
         OleDbConnection connection = new OleDbConnection(connetionString);
         try 
         {
-            int jj = 0;
+            int campiScritti = 0;
 
             OleDbCommand cmdUpdate = new OleDbCommand();
             cmdUpdate.Connection = connection;
@@ -121,10 +121,10 @@ public class AccessoDbAccess : IAccessoDB
             {
                 string NomeCampo = Convert.ToString(entry.Key);
                 string Valore = Convert.ToString(entry.Value);
-                if (jj < parametri.Count - 1)  cmdUpdate.CommandText = cmdUpdate.CommandText + NomeCampo + " = @" + NomeCampo + ", ";
+                if (campiScritti < parametri.Count - 1)  cmdUpdate.CommandText = cmdUpdate.CommandText + NomeCampo + " = @" + NomeCampo + ", ";
                 else  cmdUpdate.CommandText = cmdUpdate.CommandText + NomeCampo + " = @" + NomeCampo + " ";
                 cmdUpdate.Parameters.AddWithValue("@" + NomeCampo, Valore);
-                jj = jj + 1;
+                campiScritti = campiScritti + 1;
             }
             cmdUpdate.CommandText = cmdUpdate.CommandText + WhereCondition;
             connection.Open();
