@@ -45,7 +45,7 @@ namespace RunTimeMenu.Infrastracture
             try
             {
                 string query = "INSERT INTO " + nomeTabella + " (";
-                string querydue = "";
+                string queryValori = "";
 
                 //recupero i campi della tabella 
                 PropertyInfo[] properties = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance);
@@ -57,11 +57,11 @@ namespace RunTimeMenu.Infrastracture
                     {
                         query += propName + ", ";
                         cmd.Parameters.Add("@" + propName, properties[counter].GetValue(dto));
-                        querydue += ":" + propName + ", ";
+                        queryValori += ":" + propName + ", ";
                     }
                 }
                 //tolgo la virgola e aggiungo le parentesi chiuse ALLA  QUERY
-                query = query.Remove(query.Length - 2, 2) + ") VALUES (" + querydue.Remove(querydue.Length - 2, 2) + ")";
+                query = query.Remove(query.Length - 2, 2) + ") VALUES (" + queryValori.Remove(queryValori.Length - 2, 2) + ")";
 
                 cmd.CommandText = query;
 

@@ -75,7 +75,7 @@ public class AccessoDbAccess : IAccessoDB
             oleDB_CMD_Insert.Connection = connection;
             oleDB_CMD_Insert.CommandType = CommandType.Text;
             String queryInsert = "INSERT INTO " + nomeTabella + " (";
-            String query1 = "";
+            String queryValori = "";
             var propriety = typeof(T).GetProperties();
             for (int i = 0; i < propriety.Length; i++)
             {
@@ -84,10 +84,10 @@ public class AccessoDbAccess : IAccessoDB
                 {
                     queryInsert += nome + @", ";
                     oleDB_CMD_Insert.Parameters.AddWithValue(@"@" + nome, propriety[i].GetValue(dto));
-                    query1 += "@" + nome + @", ";
+                    queryValori += "@" + nome + @", ";
                 }
             }
-            queryInsert = queryInsert.Remove(queryInsert.Length - 2) + ") VALUES (" + query1.Remove(query1.Length - 2) + ")";
+            queryInsert = queryInsert.Remove(queryInsert.Length - 2) + ") VALUES (" + queryValori.Remove(queryValori.Length - 2) + ")";
             oleDB_CMD_Insert.CommandText = queryInsert;
             connection.Open();
             result = oleDB_CMD_Insert.ExecuteNonQuery();
