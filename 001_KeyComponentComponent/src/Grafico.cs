@@ -210,7 +210,7 @@ namespace KeyComponent.Component
             for (i = 1; i <= NumeroElementiY; i++)
             {
                 y.Add(new System.Windows.Forms.Label());
-                (y[i - 1] as System.Windows.Forms.Label).Location = new System.Drawing.Point(8, (500 / NumeroElementiY) * (i - 1)); 
+                (y[i - 1] as System.Windows.Forms.Label).Location = new System.Drawing.Point(8, (altezza / NumeroElementiY) * (i - 1)); 
                 (y[i - 1] as System.Windows.Forms.Label).Name = "labelY" + i.ToString();
                 (y[i - 1] as System.Windows.Forms.Label).Size = new System.Drawing.Size(64, 15);
                 (y[i - 1] as System.Windows.Forms.Label).TabIndex = 1;
@@ -220,7 +220,7 @@ namespace KeyComponent.Component
                 this.picLabelY.Controls.Add(y[i - 1] as System.Windows.Forms.Label);
             }
             y.Add(new System.Windows.Forms.Label());
-                (y[NumeroElementiY] as System.Windows.Forms.Label).Location = new System.Drawing.Point(8, 500);
+                (y[NumeroElementiY] as System.Windows.Forms.Label).Location = new System.Drawing.Point(8, altezza);
                 (y[NumeroElementiY] as System.Windows.Forms.Label).Name = "labelY" + i.ToString();
                 (y[NumeroElementiY] as System.Windows.Forms.Label).Size = new System.Drawing.Size(64, 15);
                 (y[NumeroElementiY] as System.Windows.Forms.Label).TabIndex = 1;
@@ -236,10 +236,10 @@ namespace KeyComponent.Component
             for (i = 1; i <= datiX.Count(); i++)
             {
                 x.Add(new System.Windows.Forms.Label());
-                (x[i - 1] as System.Windows.Forms.Label).Location = new System.Drawing.Point(1000 / datiX.Count() * i - 1000/datiX.Count(),5);
+                (x[i - 1] as System.Windows.Forms.Label).Location = new System.Drawing.Point(larghezza / datiX.Count() * i - larghezza/datiX.Count(),5);
                 (x[i - 1] as System.Windows.Forms.Label).Name = "label" + i.ToString();
                 (x[i - 1] as System.Windows.Forms.Label).Text = datiX[i - 1];
-                (x[i - 1] as System.Windows.Forms.Label).Size = new System.Drawing.Size(1000/datiX.Count(), 15);
+                (x[i - 1] as System.Windows.Forms.Label).Size = new System.Drawing.Size(larghezza/datiX.Count(), 15);
                 (x[i - 1] as System.Windows.Forms.Label).TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                 (x[i - 1] as System.Windows.Forms.Label).Font = font;
                 this.picLabelX.Controls.Add(x[i - 1] as System.Windows.Forms.Label);

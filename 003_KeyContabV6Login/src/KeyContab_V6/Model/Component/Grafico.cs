@@ -217,7 +217,7 @@ namespace KeyContab_V6.Model.Component
             for (i = 1; i <= NumeroElementiY; i++)
             {
                 label1.Add(new System.Windows.Forms.Label());
-                (label1[i - 1] as System.Windows.Forms.Label).Location = new System.Drawing.Point(8, (500/NumeroElementiY) * (i - 1));
+                (label1[i - 1] as System.Windows.Forms.Label).Location = new System.Drawing.Point(8, (altezza/NumeroElementiY) * (i - 1));
                 (label1[i - 1] as System.Windows.Forms.Label).Name = "labelY" + Convert.ToString(i);
                 (label1[i - 1] as System.Windows.Forms.Label).Size = new System.Drawing.Size(64, 15);
                 (label1[i - 1] as System.Windows.Forms.Label).TabIndex = 1;
@@ -227,7 +227,7 @@ namespace KeyContab_V6.Model.Component
                 picLabelY.Controls.Add(label1[i - 1] as System.Windows.Forms.Control);
             }
             label1.Add(new System.Windows.Forms.Label());
-            (label1[NumeroElementiY] as System.Windows.Forms.Label).Location = new System.Drawing.Point(8, 500);
+            (label1[NumeroElementiY] as System.Windows.Forms.Label).Location = new System.Drawing.Point(8, altezza);
             (label1[NumeroElementiY] as System.Windows.Forms.Label).Name = "labelY" + Convert.ToString(i);
             (label1[NumeroElementiY] as System.Windows.Forms.Label).Size = new System.Drawing.Size(64, 15);
             (label1[NumeroElementiY] as System.Windows.Forms.Label).TabIndex = 1;
@@ -246,10 +246,10 @@ namespace KeyContab_V6.Model.Component
             for (i = 1; i <= datiX.Count(); i++)
             {
                 labelx.Add(new System.Windows.Forms.Label());
-                (labelx[i - 1] as System.Windows.Forms.Label).Location = new System.Drawing.Point(1000 / datiX.Count() * i - 1000 / datiX.Count(), 5);
+                (labelx[i - 1] as System.Windows.Forms.Label).Location = new System.Drawing.Point(larghezza / datiX.Count() * i - larghezza / datiX.Count(), 5);
                 (labelx[i - 1] as System.Windows.Forms.Label).Name = "label" + Convert.ToString(i);
                 (labelx[i - 1] as System.Windows.Forms.Label).Text = datiX[i-1];
-                (labelx[i - 1] as System.Windows.Forms.Label).Size = new System.Drawing.Size(1000/datiX.Count(), 15);
+                (labelx[i - 1] as System.Windows.Forms.Label).Size = new System.Drawing.Size(larghezza/datiX.Count(), 15);
                 (labelx[i - 1] as System.Windows.Forms.Label).TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
                 (labelx[i - 1] as System.Windows.Forms.Label).Font = font;
                 picLabelX.Controls.Add(labelx[i - 1] as System.Windows.Forms.Control);
