@@ -109,7 +109,7 @@ namespace KeyComponent.Component
 
                             Panel linea = new Panel();
                             linea.Location = new Point(this.larghezza / datiX.Count() * i - this.larghezza / datiX.Count() + 10, this.altezza - this.altezza * (int)valore1 / 100);
-                            linea.Size = new Size(Convert.ToInt32(this.larghezza / datiX.Count()) - 20, this.altezza);
+                            linea.Size = new Size(this.larghezza / datiX.Count() - 20, this.altezza);
                             linea.BackColor = coloreSerie1;
                             this.picGrafico.Controls.Add(linea);
                             ToolTip toolTip1 = new ToolTip();
@@ -125,7 +125,7 @@ namespace KeyComponent.Component
                             valore1 = datiY[i - 1] / (MaxScala / 100);
                             Panel linea1 = new Panel();
                             linea1.Location = new Point(this.larghezza / datiX.Count() * i - this.larghezza / datiX.Count() + 5, this.altezza -  this.altezza * (int)valore1 / 100);
-                            linea1.Size = new Size((Convert.ToInt32(this.larghezza / datiX.Count()) - 13) / 2 , this.altezza);
+                            linea1.Size = new Size((this.larghezza / datiX.Count() - 13) / 2 , this.altezza);
                             linea1.BackColor = coloreSerie1;
                             this.picGrafico.Controls.Add(linea1);
 
@@ -139,8 +139,8 @@ namespace KeyComponent.Component
 
                             valore2 = datiZ[i - 1] / (MaxScala / 100);
                             Panel linea2 = new Panel();
-                            linea2.Location = new Point(this.larghezza / datiX.Count() * i - this.larghezza / datiX.Count() + 8 + (Convert.ToInt32(this.larghezza / datiX.Count()) -10)/2, this.altezza - this.altezza * (int)valore2 / 100);
-                            linea2.Size = new Size((Convert.ToInt32(this.larghezza / datiX.Count()) - 13) / 2, this.altezza);
+                            linea2.Location = new Point(this.larghezza / datiX.Count() * i - this.larghezza / datiX.Count() + 8 + (this.larghezza / datiX.Count() -10)/2, this.altezza - this.altezza * (int)valore2 / 100);
+                            linea2.Size = new Size((this.larghezza / datiX.Count() - 13) / 2, this.altezza);
                             linea2.BackColor = coloreSerie2;
                             this.picGrafico.Controls.Add(linea2);
 
