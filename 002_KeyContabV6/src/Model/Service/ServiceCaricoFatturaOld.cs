@@ -782,32 +782,32 @@ namespace KeyContab_V6.Model.Service
                 foreach (DataRow rigaDt in Db.queryToDT(query, false).Rows)
                 {
                     // Imposto il codice per la stampa
-                    string codeCode = utilityFile.FileTestoLeggiServer("e50x25.prn", @"\Risorse\" + GlobalObject.NomeAzienda + @"\");
+                    string etichetta = utilityFile.FileTestoLeggiServer("e50x25.prn", @"\Risorse\" + GlobalObject.NomeAzienda + @"\");
 
                     // Impostazione parametri sul documento
-                    codeCode = codeCode.Replace("CODICEARTICOLO", rigaDt.ItemArray[0].ToString());
+                    etichetta = etichetta.Replace("CODICEARTICOLO", rigaDt.ItemArray[0].ToString());
 
                     if (rigaDt.ItemArray[1].ToString().Length > 20)
                     {
-                        codeCode = codeCode.Replace("DESCRIZIONE1", rigaDt.ItemArray[1].ToString().Substring(0, 20));
-                        codeCode = codeCode.Replace("DESCRIZIONE2", rigaDt.ItemArray[1].ToString().Substring(20));
+                        etichetta = etichetta.Replace("DESCRIZIONE1", rigaDt.ItemArray[1].ToString().Substring(0, 20));
+                        etichetta = etichetta.Replace("DESCRIZIONE2", rigaDt.ItemArray[1].ToString().Substring(20));
                     }
                     else
                     {
-                        codeCode = codeCode.Replace("DESCRIZIONE1", rigaDt.ItemArray[1].ToString());
-                        codeCode = codeCode.Replace("DESCRIZIONE2", "");
+                        etichetta = etichetta.Replace("DESCRIZIONE1", rigaDt.ItemArray[1].ToString());
+                        etichetta = etichetta.Replace("DESCRIZIONE2", "");
                     }
 
                     string prezzo = rigaDt.IsNull(3) ? "" : Convert.ToString(decimal.Round(Convert.ToDecimal(rigaDt.ItemArray[3]), 2));
-                    codeCode = codeCode.Replace("PREZZO", prezzo);
-                    codeCode = codeCode.Replace("NUMEROCOPIE", "1");
+                    etichetta = etichetta.Replace("PREZZO", prezzo);
+                    etichetta = etichetta.Replace("NUMEROCOPIE", "1");
 
                     //Ciclo per stampare tot etichette per quantità
                     var numStampe = Convert.ToDouble(rigaDt.ItemArray[2].ToString());
                     for (int i = 0; i < numStampe; i++)
                     {
                         // stampo
-                        RawPrinterHelper.SendStringToPrinter("ZDesigner GK420t", codeCode);
+                        RawPrinterHelper.SendStringToPrinter("ZDesigner GK420t", etichetta);
                     }
                 }
             }
