@@ -424,7 +424,7 @@ namespace KeyContab_V6.Model.Service
         public string[] calcoloImponibileIva(string NumProgressivoFattura)
         {
             // Dichiarazioni
-            DataTable dtCalcoloProvvigioni;
+            DataTable dtImponibileIva;
             string[] importoTotaleIva = new string[2];
 
             // Importo query
@@ -440,17 +440,17 @@ namespace KeyContab_V6.Model.Service
             // Invio della query
             try
             {
-                dtCalcoloProvvigioni = Db.queryToDT(query, false);
+                dtImponibileIva = Db.queryToDT(query, false);
 
                 // Controllo se ho 0 righe
-                if (dtCalcoloProvvigioni.Rows.Count > 0)
+                if (dtImponibileIva.Rows.Count > 0)
                 {
                     // Ciclo per tutte le righe
-                    for (int i = 0; i < dtCalcoloProvvigioni.Rows.Count; i++)
+                    for (int i = 0; i < dtImponibileIva.Rows.Count; i++)
                     {
                         // Ottenimento importi imponibile iva
-                        importoTotaleIva[0] = dtCalcoloProvvigioni.Rows[i].ItemArray[1].ToString();
-                        importoTotaleIva[1] = dtCalcoloProvvigioni.Rows[i].ItemArray[2].ToString();
+                        importoTotaleIva[0] = dtImponibileIva.Rows[i].ItemArray[1].ToString();
+                        importoTotaleIva[1] = dtImponibileIva.Rows[i].ItemArray[2].ToString();
 
                         // Lavorazione dei valori
                         if (importoTotaleIva[0] != "")
