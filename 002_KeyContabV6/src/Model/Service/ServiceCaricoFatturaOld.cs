@@ -748,7 +748,7 @@ namespace KeyContab_V6.Model.Service
         public DataTable CaricaInformazioniAcquisti(string codiceArticolo)
         {
             // Dichiarazioni
-            DataTable CaricaInformazioniAcquisti = new DataTable();
+            DataTable dtInformazioniAcquisti = new DataTable();
 
             //Recupero query 
             string query = queryCore.qryVenditaStampa();
@@ -757,14 +757,14 @@ namespace KeyContab_V6.Model.Service
             // Invio query
             try
             {
-               CaricaInformazioniAcquisti = Db.queryToDT(query, false);
+               dtInformazioniAcquisti = Db.queryToDT(query, false);
             }
             catch (Exception e)
             {
                 serviceGestisciEccezione.FileScriviLog(e.StackTrace, "log", ".txt",e.Message, GetType().Name, MethodBase.GetCurrentMethod().ToString(), true);
             }
             //Ritorno datatable
-            return CaricaInformazioniAcquisti;
+            return dtInformazioniAcquisti;
         }
 
         public void StampaEtichetta(string NumeroProgressivo)
