@@ -268,15 +268,15 @@ namespace KeyContab_V6.Model.Service
             // Recupero maxnumeroprogressivo
             try
             {
-                string dt = Db.queryToDT("SELECT Max(NumeroProgressivo) As MaxNumeroProgressivo From FornTesta", false)
+                string maxProgressivo = Db.queryToDT("SELECT Max(NumeroProgressivo) As MaxNumeroProgressivo From FornTesta", false)
                     .Rows[0].ItemArray[0].ToString();
 
-                if (dt == "")
+                if (maxProgressivo == "")
                 {
-                    dt = "0";
+                    maxProgressivo = "0";
                 }
 
-                int progressiv = Convert.ToInt32(dt) + 1;
+                int progressiv = Convert.ToInt32(maxProgressivo) + 1;
 
                 progressivo = utility.setIdProtocollo(Convert.ToString(progressiv));
 
