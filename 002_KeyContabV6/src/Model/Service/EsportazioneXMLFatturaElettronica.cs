@@ -799,18 +799,18 @@ namespace KeyContab_V6.Model.Service
                     };
                     String strGiorniScadenza = item.ItemArray[0].ToString();
                     oDate = Convert.ToDateTime(newFormDate);
-                    DateTime datiDati = oDate.AddDays(Convert.ToInt32(strGiorniScadenza));
+                    DateTime dataScadenza = oDate.AddDays(Convert.ToInt32(strGiorniScadenza));
                     int piuGiorni;
                     if (int.TryParse(item.ItemArray[2].ToString(), out piuGiorni))
                     {
-                        datiDati = datiDati.AddDays(piuGiorni);
+                        dataScadenza = dataScadenza.AddDays(piuGiorni);
                     }
                     bool fineMese;
                     if (bool.TryParse(item.ItemArray[1].ToString(), out fineMese) && fineMese)
                     {
-                        datiDati = new DateTime(datiDati.Year, datiDati.Month, DateTime.DaysInMonth(datiDati.Year, datiDati.Month));
+                        dataScadenza = new DateTime(dataScadenza.Year, dataScadenza.Month, DateTime.DaysInMonth(dataScadenza.Year, dataScadenza.Month));
                     }
-                    dettaglioPagamento.DataScadenzaPagamento = datiDati;
+                    dettaglioPagamento.DataScadenzaPagamento = dataScadenza;
                     if (dtDatiFattura.Rows[0].ItemArray[18].ToString() != "s" && dtDatiFattura.Rows[0].ItemArray[18].ToString() != "S")
                     {
                         if (Convert.ToDecimal(dtDatiFattura.Rows[0].ItemArray[40]) > 0 && Convert.ToDecimal(dtDatiFattura.Rows[0].ItemArray[39]) > 0)
