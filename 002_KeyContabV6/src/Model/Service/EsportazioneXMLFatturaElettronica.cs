@@ -579,15 +579,15 @@ namespace KeyContab_V6.Model.Service
                     {
                         codiceArticolo.CodiceValore = strCodiceArticolo;
                         //Controlla il Tipo Codice Se è Vuoto Mettici "INTERNO"
-                        String queryTipoCodice = "";
+                        String tipoCodice = "";
                         try
                         {
-                            queryTipoCodice = utility.RecuperaCampo("Articolo", "TipoCodice", $"CodiceArticolo = '{EscapeSql(item.ItemArray[2].ToString())}'");
-                            if (queryTipoCodice == "")
+                            tipoCodice = utility.RecuperaCampo("Articolo", "TipoCodice", $"CodiceArticolo = '{EscapeSql(item.ItemArray[2].ToString())}'");
+                            if (tipoCodice == "")
                             {
-                                queryTipoCodice = "INTERNO";
+                                tipoCodice = "INTERNO";
                             }
-                            codiceArticolo.CodiceTipo = queryTipoCodice;
+                            codiceArticolo.CodiceTipo = tipoCodice;
                         }
                         catch (Exception)
                         {
