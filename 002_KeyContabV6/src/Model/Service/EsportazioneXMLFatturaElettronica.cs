@@ -670,10 +670,10 @@ namespace KeyContab_V6.Model.Service
                             AltriDatiGestionali altriDatiGestionali = new AltriDatiGestionali();
                             altriDatiGestionali.TipoDato = item1.ItemArray[0].ToString();
                             altriDatiGestionali.RiferimentoTesto = item1.ItemArray[1].ToString();
-                            int tt = Convert.ToInt32(item1.ItemArray[2]);
-                            if (tt != 0)
+                            int riferimentoNumero = Convert.ToInt32(item1.ItemArray[2]);
+                            if (riferimentoNumero != 0)
                             {
-                                altriDatiGestionali.RiferimentoNumero = tt;
+                                altriDatiGestionali.RiferimentoNumero = riferimentoNumero;
                             }
                             try
                             {
@@ -696,10 +696,10 @@ namespace KeyContab_V6.Model.Service
                             AltriDatiGestionali altriDatiGestionali = new AltriDatiGestionali();
                             altriDatiGestionali.TipoDato = item2.ItemArray[0].ToString();
                             altriDatiGestionali.RiferimentoTesto = item2.ItemArray[1].ToString();
-                            int tt = Convert.ToInt32(item2.ItemArray[2].ToString());
-                            if (tt != 0)
+                            int riferimentoNumero = Convert.ToInt32(item2.ItemArray[2].ToString());
+                            if (riferimentoNumero != 0)
                             {
-                                altriDatiGestionali.RiferimentoNumero = tt;
+                                altriDatiGestionali.RiferimentoNumero = riferimentoNumero;
                             }
                             try
                             {
