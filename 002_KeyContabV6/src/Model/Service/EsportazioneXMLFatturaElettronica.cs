@@ -780,8 +780,7 @@ namespace KeyContab_V6.Model.Service
             if (!autofattura)
             {
                 // Body -> DatiGenerali -> DatiPagamento
-                string strCodiceCliente = CodBanca;
-                DataTable dtCodiceBanca = RecuperaDatiBanca(strCodiceCliente);
+                DataTable dtCodiceBanca = RecuperaDatiBanca(CodBanca);
                 if (dtCodiceBanca.Rows.Count == 0)
                 {
                     CustomMessageBox.RJMessageBox.Show("Nessuna Banca Collegata Per Il Cliente Modificato, Collega una Banca e Riprova l'esportazione", "Info", MessageBoxButtons.OK, MessageBoxIcon.Information);
