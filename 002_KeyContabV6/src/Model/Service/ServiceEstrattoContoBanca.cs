@@ -44,16 +44,16 @@ public class ServiceEstrattoContoBanca
     public DataTable CaricaGrigliaEstrattoContoBanca(string CodiceBanca, int Mese)
     {
         var dataSetContaBan = new DataTable();
-        var QueryLenght = "";
+        var query = "";
         if(Mese == 0)
-        QueryLenght = "SELECT Contatore, idBanca, DataOperazione, DataValuta, DataScadenza, Descrizione, Entrate, Uscite, Flag, CodiceGiroConto FROM Contab_Ban WHERE idBanca = '" +
+        query = "SELECT Contatore, idBanca, DataOperazione, DataValuta, DataScadenza, Descrizione, Entrate, Uscite, Flag, CodiceGiroConto FROM Contab_Ban WHERE idBanca = '" +
                       EscapeSql(CodiceBanca) + "'";
         else
-            QueryLenght = $"SELECT Contatore, idBanca, DataOperazione, DataValuta, DataScadenza, Descrizione, Entrate, Uscite, Flag, CodiceGiroConto FROM Contab_Ban WHERE Month(DataOperazione) = {Mese} and idBanca = '" +
+            query = $"SELECT Contatore, idBanca, DataOperazione, DataValuta, DataScadenza, Descrizione, Entrate, Uscite, Flag, CodiceGiroConto FROM Contab_Ban WHERE Month(DataOperazione) = {Mese} and idBanca = '" +
                           EscapeSql(CodiceBanca) + "'";
         try
         {
-            dataSetContaBan = Db.queryToDT(QueryLenght);
+            dataSetContaBan = Db.queryToDT(query);
         }
         catch (Exception ex)
         {
@@ -110,19 +110,19 @@ public class ServiceEstrattoContoBanca
     public double CalcolaEstrattoContoFinoAl(int mese, string CodiceBanca)
     {
         var dataSet = new DataTable();
-        var QueryLenght = queryCore.qryEstrattoContoBancaCalcola();
-        QueryLenght = QueryLenght.Replace("Param1", EscapeSql(CodiceBanca));
+        var query = queryCore.qryEstrattoContoBancaCalcola();
+        query = query.Replace("Param1", EscapeSql(CodiceBanca));
 
         var maxDays = DateTime.DaysInMonth(DateTime.Now.Year, mese);
         var year = DateTime.Now.Year;
         var Data = new DateTime(year, mese, maxDays);
         if (GlobalObject.Database == "SQL")
-            QueryLenght = QueryLenght.Replace("Param",Convert.ToString(Data.Month));
+            query = query.Replace("Param",Convert.ToString(Data.Month));
         else
-            QueryLenght = QueryLenght.Replace("Param", Data.Month + "/" + Data.Day + "/" + Data.Year);
+            query = query.Replace("Param", Data.Month + "/" + Data.Day + "/" + Data.Year);
         try
         {
-             dataSet = Db.queryToDT(QueryLenght);
+             dataSet = Db.queryToDT(query);
         }
         catch (Exception e)
         {
