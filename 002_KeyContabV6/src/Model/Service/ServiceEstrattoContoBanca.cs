@@ -167,10 +167,10 @@ public class ServiceEstrattoContoBanca
         return SaldoC;
     }
 
-    public DataTable RecuperaBancaSelezionata(string IbanBanca)
+    public DataTable RecuperaBancaSelezionata(string idBanca)
     {
         var dataSetOperazioneBancaCrea = new DataTable();
-        var queryOperazioneBancaCrea = "Select Banca, Iban FROM Banca Where idBanca = '" + EscapeSql(IbanBanca) + "'";
+        var queryOperazioneBancaCrea = "Select Banca, Iban FROM Banca Where idBanca = '" + EscapeSql(idBanca) + "'";
         try
         {
             dataSetOperazioneBancaCrea = Db.queryToDT(queryOperazioneBancaCrea);
