@@ -304,11 +304,11 @@ namespace KeyContab_V6.Model.Service
                             return false;
                         }
                     }
-                    string query = utility.RecuperaCampo("Articolo", "Costo", "CodiceArticolo = '" + EscapeSql(row[3].ToString()) + "'");
+                    string costoTesto = utility.RecuperaCampo("Articolo", "Costo", "CodiceArticolo = '" + EscapeSql(row[3].ToString()) + "'");
                     double costoArticolo = 0;
                     try
                     {
-                        costoArticolo = Convert.ToDouble(query);
+                        costoArticolo = Convert.ToDouble(costoTesto);
                     }
                     catch (Exception)
                     {
