@@ -108,7 +108,7 @@ namespace KeyContab_V6.View
 
             if (this.txbCausalePagamento.Text != "")
             {
-                lblDescrizioneCausalePagamento.Text = serFattEle.RecuperaDescrizionePagamento(this.txbCausalePagamento.Text);
+                lblDescrizioneCausalePagamento.Text = serFattEle.RecuperaDescrizioneCausalePagamento(this.txbCausalePagamento.Text);
             }
 
             this.Modificato = true;

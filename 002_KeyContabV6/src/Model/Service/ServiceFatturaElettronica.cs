@@ -252,7 +252,7 @@ namespace KeyContab_V6.Model.Service
             }
             return Descrizione;
         }
-        internal string RecuperaDescrizionePagamento(string idCausale)
+        internal string RecuperaDescrizioneCausalePagamento(string idCausale)
         {
             string Descrizione = "";
             try
