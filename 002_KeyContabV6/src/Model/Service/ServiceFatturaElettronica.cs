@@ -275,7 +275,7 @@ namespace KeyContab_V6.Model.Service
         public bool RegistraAutoFattura(string NumeroFattura)
         {
             string UpdateQuery = "UPDATE CliFatTesta SET FlagFatturato = '1' WHERE NumeroFattura = '" + EscapeSql(NumeroFattura) + "'";
-            return Convert.ToBoolean(Db.sqlCommand(UpdateQuery) > 0);
+            return Db.sqlCommand(UpdateQuery) > 0;
 
         }
         public bool RegistraFattura(string NumeroFattura)
