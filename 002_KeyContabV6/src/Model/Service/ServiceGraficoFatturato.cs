@@ -31,11 +31,11 @@ namespace KeyContab_V6.Model.Service
 
         public void generaGraficoFatturato()
         {
-            DataTable accessi = new DataTable();
+            DataTable fatturatoMese = new DataTable();
             string query = "SELECT Month([Data]) AS Mese, Sum(CliFatTesta.Totale) AS SommaDiTotale " +
                "FROM CliFatTesta " +
                "GROUP BY Month([Data])";
-            accessi = Db.queryToDT(query, false);
+            fatturatoMese = Db.queryToDT(query, false);
 
 
             Mesi = new string[12];
@@ -45,9 +45,9 @@ namespace KeyContab_V6.Model.Service
                 Mesi[i] = dfi.GetMonthName((i + 1));
             }
             valoriY = new double[12];
-            for (int i = 0; i < accessi.Rows.Count; i++)
+            for (int i = 0; i < fatturatoMese.Rows.Count; i++)
             {
-                valoriY[Convert.ToInt32(accessi.Rows[i].ItemArray[0]) - 1] = Convert.ToDouble(accessi.Rows[i].ItemArray[1].ToString());
+                valoriY[Convert.ToInt32(fatturatoMese.Rows[i].ItemArray[0]) - 1] = Convert.ToDouble(fatturatoMese.Rows[i].ItemArray[1].ToString());
             }
 
 
@@ -65,13 +65,13 @@ namespace KeyContab_V6.Model.Service
                 Db2 = new VelvaNor.Infrastracture.AccessoDbAccess("");
             }
 
-            DataTable accessi2 = new DataTable();
+            DataTable fatturatoMeseAnnoPrima = new DataTable();
             string query2 = "SELECT Month([Data]) AS Mese, Sum(CliFatTesta.Totale) AS SommaDiTotale " +
                "FROM CliFatTesta " +
                "GROUP BY Month([Data])";
             try
             {
-                accessi2 = Db2.queryToDT(query2, false);
+                fatturatoMeseAnnoPrima = Db2.queryToDT(query2, false);
                 GlobalObject.AnnoSelezionato = Convert.ToString((Convert.ToInt32(GlobalObject.AnnoSelezionato) + 1));
             }
             catch (Exception)
@@ -83,9 +83,9 @@ namespace KeyContab_V6.Model.Service
             if (ExistsBackYear)
             {
                 valoriY2 = new double[12];
-                for (int i = 0; i < accessi2.Rows.Count; i++)
+                for (int i = 0; i < fatturatoMeseAnnoPrima.Rows.Count; i++)
                 {
-                    valoriY2[Convert.ToInt32(accessi2.Rows[i].ItemArray[0]) - 1] = Convert.ToDouble(accessi2.Rows[i].ItemArray[1].ToString());
+                    valoriY2[Convert.ToInt32(fatturatoMeseAnnoPrima.Rows[i].ItemArray[0]) - 1] = Convert.ToDouble(fatturatoMeseAnnoPrima.Rows[i].ItemArray[1].ToString());
                 }
             }
 
