@@ -40,20 +40,20 @@ namespace KeyContab_V6.Model.Service
 
         public int InserisciNuovoAppuntamento(AppuntamentiViewModel nuovoAppuntamento, string Contatore = "")
         {
-            int Return = 0;
+            int righeModificate = 0;
 
             try
             {
                 if (Contatore != "")
-                    Return = Db.updateRecord(nuovoAppuntamento, "Appuntamento", "Contatore = " + Numero(Contatore));
+                    righeModificate = Db.updateRecord(nuovoAppuntamento, "Appuntamento", "Contatore = " + Numero(Contatore));
                 else
-                    Return = Db.inserisciRecord(nuovoAppuntamento, "Appuntamento");
+                    righeModificate = Db.inserisciRecord(nuovoAppuntamento, "Appuntamento");
             }
             catch (Exception err)
             {
                 serviceGestisciEccezione.FileScriviLog(err.StackTrace, "log", ".txt", err.Message, this.GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
             }
-            return Return;
+            return righeModificate;
         }
 
         public DataTable caricaPartecipanti(string contatorePlanning)
@@ -79,36 +79,36 @@ namespace KeyContab_V6.Model.Service
 
         public int ModificaTuttiGliAppuntamentiDerivati(AppuntamentiDerivatiViewModel appuntamentoModifica, string contatorePlanning)
         {
-            int Return = 0;
+            int righeModificate = 0;
             string appuntamentoDerivato = utility.RecuperaCampo("Appuntamento", "AppuntamentoDerivato", $"Contatore = '{Testo(contatorePlanning)}'");
 
             try
             {
-                Return = Db.updateRecord(appuntamentoModifica, "Appuntamento", $"AppuntamentoDerivato = '{appuntamentoDerivato}' OR Contatore = '{appuntamentoDerivato}'");
+                righeModificate = Db.updateRecord(appuntamentoModifica, "Appuntamento", $"AppuntamentoDerivato = '{appuntamentoDerivato}' OR Contatore = '{appuntamentoDerivato}'");
 
             }
             catch (Exception err)
             {
                 serviceGestisciEccezione.FileScriviLog(err.StackTrace, "log", ".txt", err.Message, this.GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
             }
-            return Return;
+            return righeModificate;
         }
 
         public int ModificaAppuntamentiDerivati(AppuntamentiDerivatiViewModel appuntamentoModifica, string contatorePlanning, DateTime? dataAppuntamento)
         {
-            int Return = 0;
+            int righeModificate = 0;
             string appuntamentoDerivato = utility.RecuperaCampo("Appuntamento", "AppuntamentoDerivato", $"Contatore = '{Testo(contatorePlanning)}'");
 
             try
             {
-                Return = Db.updateRecord(appuntamentoModifica, "Appuntamento", $"AppuntamentoDerivato = '{appuntamentoDerivato}' AND DataAppuntamento >= CONVERT(DATETIME, '{Convert.ToInt32(dataAppuntamento.Value.Year)}/{dataAppuntamento.Value.Month}/{dataAppuntamento.Value.Day}', 102)");
+                righeModificate = Db.updateRecord(appuntamentoModifica, "Appuntamento", $"AppuntamentoDerivato = '{appuntamentoDerivato}' AND DataAppuntamento >= CONVERT(DATETIME, '{Convert.ToInt32(dataAppuntamento.Value.Year)}/{dataAppuntamento.Value.Month}/{dataAppuntamento.Value.Day}', 102)");
 
             }
             catch (Exception err)
             {
                 serviceGestisciEccezione.FileScriviLog(err.StackTrace, "log", ".txt", err.Message, this.GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
             }
-            return Return;
+            return righeModificate;
         }
 
         public DataTable caricaAppuntamentoCorrente(string contatore)
@@ -134,64 +134,64 @@ namespace KeyContab_V6.Model.Service
 
         public int InserisciNuovoPartecipante(string contatorePlanning, string IndirizzoMail)
         {
-            int Return = 0;
+            int righeModificate = 0;
 
             try
             {
-                Return = Db.sqlCommand($"INSERT INTO AppuntamentoInvitati (ContatoreAppuntamento, Email_Invitato) VALUES ({Convert.ToInt32(contatorePlanning)}, '{Testo(IndirizzoMail)}')");
+                righeModificate = Db.sqlCommand($"INSERT INTO AppuntamentoInvitati (ContatoreAppuntamento, Email_Invitato) VALUES ({Convert.ToInt32(contatorePlanning)}, '{Testo(IndirizzoMail)}')");
             }
             catch (Exception err)
             {
                 serviceGestisciEccezione.FileScriviLog(err.StackTrace, "log", ".txt", err.Message, this.GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
             }
-            return Return;
+            return righeModificate;
         }
 
         public int EliminaTuttiGliAppuntamentiDerivati(string contatoreAppuntamento, string contatoreAppuntamentoDerivato)
         {
-            int Return = 0;
+            int righeModificate = 0;
 
             try
             {
-                Return = Db.sqlCommand($"DELETE FROM Appuntamento WHERE Contatore = {Numero(contatoreAppuntamento)} OR AppuntamentoDerivato = '{Testo(contatoreAppuntamentoDerivato)}'");
+                righeModificate = Db.sqlCommand($"DELETE FROM Appuntamento WHERE Contatore = {Numero(contatoreAppuntamento)} OR AppuntamentoDerivato = '{Testo(contatoreAppuntamentoDerivato)}'");
 
             }
             catch (Exception err)
             {
                 serviceGestisciEccezione.FileScriviLog(err.StackTrace, "log", ".txt", err.Message, this.GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
             }
-            return Return;
+            return righeModificate;
         }
 
         public int EliminaAppuntamentiDerivati(string contatoreAppuntamento, string contatoreAppuntamentoDerivato, DateTime? dataAppuntamento)
         {
-            int Return = 0;
+            int righeModificate = 0;
 
             try
             {
-                Return = Db.sqlCommand($"DELETE FROM Appuntamento WHERE AppuntamentoDerivato = '{Testo(contatoreAppuntamentoDerivato)}' AND DataAppuntamento >= CONVERT(DATETIME, '{Convert.ToInt32(dataAppuntamento.Value.Year)}/{dataAppuntamento.Value.Month}/{dataAppuntamento.Value.Day}', 102)");
+                righeModificate = Db.sqlCommand($"DELETE FROM Appuntamento WHERE AppuntamentoDerivato = '{Testo(contatoreAppuntamentoDerivato)}' AND DataAppuntamento >= CONVERT(DATETIME, '{Convert.ToInt32(dataAppuntamento.Value.Year)}/{dataAppuntamento.Value.Month}/{dataAppuntamento.Value.Day}', 102)");
 
             }
             catch (Exception err)
             {
                 serviceGestisciEccezione.FileScriviLog(err.StackTrace, "log", ".txt", err.Message, this.GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
             }
-            return Return;
+            return righeModificate;
         }
 
         public int ModificaPartecipanteAppuntamento(string contatore, string txbMailPartecipante)
         {
-            int Return = 0;
+            int righeModificate = 0;
 
             try
             {
-                Return = Db.sqlCommand($"UPDATE AppuntamentoInvitati SET Email_Invitato = '{Testo(txbMailPartecipante)}' WHERE Contatore = {Convert.ToInt32(contatore)}");
+                righeModificate = Db.sqlCommand($"UPDATE AppuntamentoInvitati SET Email_Invitato = '{Testo(txbMailPartecipante)}' WHERE Contatore = {Convert.ToInt32(contatore)}");
             }
             catch (Exception err)
             {
                 serviceGestisciEccezione.FileScriviLog(err.StackTrace, "log", ".txt", err.Message, this.GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
             }
-            return Return;
+            return righeModificate;
         }
 
         public DataTable caricaAppuntamentiGiornalieri(int giornoCorrente, int meseCorrente)
@@ -247,34 +247,34 @@ namespace KeyContab_V6.Model.Service
 
         public int EliminaAppuntamento(string contatore)
         {
-            int Return = 0;
+            int righeModificate = 0;
 
             try
             {
-                Return = Db.sqlCommand("DELETE FROM Appuntamento WHERE Contatore = " + Numero(contatore));
+                righeModificate = Db.sqlCommand("DELETE FROM Appuntamento WHERE Contatore = " + Numero(contatore));
                 Db.sqlCommand("DELETE FROM AppuntamentoInvitati WHERE ContatoreAppuntamento = " + Numero(contatore));
             }
             catch (Exception err)
             {
                 serviceGestisciEccezione.FileScriviLog(err.StackTrace, "log", ".txt", err.Message, this.GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
             }
-            return Return;
+            return righeModificate;
         }
 
         public int EliminaAppuntamenti(int giorno, int meseCorrente)
         {
-            int Return = 0;
+            int righeModificate = 0;
 
             try
             {
-                Return = Db.sqlCommand($"DELETE FROM Appuntamento WHERE (DataAppuntamento = CONVERT(DATETIME, '{DateAndTime.Now.Year}/{meseCorrente}/{giorno}', 102))");
+                righeModificate = Db.sqlCommand($"DELETE FROM Appuntamento WHERE (DataAppuntamento = CONVERT(DATETIME, '{DateAndTime.Now.Year}/{meseCorrente}/{giorno}', 102))");
 
             }
             catch (Exception err)
             {
                 serviceGestisciEccezione.FileScriviLog(err.StackTrace, "log", ".txt", err.Message, this.GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
             }
-            return Return;
+            return righeModificate;
         }
 
         public void AggiornaCampo(string contatoreAppuntamento)
@@ -292,45 +292,45 @@ namespace KeyContab_V6.Model.Service
 
         public int contaRecordAppuntamentiGiornoCorrente(int GiornoCorrente, int meseCorrente)
         {
-            int Return = 0;
+            int numeroAppuntamenti = 0;
             try
             {
-                Return = Db.recordCount("Appuntamento", $"WHERE Day(DataAppuntamento) = '{GiornoCorrente}' AND Month(DataAppuntamento) = '{meseCorrente}'");
+                numeroAppuntamenti = Db.recordCount("Appuntamento", $"WHERE Day(DataAppuntamento) = '{GiornoCorrente}' AND Month(DataAppuntamento) = '{meseCorrente}'");
             }
             catch (Exception err)
             {
                 serviceGestisciEccezione.FileScriviLog(err.StackTrace, "log", ".txt", err.Message, this.GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
             }
-            return Return;
+            return numeroAppuntamenti;
         }
 
         public string ContaNumeroAppuntamenti(string ContatoreAppuntamento)
         {
-            int Return = 0;
+            int numeroInvitati = 0;
             try
             {
-                Return = Db.recordCount("AppuntamentoInvitati", "WHERE ContatoreAppuntamento = " + Numero(ContatoreAppuntamento));
+                numeroInvitati = Db.recordCount("AppuntamentoInvitati", "WHERE ContatoreAppuntamento = " + Numero(ContatoreAppuntamento));
             }
             catch (Exception err)
             {
                 serviceGestisciEccezione.FileScriviLog(err.StackTrace, "log", ".txt", err.Message, this.GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
             }
-            return Convert.ToString(Return);
+            return Convert.ToString(numeroInvitati);
         }
 
         public int EliminaPartecipanteAppuntamento(string contatore)
         {
-            int Return = 0;
+            int righeModificate = 0;
 
             try
             {
-                Return = Db.sqlCommand($"DELETE FROM AppuntamentoInvitati WHERE Contatore = {Convert.ToInt32(contatore)}");
+                righeModificate = Db.sqlCommand($"DELETE FROM AppuntamentoInvitati WHERE Contatore = {Convert.ToInt32(contatore)}");
             }
             catch (Exception err)
             {
                 serviceGestisciEccezione.FileScriviLog(err.StackTrace, "log", ".txt", err.Message, this.GetType().Name, System.Reflection.MethodBase.GetCurrentMethod().ToString(), true);
             }
-            return Return;
+            return righeModificate;
         }
     }
 }
