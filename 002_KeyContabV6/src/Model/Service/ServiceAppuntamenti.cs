@@ -101,7 +101,7 @@ namespace KeyContab_V6.Model.Service
 
             try
             {
-                righeModificate = Db.updateRecord(appuntamentoModifica, "Appuntamento", $"AppuntamentoDerivato = '{appuntamentoDerivato}' AND DataAppuntamento >= CONVERT(DATETIME, '{Convert.ToInt32(dataAppuntamento.Value.Year)}/{dataAppuntamento.Value.Month}/{dataAppuntamento.Value.Day}', 102)");
+                righeModificate = Db.updateRecord(appuntamentoModifica, "Appuntamento", $"AppuntamentoDerivato = '{appuntamentoDerivato}' AND DataAppuntamento >= CONVERT(DATETIME, '{dataAppuntamento.Value.Year}/{dataAppuntamento.Value.Month}/{dataAppuntamento.Value.Day}', 102)");
 
             }
             catch (Exception err)
@@ -169,7 +169,7 @@ namespace KeyContab_V6.Model.Service
 
             try
             {
-                righeModificate = Db.sqlCommand($"DELETE FROM Appuntamento WHERE AppuntamentoDerivato = '{Testo(contatoreAppuntamentoDerivato)}' AND DataAppuntamento >= CONVERT(DATETIME, '{Convert.ToInt32(dataAppuntamento.Value.Year)}/{dataAppuntamento.Value.Month}/{dataAppuntamento.Value.Day}', 102)");
+                righeModificate = Db.sqlCommand($"DELETE FROM Appuntamento WHERE AppuntamentoDerivato = '{Testo(contatoreAppuntamentoDerivato)}' AND DataAppuntamento >= CONVERT(DATETIME, '{dataAppuntamento.Value.Year}/{dataAppuntamento.Value.Month}/{dataAppuntamento.Value.Day}', 102)");
 
             }
             catch (Exception err)
