@@ -41,7 +41,7 @@ namespace KeyContab_V6.View
             AggiungiRicerca("IdCodiceIva", () => new frmCodiceIvaRic(this, true));
             AggiungiRicerca("CodiceMarca", () => new frmMarcaRic(this, true));
             AggiungiRicerca("CodiceFornitore", () => new frmFornitoreRic(this, true));
-            Campo("idCategoriaArticolo").TextChanged += (s, e) => lblDescrizioneCategoria.Text = serArticolo.recuperaDescrizioneArticolo(Campo("idCategoriaArticolo").Text);
+            Campo("idCategoriaArticolo").TextChanged += (s, e) => lblDescrizioneCategoria.Text = serArticolo.recuperaDescrizioneCategoriaArticolo(Campo("idCategoriaArticolo").Text);
         }
 
         private void CostruisciSchede()

@@ -433,10 +433,10 @@ namespace KeyContab_V6.Model.Service
             }
         }
 
-        public string recuperaDescrizioneArticolo(string idDescrizioneArticolo)
+        public string recuperaDescrizioneCategoriaArticolo(string idCategoriaArticolo)
         {
             string Descrizione = "";
-            string qryString = "SELECT Descrizione From ArticoloCategoria Where idCategoriaArticolo = '" + SqlTesto(idDescrizioneArticolo) + "'";
+            string qryString = "SELECT Descrizione From ArticoloCategoria Where idCategoriaArticolo = '" + SqlTesto(idCategoriaArticolo) + "'";
             try
             {
                 Descrizione = Db.stringQueryLastID(qryString);
