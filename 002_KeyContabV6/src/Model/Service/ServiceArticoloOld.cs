@@ -131,8 +131,8 @@ namespace KeyContab_V6.Model.Service
             try
             {
                 eliminati = Db.sqlCommand("DELETE FROM Articolo WHERE " + where.Substring(0, where.Length - 4));
-                string wjere1 = where.Replace("CodiceArticolo", "CodiceArticoloKit");
-                Db.sqlCommand("DELETE FROM DistintaBase WHERE " + wjere1.Substring(0, wjere1.Length - 4));
+                string whereDistinta = where.Replace("CodiceArticolo", "CodiceArticoloKit");
+                Db.sqlCommand("DELETE FROM DistintaBase WHERE " + whereDistinta.Substring(0, whereDistinta.Length - 4));
 
             }
             catch (Exception ex)
