@@ -177,16 +177,16 @@ namespace KeyContab_V6.Model.Service
         }
         public int AggiornaListinoArticolo(ListinoArticoloViewModel listinoArticolo, string codiceArticolo)
         {
-            int rispova = 0;
+            int risposta = 0;
             try
             {
-                rispova = Db.updateRecord<ListinoArticoloViewModel>(listinoArticolo, "Articolo", "CodiceArticolo = '" + SqlTesto(codiceArticolo) + "'");
+                risposta = Db.updateRecord<ListinoArticoloViewModel>(listinoArticolo, "Articolo", "CodiceArticolo = '" + SqlTesto(codiceArticolo) + "'");
             }
             catch (Exception ex)
             {
                 serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, "ServiceArticolo", "AggiornaListinoArticolo", true);
             }
-            return rispova;
+            return risposta;
         }
         public void EliminaArticoloWebDb(string idArticoloWeb)
         {
@@ -236,16 +236,16 @@ namespace KeyContab_V6.Model.Service
 
         public int ModificaCategoriaArticolo(CategoriaArticoloViewModel artCategoria)
         {
-            int rispo = 0;
+            int risposta = 0;
             try
             {
-                rispo = Db.updateRecord<CategoriaArticoloViewModel>(artCategoria, "ArticoloCategoria", "");
+                risposta = Db.updateRecord<CategoriaArticoloViewModel>(artCategoria, "ArticoloCategoria", "");
             }
             catch (Exception ex)
             {
                 serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, "ServiceArticolo", "ModificaCategoriaArticolo", true);
             }
-            return rispo;
+            return risposta;
         }
 
         public DataTable CaricaArticoloCorrente(string CodiceArticolo)
@@ -291,8 +291,8 @@ namespace KeyContab_V6.Model.Service
                 }
                 else
                 {
-                    string cA = codiceArticolo.Replace("'", "''");
-                    risposta = Db.updateRecord<ArticoloViewModel>(articoloModifica, "Articolo", "CodiceArticolo = '" + cA + "'");
+                    string codiceArticoloSql = codiceArticolo.Replace("'", "''");
+                    risposta = Db.updateRecord<ArticoloViewModel>(articoloModifica, "Articolo", "CodiceArticolo = '" + codiceArticoloSql + "'");
                 }
             }
             catch (Exception ex)
