@@ -331,11 +331,11 @@ namespace KeyContab_V6.Model.Service
             qryString = qryString.Replace("Param1", SqlTesto(codiceArticolo));
             qryString = qryString.Replace("Data1", Data1.ToShortDateString());
             qryString = qryString.Replace("Data2", Data2.ToShortDateString());
-            string maxValue = "";
+            string quantita = "";
             try
             {
-                maxValue = Db.stringQueryLastID(qryString);
-                if (maxValue == "" || maxValue == "0")
+                quantita = Db.stringQueryLastID(qryString);
+                if (quantita == "" || quantita == "0")
                 {
                     return "0";
                 }
@@ -345,7 +345,7 @@ namespace KeyContab_V6.Model.Service
                 serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, "ServiceArticolo", "RotazioneArticolo", true);
                 return "0";
             }
-            return Convert.ToString(Convert.ToDouble(maxValue) / DateTime.Now.Month);
+            return Convert.ToString(Convert.ToDouble(quantita) / DateTime.Now.Month);
         }
         public string Ultimi30GiorniArticolo(string codiceArticolo)
         {
@@ -355,11 +355,11 @@ namespace KeyContab_V6.Model.Service
             qryString = qryString.Replace("Param1", SqlTesto(codiceArticolo));
             qryString = qryString.Replace("Data1", Data1.ToShortDateString());
             qryString = qryString.Replace("Data2", Data2.ToShortDateString());
-            string maxValue = "";
+            string quantita = "";
             try
             {
-                maxValue = Db.stringQueryLastID(qryString);
-                if (maxValue == "")
+                quantita = Db.stringQueryLastID(qryString);
+                if (quantita == "")
                 {
                     return "0";
                 }
@@ -369,7 +369,7 @@ namespace KeyContab_V6.Model.Service
                 serviceGestisciEccezione.FileScriviLog(ex.StackTrace, "log", ".txt", ex.Message, "ServiceArticolo", "Ultimo30GArticolo", true);
                 return "0";
             }
-            return Convert.ToString(Convert.ToDouble(maxValue));
+            return Convert.ToString(Convert.ToDouble(quantita));
         }
         public void modificaImmagineArticolo(string codiceArticolo, string pathImmagine)
         {
@@ -546,10 +546,10 @@ namespace KeyContab_V6.Model.Service
                 Double esistenza = 0;
                 string qryString = queryCore.qryEsistenza();
                 qryString = qryString.Replace("Param", SqlTesto(CodiceArticolo));
-                string maxValue = Db.stringQueryLastID(qryString);
-                if (maxValue != "")
+                string esistenzaLetta = Db.stringQueryLastID(qryString);
+                if (esistenzaLetta != "")
                 {
-                    esistenza = Convert.ToDouble(maxValue);
+                    esistenza = Convert.ToDouble(esistenzaLetta);
                 }
                 if (qtaSottoScorta != "" && esistenza < Convert.ToInt32(qtaSottoScorta))
                 {
