@@ -47,13 +47,13 @@ namespace KeyContab_V6.Model.Service
             bool DbNonCoinforme = false;
             AccessoDbSQL db = new AccessoDbSQL(GlobalObject.sqlNomeServer + "\\" + GlobalObject.sqlNomeIstanza + $"*{GlobalObject.nomeUtenteDB}*{GlobalObject.passwordDB}*" + DatabaseOrigine);
             AccessoDbSQL dbn = new AccessoDbSQL(GlobalObject.sqlNomeServer + "\\" + GlobalObject.sqlNomeIstanza + $"*{GlobalObject.nomeUtenteDB}*{GlobalObject.passwordDB}*" + DatabaseDestinazione);
-            DataTable dbdest = db.queryToDT("Select TABLE_NAME from INFORMATION_SCHEMA.TABLES WHERE TABLE_TYPE = 'BASE TABLE'", false);
-            for (int i = 0; i < dbdest.Rows.Count; i++)
+            DataTable tabelleOrigine = db.queryToDT("Select TABLE_NAME from INFORMATION_SCHEMA.TABLES WHERE TABLE_TYPE = 'BASE TABLE'", false);
+            for (int i = 0; i < tabelleOrigine.Rows.Count; i++)
             {
                 DataTable t = new DataTable();
-                t = db.queryToDT("select * FROM " + dbdest.Rows[i].ItemArray[0].ToString(), false);
+                t = db.queryToDT("select * FROM " + tabelleOrigine.Rows[i].ItemArray[0].ToString(), false);
                 DataTable t2 = new DataTable();
-                t2 = dbn.queryToDT("select * FROM " + dbdest.Rows[i].ItemArray[0].ToString(), false);
+                t2 = dbn.queryToDT("select * FROM " + tabelleOrigine.Rows[i].ItemArray[0].ToString(), false);
                 //se mancano campi do errore se ci sono
                 for (int y = 0; y < t.Columns.Count; y++)
                 {
@@ -63,13 +63,13 @@ namespace KeyContab_V6.Model.Service
                         if (t.Columns[y].DataType != t2.Columns[y].DataType || t.Columns[y].Caption != t2.Columns[y].Caption || t.Columns[y].DefaultValue != t2.Columns[y].DefaultValue
                             || t.Columns[y].AllowDBNull != t2.Columns[y].AllowDBNull)
                         {
-                            File.AppendAllText(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\DbNonCoinforme.txt", "La Colonna: " + t2.Columns[y].ColumnName + " Della Tabella: " + dbdest.Rows[i].ItemArray[0].ToString() + " Non è Conforme Con Il Database Di Origine \n\r");
+                            File.AppendAllText(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\DbNonCoinforme.txt", "La Colonna: " + t2.Columns[y].ColumnName + " Della Tabella: " + tabelleOrigine.Rows[i].ItemArray[0].ToString() + " Non è Conforme Con Il Database Di Origine \n\r");
                             DbNonCoinforme = true;
                         }
                     }
                     catch (IndexOutOfRangeException)
                     {
-                        File.AppendAllText(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\DbNonCoinforme.txt", "La Colonna: " + t.Columns[y].ColumnName + " Della Tabella: " + dbdest.Rows[i].ItemArray[0].ToString() + " Manca al Db " + DatabaseDestinazione + "\n\r");
+                        File.AppendAllText(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\DbNonCoinforme.txt", "La Colonna: " + t.Columns[y].ColumnName + " Della Tabella: " + tabelleOrigine.Rows[i].ItemArray[0].ToString() + " Manca al Db " + DatabaseDestinazione + "\n\r");
                         DbNonCoinforme = true;
                     }
 
