@@ -243,9 +243,9 @@ public class ServiceEsportazioneFattFornitore
                 CliFatMovim.SC1 = Convert.ToDouble(rw["Sc1"]);
                 CliFatMovim.SC2 = Convert.ToDouble(rw["Sc2"]);
                 CliFatMovim.Lotto = rw["Lotto"].ToString();
-                var aliquotaIva = utility.RecuperaCampo("Articolo", "idCodiceIva",
+                var idCodiceIvaArticolo = utility.RecuperaCampo("Articolo", "idCodiceIva",
                     $"CodiceArticolo = '{EscapeSql(rw["CodiceArticolo"].ToString())}'");
-                if (aliquotaIva == "")
+                if (idCodiceIvaArticolo == "")
                 {
                     RJMessageBox.Show(
                         @"Attenzione l'articolo : " + CliFatMovim.CodiceArticolo +
@@ -257,7 +257,7 @@ public class ServiceEsportazioneFattFornitore
                 }
 
                 var aliquotaIvaFornitore = Convert.ToInt32(utility.RecuperaCampo("CodiceIva", "Aliquota",
-                    "idCodiceIva = '" + aliquotaIva + "'"));
+                    "idCodiceIva = '" + idCodiceIvaArticolo + "'"));
                 var aliquotaIvaCliente = 0;
                 int codIvaCliente;
                 int.TryParse(rw["idCodiceIva"].ToString(), out codIvaCliente);
