@@ -65,15 +65,15 @@ public class ServiceEsportazioneFattFornitore
 
         #region Inserisco Testata DDT
 
-        var up = new DocumentoDiTrasportoViewModel();
-        up.IDPagamento = idPagamentoCliente;
-        up.CodiceCliente = OpCliente;
-        up.CodiceMagazzino = codiceMagazzino;
-        up.Data = DateTime.Now;
+        var ddtTestata = new DocumentoDiTrasportoViewModel();
+        ddtTestata.IDPagamento = idPagamentoCliente;
+        ddtTestata.CodiceCliente = OpCliente;
+        ddtTestata.CodiceMagazzino = codiceMagazzino;
+        ddtTestata.Data = DateTime.Now;
 
         try
         {
-            Db.updateRecord<DocumentoDiTrasportoViewModel>(up, "DDTTesta", "NumeroDDT = '" + idTradeDoc + "'");
+            Db.updateRecord<DocumentoDiTrasportoViewModel>(ddtTestata, "DDTTesta", "NumeroDDT = '" + idTradeDoc + "'");
         }
         catch (Exception ex)
         {
@@ -148,10 +148,10 @@ public class ServiceEsportazioneFattFornitore
                 }
                 catch (Exception) { }
             }
-            var fornitoreTestaViewModel = new DocumentoDiTrasportoViewModel();
-            fornitoreTestaViewModel.Iva = Convert.ToDouble(calcoloIva);
-            fornitoreTestaViewModel.Totale = Convert.ToDouble(calcoloTotale + calcoloIva);
-            Db.updateRecord<DocumentoDiTrasportoViewModel>(fornitoreTestaViewModel, "DDTTesta", "NumeroDDT = '" + idTradeDoc + "'");
+            var totaliDdt = new DocumentoDiTrasportoViewModel();
+            totaliDdt.Iva = Convert.ToDouble(calcoloIva);
+            totaliDdt.Totale = Convert.ToDouble(calcoloTotale + calcoloIva);
+            Db.updateRecord<DocumentoDiTrasportoViewModel>(totaliDdt, "DDTTesta", "NumeroDDT = '" + idTradeDoc + "'");
         }
         catch (Exception ex)
         {
