@@ -51,11 +51,10 @@ public class ServiceEsportazioneFattFornitore
         var serviceDDT = new ServiceDocumentoDiTrasporto();
         var idTradeDoc = serviceDDT.InserisciNuovoDDT();
         if (idTradeDoc == "") return "";
-        var OpCliente = CodiceCliente;
         //Variabili
         var idPagamentoCliente = utility.RecuperaCampo("Cliente", "IDPagamento",
-            "CodiceCliente = '" + EscapeSql(OpCliente) + "'");
-        var listinoCliente = utility.RecuperaCampo("Cliente", "Listino", "CodiceCliente = '" + EscapeSql(OpCliente) + "'");
+            "CodiceCliente = '" + EscapeSql(CodiceCliente) + "'");
+        var listinoCliente = utility.RecuperaCampo("Cliente", "Listino", "CodiceCliente = '" + EscapeSql(CodiceCliente) + "'");
         var codiceMagazzino = utility.RecuperaCampo("FornTesta", "CodiceMagazzino",
             "NumeroProgressivo = '" + EscapeSql(numeroProgressivoFatturaFornitore) + "'");
 
@@ -67,7 +66,7 @@ public class ServiceEsportazioneFattFornitore
 
         var ddtTestata = new DocumentoDiTrasportoViewModel();
         ddtTestata.IDPagamento = idPagamentoCliente;
-        ddtTestata.CodiceCliente = OpCliente;
+        ddtTestata.CodiceCliente = CodiceCliente;
         ddtTestata.CodiceMagazzino = codiceMagazzino;
         ddtTestata.Data = DateTime.Now;
 
