@@ -117,8 +117,8 @@ public partial class frmMain : Form
 
                     for (int i = 0; i < righi.Length; i++)
                     {
-                        string[] righe = righi[i].Split('|');
-                        if (Environment.MachineName != righe[2])
+                        string[] campi = righi[i].Split('|');
+                        if (Environment.MachineName != campi[2])
                         {
                             nuovoRighi.Add(righi[i]);
                         }
