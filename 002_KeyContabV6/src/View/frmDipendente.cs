@@ -12,7 +12,7 @@ namespace KeyContab_V6.View
     public partial class frmDipendente : Form
 
     {
-        private readonly string codiceFornitore;
+        private readonly string codiceDipendente;
         ServiceGestisciEccezione serviceGestisciEccezione = new ServiceGestisciEccezione();
         private readonly IService<DipendenteViewModel> _service = new Service<DipendenteViewModel>();
         private Utility utility = new Utility();
@@ -23,17 +23,17 @@ namespace KeyContab_V6.View
         /// <summary>
         /// Constructor for creating an instance of the frmDipendente form.
         /// </summary>
-        /// <param name="codiceFornitore">The codiceFornitore parameter is a string that represents the Dipendente code.</param>
+        /// <param name="codiceDipendente">The codiceDipendente parameter is a string that represents the Dipendente code.</param>
         /// <param name="NuovoDipendente">The "NuovoDipendente" parameter is a boolean value that indicates whether a new employee
         /// is being created or an existing one is being edited: true
         /// if a new employee is being created, and false if an existing employee is being edited.
         /// </param>
-        public frmDipendente(string codiceFornitore, bool NuovoDipendente = false)
+        public frmDipendente(string codiceDipendente, bool NuovoDipendente = false)
         {
             InitializeComponent();
-            this.codiceFornitore = codiceFornitore;
+            this.codiceDipendente = codiceDipendente;
             nuovoDipendente = NuovoDipendente;
-            txbCodiceDipendente.Text = this.codiceFornitore;
+            txbCodiceDipendente.Text = this.codiceDipendente;
             abilitaDisabilitaBottoni(!NuovoDipendente);
             abilitaDisabilitaTesti(NuovoDipendente);
         }
@@ -46,12 +46,12 @@ namespace KeyContab_V6.View
         {
             try
             {
-                DataRow dtFornitoreCorrente = _service.Get(queryCore.qryDipendenteGET(), "CodiceDipendente = '" + txbCodiceDipendente.Text.Replace("'", "''") + "'");
+                DataRow dtDipendenteCorrente = _service.Get(queryCore.qryDipendenteGET(), "CodiceDipendente = '" + txbCodiceDipendente.Text.Replace("'", "''") + "'");
 
-                if (dtFornitoreCorrente == null)
+                if (dtDipendenteCorrente == null)
                     return;
 
-                popolaTextBoxFromFornitoreCorrente(dtFornitoreCorrente);
+                popolaTextBoxFromDipendenteCorrente(dtDipendenteCorrente);
                 Modificato = false;
             }
             catch (Exception ex)
@@ -63,30 +63,30 @@ namespace KeyContab_V6.View
         }
 
         /// <summary>
-        /// The function `popolaTextBoxFromFornitoreCorrente` populates various text boxes with data from the current
+        /// The function `popolaTextBoxFromDipendenteCorrente` populates various text boxes with data from the current
         /// employee's data row.
         /// </summary>
-        /// <param name="dtFornitoreCorrente">The parameter `dtFornitoreCorrente` is a `DataRow` object that represents the
+        /// <param name="dtDipendenteCorrente">The parameter `dtDipendenteCorrente` is a `DataRow` object that represents the
         /// current row of data from a database table. It contains the data for the current employee. The function
-        /// `popolaTextBoxFromFornitoreCorrente` is used to populate various text boxes in the form with the data from this
+        /// `popolaTextBoxFromDipendenteCorrente` is used to populate various text boxes in the form with the data from this
         /// data row.</param>
-        private void popolaTextBoxFromFornitoreCorrente(DataRow dtFornitoreCorrente)
+        private void popolaTextBoxFromDipendenteCorrente(DataRow dtDipendenteCorrente)
         {
-            txbCognome.Text = dtFornitoreCorrente["Cognome"].ToString();
-            txbNome.Text = dtFornitoreCorrente["Nome"].ToString();
-            txbIndirizzo.Text = dtFornitoreCorrente["Indirizzo"].ToString();
-            txbNumCivico.Text = dtFornitoreCorrente["NumCivico"].ToString();
-            txbCitta.Text = dtFornitoreCorrente["Città"].ToString();
-            txbCAP.Text = dtFornitoreCorrente["CAP"].ToString();
-            txbProvincia.Text = dtFornitoreCorrente["Provincia"].ToString();
-            txbPaese.Text = dtFornitoreCorrente["Paese"].ToString();
-            txbCodiceFiscale.Text = dtFornitoreCorrente["CodiceFiscale"].ToString();
-            txbCellulare.Text = dtFornitoreCorrente["NumTel1"].ToString();
-            txbTelefono.Text = dtFornitoreCorrente["NumTel2"].ToString();
-            txbEmail.Text = dtFornitoreCorrente["Email"].ToString();
-            txbPec.Text = dtFornitoreCorrente["Pec"].ToString();
-            txbAnnotazioni.Text = dtFornitoreCorrente["Annotazioni"].ToString();
-            txbCostoDipendente.Text = dtFornitoreCorrente["CostoDipendente"].ToString().FormatTONumberDecimal();
+            txbCognome.Text = dtDipendenteCorrente["Cognome"].ToString();
+            txbNome.Text = dtDipendenteCorrente["Nome"].ToString();
+            txbIndirizzo.Text = dtDipendenteCorrente["Indirizzo"].ToString();
+            txbNumCivico.Text = dtDipendenteCorrente["NumCivico"].ToString();
+            txbCitta.Text = dtDipendenteCorrente["Città"].ToString();
+            txbCAP.Text = dtDipendenteCorrente["CAP"].ToString();
+            txbProvincia.Text = dtDipendenteCorrente["Provincia"].ToString();
+            txbPaese.Text = dtDipendenteCorrente["Paese"].ToString();
+            txbCodiceFiscale.Text = dtDipendenteCorrente["CodiceFiscale"].ToString();
+            txbCellulare.Text = dtDipendenteCorrente["NumTel1"].ToString();
+            txbTelefono.Text = dtDipendenteCorrente["NumTel2"].ToString();
+            txbEmail.Text = dtDipendenteCorrente["Email"].ToString();
+            txbPec.Text = dtDipendenteCorrente["Pec"].ToString();
+            txbAnnotazioni.Text = dtDipendenteCorrente["Annotazioni"].ToString();
+            txbCostoDipendente.Text = dtDipendenteCorrente["CostoDipendente"].ToString().FormatTONumberDecimal();
         }
         /// <summary>
         /// The function `btnEdit_Click` calls the `Modifica` function when the button is clicked.
