@@ -954,8 +954,8 @@ namespace KeyContab_V6.View
             Name = "frmDipendente";
             StartPosition = FormStartPosition.CenterScreen;
             Text = "Dipendente";
-            Load += frmFornitore_Load;
-            KeyUp += frmFornitore_KeyUp;
+            Load += frmDipendente_Load;
+            KeyUp += frmDipendente_KeyUp;
             pnlMenuOrdiniFor.ResumeLayout(false);
             pnlMenuOrdiniFor.PerformLayout();
             tlsMenu.ResumeLayout(false);

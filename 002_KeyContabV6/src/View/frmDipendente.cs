@@ -252,13 +252,13 @@ namespace KeyContab_V6.View
         }
 
         /// <summary>
-        /// The frmFornitore_Load function sets the form name and controls permissions for editing and saving data.
+        /// The frmDipendente_Load function sets the form name and controls permissions for editing and saving data.
         /// </summary>
         /// <param name="sender">The "sender" parameter is the object that triggered the event. In this case, it is the form
         /// itself.</param>
         /// <param name="e">The parameter "e" is of type EventArgs and it is used to pass event data to the event handler
         /// method.</param>
-        private void frmFornitore_Load(object sender, EventArgs e)
+        private void frmDipendente_Load(object sender, EventArgs e)
         {
             GlobalObject.NomeForm = "Dipendente";
 
@@ -316,7 +316,7 @@ namespace KeyContab_V6.View
         /// <param name="e">The parameter "e" is of type KeyEventArgs and represents the event arguments for the KeyUp event. It
         /// contains information about the key that was pressed, such as the key code and whether any modifier keys (such as
         /// Ctrl, Alt, or Shift) were also pressed.</param>
-        private void frmFornitore_KeyUp(object sender, KeyEventArgs e)
+        private void frmDipendente_KeyUp(object sender, KeyEventArgs e)
         {
 
             if (e.KeyCode.Equals(Keys.F7) && btnEdit.Enabled == true)
