@@ -146,18 +146,18 @@ namespace KeyContab_V6.View
                 {
                     CustomMessageBox.RJMessageBox.Show("Fattura Esportata Con Successo", "INFO", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     //PROGRESSIVODOCUMENTO
-                    VelvaNor.Infrastracture.IAccessoDB dbDioAccesso;
+                    VelvaNor.Infrastracture.IAccessoDB accessoDb;
 
                     if (VelvaNor.GlobalObject.Database == "SQL")
                     {
-                        dbDioAccesso = new VelvaNor.Infrastracture.AccessoDbSQL("");
+                        accessoDb = new VelvaNor.Infrastracture.AccessoDbSQL("");
                     }
                     else
                     {
-                        dbDioAccesso = new VelvaNor.Infrastracture.AccessoDbAccess("");
+                        accessoDb = new VelvaNor.Infrastracture.AccessoDbAccess("");
                     }
 
-                     txbProgressivoPA.Text = dbDioAccesso.stringQueryLastID("SELECT Valore FROM ParametriFatturaElettronica WHERE IdParametro = 41");
+                     txbProgressivoPA.Text = accessoDb.stringQueryLastID("SELECT Valore FROM ParametriFatturaElettronica WHERE IdParametro = 41");
 
                 }
             }
