@@ -137,8 +137,8 @@ namespace KeyContab_V6.View
             var esportazioneXMLService = new EsportazioneXMLFatturaElettronica();
             try
             {
-                var esportaFattura = esportazioneXMLService.EsportaFatturaXML(txbNumDocumento.Text);
-                if (esportaFattura)
+                var esportazioneFallita = esportazioneXMLService.EsportaFatturaXML(txbNumDocumento.Text);
+                if (esportazioneFallita)
                 {
                     CustomMessageBox.RJMessageBox.Show("Validazione Della Fattura Fallita, Controlla i Dati Che Hai Inserito", "Info", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
