@@ -118,16 +118,16 @@ namespace KeyContab_V6_Login.Model.Service
         public Object PopolaComboBoxAzienda() 
         {
             //Variabile che contiene il risultato Es. KC0001-Prova Azienda
-            String Strascia = "";
+            String elencoAziende = "";
             //Con questo ciclo creo una variabile String con all'interno il codice azienda con il suo nome Azienda
             for (int i = 0; i < GlobalObject.listaCodiciAzienda.Count; i++)
             {
-                Strascia = Strascia + GlobalObject.listaCodiciAzienda[i] + "-" + GlobalObject.listaNomiAzienda[i] + ";";
+                elencoAziende = elencoAziende + GlobalObject.listaCodiciAzienda[i] + "-" + GlobalObject.listaNomiAzienda[i] + ";";
             }
             //Rimuovo l'ultimo ';'
-            Strascia = Strascia.Remove((Strascia.Length - 1), 1);
+            elencoAziende = elencoAziende.Remove((elencoAziende.Length - 1), 1);
             //Trasformo La stringa in Array di stringhe
-            return Strascia.Split(";");
+            return elencoAziende.Split(";");
         }
 
         public DataTable RecuperaAnni(String suffissoDB)
