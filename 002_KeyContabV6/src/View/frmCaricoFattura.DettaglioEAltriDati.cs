@@ -258,18 +258,18 @@ namespace KeyContab_V6.View
                     return;
                 }
 
-                string mask = "";
+                string whereCondition = "";
 
                 for (int i = 0; i < righeselezionateGriglia.Count; i++)
                 {
                     string contatore = righeselezionateGriglia[i].Cells["Contatore"].Value.ToString().Replace("'", "''");
                     string codiceArticoloKit = righeselezionateGriglia[i].Cells["CodiceArticoloKit"].Value.ToString().Replace("'", "''");
-                    mask += $"Contatore = '{contatore}' OR CodiceArticoloKit = '{codiceArticoloKit}' " +
+                    whereCondition += $"Contatore = '{contatore}' OR CodiceArticoloKit = '{codiceArticoloKit}' " +
                           $"OR Contatore = '{codiceArticoloKit}' OR CodiceArticoloKit = '{contatore}' OR ";
                 }
-                mask = mask.Substring(0, mask.Length - 3);
+                whereCondition = whereCondition.Substring(0, whereCondition.Length - 3);
 
-                if (serCarFat.Delete("FornMovim", mask))
+                if (serCarFat.Delete("FornMovim", whereCondition))
                 {
                     ricaricaDati(txbNumProgressivo.Text);
                 }
