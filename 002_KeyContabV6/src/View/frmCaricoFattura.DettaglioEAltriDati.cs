@@ -56,14 +56,14 @@ namespace KeyContab_V6.View
 
                         for (int i = 0; i < dtArticoloKit.Rows.Count; i++)
                         {
-                            KitArticoloViewModel KitiArtRic = new KitArticoloViewModel
+                            KitArticoloViewModel kitArticolo = new KitArticoloViewModel
                             {
                                 NumeroProgressivo = txbNumProgressivo.Text,
                                 CodiceArticolo = dtArticoloKit.Rows[i].ItemArray[0].ToString(),
                                 QTArticolo = Convert.ToDecimal(dtArticoloKit.Rows[i].ItemArray[1].ToString()) * -1
                             };
 
-                            serCarFat.InserisciArticoloKitInGriglia(KitiArtRic);
+                            serCarFat.InserisciArticoloKitInGriglia(kitArticolo);
                         }
                         ArticoloRichiamatoViewModel artRic = new ArticoloRichiamatoViewModel();
                         artRic = PopolaArticoloRichiamato(r, codiceArticolo);
