@@ -436,7 +436,7 @@ namespace KeyContab_V6
         private void pctbUtente_DoubleClick(object sender, EventArgs e)
         {
 #if DEBUG
-            GlobalObject.livelloUtente = 10;
+            GlobalObject.livelloUtente = (int)GlobalObject.Livelli.amministratore;
 #endif
         }
         #endregion
@@ -481,7 +481,7 @@ namespace KeyContab_V6
         #region [-menu servizio-]
         private void btnServizio_Click(object sender, EventArgs e)
         {
-            if (GlobalObject.livelloUtente == 10)
+            if (GlobalObject.livelloUtente == (int)GlobalObject.Livelli.amministratore)
             {
                 using frmServizio formlog = new frmServizio();
                 formlog.MdiChildrenMinimizedAnchorBottom = true;
@@ -492,7 +492,7 @@ namespace KeyContab_V6
         #region [-Permessi-]
         private void permessiToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if (GlobalObject.livelloUtente == 10)
+            if (GlobalObject.livelloUtente == (int)GlobalObject.Livelli.amministratore)
             {
                 GlobalObject.NomeForm = "Permessi";
                 utility.aperturaFormInPanel(new frmPermessiForm(), GlobalObject.pnlContenitoreForm);

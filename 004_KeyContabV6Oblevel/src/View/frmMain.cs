@@ -199,7 +199,7 @@ public partial class frmMain : Form
     private void pctbUtente_DoubleClick(object sender, EventArgs e)
     {
 #if DEBUG
-        GlobalObject.livelloUtente = 10;
+        GlobalObject.livelloUtente = (int)GlobalObject.Livelli.amministratore;
 #endif
     }
 
@@ -256,7 +256,7 @@ public partial class frmMain : Form
 
     private void utentiToolStripMenuItem_Click(object sender, EventArgs e)
     {
-        if (GlobalObject.livelloUtente == 10)
+        if (GlobalObject.livelloUtente == (int)GlobalObject.Livelli.amministratore)
         {
             GlobalObject.NomeForm = "Utenti";
             utility.aperturaFormInPanel(new frmAmministrazioneUtenti(), GlobalObject.pnlContenitoreForm);
@@ -265,7 +265,7 @@ public partial class frmMain : Form
 
     private void permessiToolStripMenuItem_Click(object sender, EventArgs e)
     {
-        if (GlobalObject.livelloUtente == 10)
+        if (GlobalObject.livelloUtente == (int)GlobalObject.Livelli.amministratore)
         {
             GlobalObject.NomeForm = "Permessi";
             utility.aperturaFormInPanel(new frmPermessiForm(), GlobalObject.pnlContenitoreForm);

@@ -210,7 +210,7 @@ namespace KeyContab_V6_Login.View
                 {
                     NomeUtente = txtNomeUtente.Text,
                     Password = txtNuovaPassword.Text,
-                    LivelloUtente = cmbUtente.Items.Count == 0 ? 10 : 7,
+                    LivelloUtente = cmbUtente.Items.Count == 0 ? (int)GlobalObject.Livelli.amministratore : 7,
                     MaxUtentiConnessi = 1,
                     PersonalMail = txtMail.Text,
                     AvvisoMail = chkAvvisoMail.Checked
