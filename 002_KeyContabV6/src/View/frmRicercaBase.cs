@@ -99,7 +99,7 @@ namespace KeyContab_V6.View
 
             dtgvRicerca = new CustomDataGridViewRicerca
             {
-                Name = "dtgv" + Name0(titolo),
+                Name = "dtgv" + SoloLettereECifre(titolo),
                 Dock = DockStyle.Fill,
                 AllowUserToAddRows = false,
                 AllowUserToDeleteRows = false,
@@ -146,7 +146,7 @@ namespace KeyContab_V6.View
             base.Dispose(disposing);
         }
 
-        private static string Name0(string titolo) => new string(titolo.Where(char.IsLetterOrDigit).ToArray());
+        private static string SoloLettereECifre(string titolo) => new string(titolo.Where(char.IsLetterOrDigit).ToArray());
 
         private ToolStripButton Bottone(string nome, string testo, EventHandler click)
         {
@@ -394,7 +394,7 @@ namespace KeyContab_V6.View
             }
         }
 
-        private string NomeFile => string.IsNullOrEmpty(nomeTabella) ? Name0(Text) : nomeTabella;
+        private string NomeFile => string.IsNullOrEmpty(nomeTabella) ? SoloLettereECifre(Text) : nomeTabella;
 
         /// <summary>
         /// Esporta in CSV sul Desktop
