@@ -70,11 +70,11 @@ namespace KeyContab_V6
                 utility.aperturaFormInPanel(new frmPaginaPrincipale(), GlobalObject.pnlContenitoreForm);
                 try
                 {
-                    string x = queryCore.qryClientiSospesi();
-                    string nomeViste = "SospesiCliente";
+                    string query = queryCore.qryClientiSospesi();
+                    string nomeTabella = "SospesiCliente";
                     ServiceStampaReport ssr = new ServiceStampaReport();
                     ReportCore report = new ReportCore();
-                    ssr.Stampa(x, nomeViste, report.reportRiepilogoCrediti());
+                    ssr.Stampa(query, nomeTabella, report.reportRiepilogoCrediti());
                 }
                 catch (Exception ex)
                 {
@@ -116,11 +116,11 @@ namespace KeyContab_V6
             {
                 try
                 {
-                    string x = queryCore.qryRiepilogoDebiti();
-                    string nomeViste = "RiepilogoDebiti";
+                    string query = queryCore.qryRiepilogoDebiti();
+                    string nomeTabella = "RiepilogoDebiti";
                     ServiceStampaReport ssr = new ServiceStampaReport();
                     ReportCore report = new ReportCore();
-                    ssr.Stampa(x, nomeViste, report.reportRiepilogoDebiti());
+                    ssr.Stampa(query, nomeTabella, report.reportRiepilogoDebiti());
                 }
                 catch (Exception ex)
                 {
