@@ -577,11 +577,11 @@ namespace KeyContab_V6
         private void ControllaAvvisi()
         {
             ServiceAvviso sa = new ServiceAvviso();
-            int x = sa.MostraAvviso(Name, Environment.MachineName, GlobalObject.nomeUtente, GlobalObject.livelloUtente);
-            if (x > 0)
+            int numeroAvvisi = sa.MostraAvviso(Name, Environment.MachineName, GlobalObject.nomeUtente, GlobalObject.livelloUtente);
+            if (numeroAvvisi > 0)
             {
                 this.btnAvviso.BackColor = Color.FromArgb(247, 194, 31);
-                this.btnAvviso.Text = $"Avvisi Disponibili : {x}";
+                this.btnAvviso.Text = $"Avvisi Disponibili : {numeroAvvisi}";
             }
             else
             {
