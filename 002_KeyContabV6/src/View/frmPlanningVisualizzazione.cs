@@ -397,12 +397,12 @@ namespace KeyContab_V6.View
             var Contatore = (sender as PictureBox).Name;
             Utility utility = new Utility();
             string condizione = "Contatore = " + Contatore;
-            string Appartenza = utility.RecuperaCampo("Appuntamento", "AppuntamentoDerivato", condizione);
+            string contatoreAppuntamentoDerivato = utility.RecuperaCampo("Appuntamento", "AppuntamentoDerivato", condizione);
             DateTime? data = Convert.ToDateTime(utility.RecuperaCampo("Appuntamento", "DataAppuntamento"
                                             , condizione));
-            if (Appartenza != "" && Appartenza != null)
+            if (contatoreAppuntamentoDerivato != "" && contatoreAppuntamentoDerivato != null)
             {
-                new frmPlanningOpzioniModificaAppDerivati(Contatore, Appartenza, data) { MdiChildrenMinimizedAnchorBottom = true }.ShowDialog();
+                new frmPlanningOpzioniModificaAppDerivati(Contatore, contatoreAppuntamentoDerivato, data) { MdiChildrenMinimizedAnchorBottom = true }.ShowDialog();
                 this.BeginInvoke(new Action(Ricarica));
             }
             else
