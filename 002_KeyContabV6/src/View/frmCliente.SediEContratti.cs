@@ -185,9 +185,9 @@ namespace KeyContab_V6.View
 		{
 			var qry = "Select * from Cliente where CodiceCliente = '" + txbCodiceCliente.Text.Replace("'", "''") + "'";
 			var tabellaDDL = "Cliente";
-			ServiceStampaReport nu = new ServiceStampaReport();
+			ServiceStampaReport serviceStampaReport = new ServiceStampaReport();
 			ReportCore rc = new ReportCore();
-			nu.Stampa(qry, tabellaDDL, rc.reportCliente());
+			serviceStampaReport.Stampa(qry, tabellaDDL, rc.reportCliente());
 		}
 		//------------------------------------
 		//INIZIO GRIGLIA CONTRATTO CLIENTE
@@ -370,8 +370,8 @@ namespace KeyContab_V6.View
 				{
 					dt.Rows[0][1] = dt.Rows[0][2]?.ToString() + " " + dt.Rows[0][3]?.ToString();
 				}
-				ServiceEtichettaSegnacollo nn = new ServiceEtichettaSegnacollo();
-				nn.StampaEtichettaSegnacollo(dt);
+				ServiceEtichettaSegnacollo serviceEtichettaSegnacollo = new ServiceEtichettaSegnacollo();
+				serviceEtichettaSegnacollo.StampaEtichettaSegnacollo(dt);
 			}
 			catch (Exception ex)
 			{
