@@ -153,8 +153,8 @@ namespace KeyContab_V6_Login.Model.Service
         private bool EseguiScriptAggiornamentoDb(String NameCatalog, String NomeScript)
         {
             string database = NameCatalog;
-            string connectionMaster = GlobalObject.sqlNomeServer + $"*{GlobalObject.nomeUtenteDB}*{GlobalObject.passwordDB}*" + database;
-            AccessoDbSQL accessoDb = new AccessoDbSQL(connectionMaster);
+            string connessioneCatalogo = GlobalObject.sqlNomeServer + $"*{GlobalObject.nomeUtenteDB}*{GlobalObject.passwordDB}*" + database;
+            AccessoDbSQL accessoDb = new AccessoDbSQL(connessioneCatalogo);
 
             try
             {
