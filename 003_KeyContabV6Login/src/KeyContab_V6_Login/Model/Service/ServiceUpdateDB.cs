@@ -79,7 +79,7 @@ namespace KeyContab_V6_Login.Model.Service
                 dataTable.Columns["DBVersion"].SetOrdinal(0);
                 //Rimuovo le versioni nel database minori dela versione attuale
                 DataTable dataTableSort = dataTable.Select($"DBVersion > {versioneDatabase} AND (Personalizzazione = '' OR Personalizzazione = '{GlobalObject.SoftwareKey}')", "DBVersion ASC").CopyToDataTable();
-                int progressPercentuale = 0;
+                int scriptEseguiti = 0;
                 bool aggiornamentoRiuscito = true;
                 //Eseguo un ciclo che mi scarica gli aggiornamenti uno dopo l'altro
                 for (int i = 0; i < dataTableSort.Rows.Count; i++)
@@ -90,9 +90,9 @@ namespace KeyContab_V6_Login.Model.Service
                         //Recupera il nome database attuale
                         String NameCatalog = Databases.Rows[a][0].ToString();
                         //Aumenta il valore della progress bar per avvisare l'utente dell'aggiornamento
-                        progressPercentuale++;
+                        scriptEseguiti++;
                         Program.labelUpdate.Text = $"Sto scaricando lo script {dataTableSort.Rows[i]["NomeFile"]} per il database {NameCatalog}";
-                        Program.progressBarAggiornamento.Value = Convert.ToInt32(Convert.ToDecimal(progressPercentuale) / (Convert.ToDecimal(dataTableSort.Rows.Count) * Convert.ToDecimal(Databases.Rows.Count)) * 100);
+                        Program.progressBarAggiornamento.Value = Convert.ToInt32(Convert.ToDecimal(scriptEseguiti) / (Convert.ToDecimal(dataTableSort.Rows.Count) * Convert.ToDecimal(Databases.Rows.Count)) * 100);
                         wait(1);
                         //Passa il catalog ed eseguo gli script sui database
                         if (!EseguiScriptAggiornamentoDb(NameCatalog, dataTableSort.Rows[i].ItemArray[2].ToString()))
