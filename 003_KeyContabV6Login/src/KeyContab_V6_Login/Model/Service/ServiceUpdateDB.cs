@@ -49,17 +49,17 @@ namespace KeyContab_V6_Login.Model.Service
             {
                 utilityFTP.DownloadFtp("ftp://updateuser@ftp.updates.example/www/kc/DbUpdate/Db.csv", fileLocaleScaricato);
 
-                string suffisso = "KC";
-                int sottoStra = 2;
+                string prefisso = "KC";
+                int lunghezzaPrefisso = 2;
                 if (GlobalObject.SoftwareKey == "0001" || GlobalObject.SoftwareKey == "0002")
                 {
-                    suffisso = "KC" + GlobalObject.SoftwareKey;
-                    sottoStra = 6;
+                    prefisso = "KC" + GlobalObject.SoftwareKey;
+                    lunghezzaPrefisso = 6;
                 }
 
 
                 string query_ = "Select name from sysdatabases  ";
-                query_ += $"WHERE SUBSTRING(name, 1, {sottoStra}) = '{suffisso}' AND LEN(name) = 10";
+                query_ += $"WHERE SUBSTRING(name, 1, {lunghezzaPrefisso}) = '{prefisso}' AND LEN(name) = 10";
                 DataTable Databases = accessoDb.queryToDT(query_, true);
 
                 //Importo i nomi dei file e le versioni dal file Db.csv
