@@ -150,12 +150,12 @@ namespace KeyContab_V6.View
         private string generaFiltro()
         {
             string FiltroFinale = "";
-            bool first = false;
+            bool filtroPresente = false;
             foreach (Control myControl in pnlFiltri.Controls)
             {
                 if ((myControl is TextBox) || (myControl is CheckBox))
                 {
-                    FiltroFinale += utility.generaFiltro(myControl, ref first, Name, true);
+                    FiltroFinale += utility.generaFiltro(myControl, ref filtroPresente, Name, true);
                 }
             }
 

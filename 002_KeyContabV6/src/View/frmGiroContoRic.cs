@@ -191,7 +191,7 @@ namespace KeyContab_V6.View
         string generaFiltro()
         {
             string stringaFiltro = "";
-            bool _primoCiclo = false;
+            bool filtroPresente = false;
             foreach (Control myControl in pnlFiltri.Controls)
             {
 				bool isLike = true;
@@ -201,7 +201,7 @@ namespace KeyContab_V6.View
 					{
 						isLike = false;
 					}
-					stringaFiltro += utility.generaFiltro(myControl, ref _primoCiclo, this.Name, isLike);
+					stringaFiltro += utility.generaFiltro(myControl, ref filtroPresente, this.Name, isLike);
 				}
 
 			}
