@@ -283,13 +283,6 @@ public partial class frmCaricoFattura : Form
 
     private void chiudiForm()
     {
-        // Cancella tutte le righe con il numero progressivo relativo
-        if (NuovoCaricoFattura)
-        {
-            serCarFat.Delete("FornMovim", "NumeroProgressivo = '" + txbNumProgressivo.Text.Replace("'", "''") + "'");
-            serCarFat.Delete("FornMovimAltriDatiGestionali", "ContatoreFornMovim = '" + txbNumProgressivo.Text.Replace("'", "''") + "'");
-        }
-       
         // Controlla se ci sono modifiche non salvate
         if (Modificato && btnSave.Enabled)
         {
@@ -299,6 +292,13 @@ public partial class frmCaricoFattura : Form
             {
                 Salva();
             }
+        }
+
+        // Cancella tutte le righe con il numero progressivo relativo, se il nuovo carico non e' stato salvato
+        if (NuovoCaricoFattura)
+        {
+            serCarFat.Delete("FornMovim", "NumeroProgressivo = '" + txbNumProgressivo.Text.Replace("'", "''") + "'");
+            serCarFat.Delete("FornMovimAltriDatiGestionali", "ContatoreFornMovim = '" + txbNumProgressivo.Text.Replace("'", "''") + "'");
         }
 
         // Se la finestra non e' stata aperta dall'estratto conto, torna indietro alla finestra dei caricofattura
@@ -386,10 +386,10 @@ public partial class frmCaricoFattura : Form
 
         bool retVal = false;
         var DatiFornTesta = new FornTestaViewModel();
-        DatiFornTesta = popolaFornTesta();
 
         try
         {
+            DatiFornTesta = popolaFornTesta();
             if (utility.validazioneDati(DatiFornTesta))
             {
                 // Operazione di CREATE
