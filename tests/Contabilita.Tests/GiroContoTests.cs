@@ -31,5 +31,18 @@ namespace Contabilita.Tests
             Assert.Equal("100", db.recuperaCampo("Contab_Cli", "Avere", "NumeroFattura = 'G0001'"));
             Assert.Equal("40", db.recuperaCampo("Contab_For", "Dare", "NumeroProgressivo = 'G0001'"));
         }
+
+        [Fact]
+        public void FatturaSospesaConRateDiverseElencataUnaVolta()
+        {
+            var service = new ServiceGiroConto();
+            service.ContabilizzaCliente(new ContabCliViewModel { CodiceCliente = "0077", NumeroFattura = "FPR 77", Data = new DateTime(2026, 3, 2), Dare = 33.33, Scadenza = new DateTime(2026, 4, 1) });
+            service.ContabilizzaCliente(new ContabCliViewModel { CodiceCliente = "0077", NumeroFattura = "FPR 77", Data = new DateTime(2026, 3, 2), Dare = 33.34, Scadenza = new DateTime(2026, 5, 1) });
+
+            var sospese = service.CaricaFattureSospeseCliente("0077");
+            Assert.Equal(1, sospese.Rows.Count);
+            Assert.Equal(66.67, Math.Round(Convert.ToDouble(sospese.Rows[0]["TotaleSaldo"]), 2));
+            Assert.Equal(new DateTime(2026, 5, 1), Convert.ToDateTime(sospese.Rows[0]["DataScadenza"]));
+        }
     }
 }
