@@ -220,12 +220,14 @@ namespace Contabilita.Tests
             Assert.Equal("", db.recuperaCampo("CliFatTesta", "CodiceCliente", "NumeroFattura = '" + numero + "'"));
         }
 
-        [Fact]
-        public void StampaSulModuloPrestampatoVaAPaginaNuovaQuandoLeRigheNonCiStanno()
+        [Theory]
+        [InlineData(40)]
+        [InlineData(33)]
+        public void StampaSulModuloPrestampatoVaAPaginaNuovaQuandoLeRigheNonCiStanno(int righeAggiunte)
         {
             string numero = FatturaSalvata();
             var service = new ServiceFatturaDifferita();
-            for (int i = 0; i < 40; i++)
+            for (int i = 0; i < righeAggiunte; i++)
             {
                 service.InserisciNuovoCorpoFattura(numero);
                 string contatore = service.caricaCorpoFattura(numero).Rows[i + 2]["Contatore"].ToString();

@@ -38,7 +38,7 @@ namespace KeyContab_V6.View
         {
             stampaIntestazione(e);
             stampaCorpo(numeroRigheConta, e);
-            if (numeroRigheConta >= dtgvCorpoFattura.Rows.Count - 1)
+            if (numeroRigheConta >= dtgvCorpoFattura.Rows.Count)
             {
                 e.HasMorePages = false;
                 stampaPrezzi(e);
