@@ -281,5 +281,20 @@ namespace Contabilita.Tests
             Assert.Equal(35.38, Convert.ToDouble(db.recuperaCampo("OrdCliTesta", "Totale", "NumeroOrdine = '" + numero + "'")));
             form.Dispose();
         }
+
+        [Fact]
+        public void ElencoArticoliWebEsportatoInXml()
+        {
+            string scrivania = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            System.IO.Directory.CreateDirectory(scrivania);
+            using (var form = new frmArticoloWebRic(new Form()))
+            {
+                form.Show();
+                Assert.Single(ServerSqlDiProva.ConMessaggi(() => Controllo<ToolStripButton>(form, "btnImportaXML").PerformClick()));
+            }
+            Assert.True(System.IO.File.Exists(System.IO.Path.Combine(scrivania, "ArticoloWeb.xml")));
+            System.IO.File.Delete(System.IO.Path.Combine(scrivania, "ArticoloWeb.xml"));
+            System.IO.File.Delete(System.IO.Path.Combine(scrivania, "ArticoloWeb.xsd"));
+        }
     }
 }

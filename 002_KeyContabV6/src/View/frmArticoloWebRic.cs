@@ -70,6 +70,7 @@ namespace KeyContab_V6.View
         {
             try
             {
+                dtgvArticoliWeb.DataSource = dtDatasource;
                 dtgvArticoliWeb.formattazioneGriglia();
 
                 dtgvArticoliWeb.Columns[0].Visible = false;
