@@ -53,6 +53,17 @@ namespace KeyContab.Tests
         }
 
         [Fact]
+        public void CampoAggiornatoSenzaCondizioneSuTutteLeRighe()
+        {
+            IAccessoDB db = new AccessoDbSQL("");
+            db.sqlCommand("CREATE TABLE CampoSenzaCondizione (Codice nvarchar(10) NULL, Valore int NULL)");
+            db.sqlCommand("INSERT INTO CampoSenzaCondizione (Codice, Valore) VALUES ('A', 1)");
+            db.sqlCommand("INSERT INTO CampoSenzaCondizione (Codice, Valore) VALUES ('B', 2)");
+            Assert.Equal(2, db.updateField(5, "CampoSenzaCondizione", "Valore"));
+            Assert.Equal(2, db.recordCount("CampoSenzaCondizione", "WHERE Valore = 5"));
+        }
+
+        [Fact]
         public void DataScrittaRitrovataConUnFiltroAllItaliana()
         {
             IAccessoDB db = new AccessoDbSQL("");

@@ -162,7 +162,7 @@ namespace RunTimeMenu.Infrastracture
                 string query = "UPDATE " + nomeTabella + " SET ";
                 query += nomeCampo + " = :" + nomeCampo;
                 cmd.Parameters.Add("@" + nomeCampo, value);
-                query += " WHERE " + whereCondition;
+                if (whereCondition != "") query += " WHERE " + whereCondition;
                 cmd.CommandText = query;
 
                 //apre conn e esegue commnad

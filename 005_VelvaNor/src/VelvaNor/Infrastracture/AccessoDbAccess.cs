@@ -199,7 +199,7 @@ public class AccessoDbAccess : IAccessoDB
             string query = "UPDATE " + nomeTabella + " SET ";
             query += nomeCampo + " = @" + nomeCampo;
             cmd.Parameters.AddWithValue(@"@" + nomeCampo, value);
-            query += " WHERE " + whereCondition;
+            if (whereCondition != "") query += " WHERE " + whereCondition;
             cmd.CommandText = query;
             connection.Open();
             result = cmd.ExecuteNonQuery();

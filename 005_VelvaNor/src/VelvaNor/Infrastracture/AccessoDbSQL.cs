@@ -165,7 +165,7 @@ namespace VelvaNor.Infrastracture
                 query = query + nomeCampo + " = @" + nomeCampo;
                 cmd.Parameters.AddWithValue("@" + nomeCampo, value);
 
-                query = query + " WHERE " + whereCondition;
+                if (whereCondition != "") query = query + " WHERE " + whereCondition;
                 cmd.CommandText = query;
                 cn.Open();
                 recordCambiati = cmd.ExecuteNonQuery();
