@@ -299,7 +299,7 @@ namespace KeyContab_V6.Model.Service
             string filtroWhere="";
             for (int x = 0; x < contatorePreMovim.Length; x++)
             {
-                filtroWhere = filtroWhere + "Contatore = " + "'" + contatorePreMovim[x]?.Replace("'", "''") + "'" + " OR ";
+                filtroWhere = filtroWhere + "Contatore = " + FormattaContatore(contatorePreMovim[x]) + " OR ";
             }
             try
             {
