@@ -243,5 +243,27 @@ namespace Contabilita.Tests
             var date = db.queryToDT("SELECT DataAppuntamento FROM Appuntamento ORDER BY DataAppuntamento", false).Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r[0]).ToString("dd/MM"));
             Assert.Equal(new[] { "31/01", DateTime.DaysInMonth(anno, 2) + "/02", "31/03", "30/04", "31/05" }, date);
         }
+
+        [Fact]
+        public void AppuntamentoRipetutoNeiGiorniFerialiCreaTutteLeOccorrenze()
+        {
+            db.sqlCommand("DELETE FROM Appuntamento");
+            DateTime venerdi = new DateTime(DateTime.Now.Year, 6, 1);
+            while (venerdi.DayOfWeek != DayOfWeek.Friday) venerdi = venerdi.AddDays(1);
+            new ServiceAppuntamenti().InserisciNuovoAppuntamento(new KeyContab_V6.Model.ViewModel.AppuntamentiViewModel
+            {
+                Nome = "admin", NomeAppuntamento = "Turno", DataAppuntamento = venerdi, OraInizio = venerdi.AddHours(9), OraFine = venerdi.AddHours(10)
+            });
+            using (var ripeti = new frmPlanningDuplicazioneAppuntamento(db.recuperaCampo("SELECT Contatore FROM Appuntamento WHERE NomeAppuntamento = 'Turno'")))
+            {
+                ripeti.Show();
+                Controllo<ComboBox>(ripeti, "cmbRipetizione").SelectedIndex = 3;
+                Controllo<RadioButton>(ripeti, "rdbtnDopo").Checked = true;
+                Controllo<TextBox>(ripeti, "txbNumeroOccorrenze").Text = "3";
+                ServerSqlDiProva.ConMessaggi(() => Controllo<Button>(ripeti, "btnDuplicaAppuntamenti").PerformClick());
+            }
+            var date = db.queryToDT("SELECT DataAppuntamento FROM Appuntamento ORDER BY DataAppuntamento", false).Rows.Cast<DataRow>().Select(r => Convert.ToDateTime(r[0]).Date);
+            Assert.Equal(new[] { venerdi, venerdi.AddDays(3), venerdi.AddDays(4), venerdi.AddDays(5) }, date);
+        }
     }
 }

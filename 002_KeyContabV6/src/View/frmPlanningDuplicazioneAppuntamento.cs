@@ -181,13 +181,14 @@ namespace KeyContab_V6.View
                     else
                     {
                         int.TryParse(txbNumeroOccorrenze.Text, out int numoccorrenze);
-                        for (int i = 0; i < numoccorrenze; i++)
+                        for (int i = 0; i < numoccorrenze;)
                         {
                             data = data.AddDays(1);
                             int giorno = (int)data.DayOfWeek;
                             if (giorno != 6 && giorno != 0)
                             {
                                 serviceAppuntamento.DuplicaAppuntamento(this.contatoreAppuntamento, data);
+                                i++;
                             }
                         }
                     }
