@@ -1,3 +1,4 @@
+using VelvaNor;
 using VelvaNor.Infrastracture;
 using System.Data;
 
@@ -9,7 +10,7 @@ namespace KeyContab_V6.Model.Service
 
         public void StampaEtichettaSegnacollo(DataTable dtDestinatario)
         {
-            AccessoDbSQL db = new AccessoDbSQL("");
+            IAccessoDB db = GlobalObject.Database == "SQL" ? new AccessoDbSQL("") : new AccessoDbAccess("");
 
             QueryCore query = new QueryCore();
 
